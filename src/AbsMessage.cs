@@ -1,0 +1,9 @@
+using System;
+
+public abstract class AbsMessage
+{
+    public virtual Type GetMessageType()
+    {
+        return GetType();
+    }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public abstract class AbsUIScene : MonoBehaviour
+{
+    protected abstract string SceneName { get; }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class AnchorLeftHeightScript : MonoBehaviour {
+	
+	public float yDis;
+	
+	private void Awake() {
+
+	}
+}

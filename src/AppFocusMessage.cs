@@ -1,0 +1,9 @@
+using UnityEngine;
+using protocol;
+public class AppFocusMessage : AbsMessage
+{
+}
+    
+public class AppPauseMessage : AbsMessage
+{
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class AudioDelayBeh : MonoBehaviour {
+	
+	public float delay;
+}

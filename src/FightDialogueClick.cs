@@ -1,0 +1,21 @@
+using UnityEngine;
+using zillionaire.uicommon;
+/// <summary>
+/// Toggles the quick-chat panel: hides it when visible, otherwise opens it through Show so tab and
+/// touch state get reset.
+/// </summary>
+public class FightDialogueClick : MonoBehaviour
+{
+    public FightDialoguePanelBeh dialoguePanelBeh;
+    public void DialogueClick()
+    {
+        if (dialoguePanelBeh.gameObject.activeInHierarchy)
+        {
+            dialoguePanelBeh.gameObject.SetActive(false);
+        }
+        else
+        {
+            dialoguePanelBeh.Show();
+        }
+    }
+}

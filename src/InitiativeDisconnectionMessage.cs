@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Carries no data; the message type alone is the signal.
+/// </summary>
+public class InitiativeDisconnectionMessage : AbsMessage {
+
+}

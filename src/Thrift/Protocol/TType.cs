@@ -1,0 +1,26 @@
+namespace Thrift.Protocol
+{
+	using System;
+	
+	
+	/// <summary>
+	/// Byte values are Thrift wire codes; gaps such as 5, 7 and 9 are unused and Stop (0) ends a
+	/// struct's field list.
+	/// </summary>
+	public enum TType : byte
+	{
+		Stop   = 0,
+		Void   = 1,
+		Bool   = 2,
+		Byte   = 3,
+		Double = 4,
+		I16    = 6,
+		I32    = 8,
+		I64    = 10,
+		String = 11,
+		Struct = 12,
+		Map    = 13,
+		Set    = 14,
+		List   = 15
+	}
+}

@@ -1,0 +1,8 @@
+namespace calvimex.net
+{
+	public class ThriftException : System.Exception
+	{
+		public ThriftException() : base("Thrift exception")
+		{}
+	}
+}
