@@ -1,5 +1,5 @@
 using UnityEngine;
-using zillionaire.config;
+using config;
 using protocol;
 
 /// <summary>

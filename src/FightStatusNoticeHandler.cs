@@ -1,6 +1,6 @@
 using UnityEngine;
 using protocol;
-using zillionaire.config;
+using config;
 
 /// <summary>
 /// Shows a status notice. A head bubble appears over any player. A centre notice appears only for

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using protocol;
 using Thrift.Collections;
-using zillionaire.config;
+using config;
 
 /// <summary>
 /// Handles stepping on the start square. It applies any tax reward, then lets the local player

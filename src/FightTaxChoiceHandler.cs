@@ -1,7 +1,7 @@
 using UnityEngine;
 using Thrift.Collections;
 using protocol;
-using zillionaire.config;
+using config;
 using System.Collections.Generic;
 
 /// <summary>

@@ -12,7 +12,7 @@ public class RoomBuyTicketHandler : IMessageHandler
         S2CBuyTicket ticket = recMes.Base as S2CBuyTicket;
         // Counts and currencies come from the server as totals and overwrite local values rather
         // than being added.
-        if (ticket.Result == ResponseCode.SUCCESS)
+        if (ticket.Result == ResponseCode.OK)
         {
 
             DataModule.Instance().MySelfDAO.BlueTicketNum = ticket.BuleTicketNum;

@@ -14,7 +14,7 @@ public class RoomGetChanceCardHandle : IMessageHandler
         S2CGetChanceCard cardRsp = recMes.Base as S2CGetChanceCard;
         switch (cardRsp.Status)
         {
-            case ResponseCode.SUCCESS:
+            case ResponseCode.OK:
                 {
                     //保存机会卡ID
                     cardConfId = cardRsp.CardConfigId;

@@ -130,7 +130,7 @@ public class RoomQuitRoomHandler : IMessageHandler
         // 如果是自己主动退出房间的话不显示提示消息框
         if (RoomModule.Instance().isAutoQuit)
         {
-            if (WindowManagerBeh.Instance().GetLastWindow() != WindowType.MAIN)
+            if (WindowManagerBeh.Instance().GetLastWindow() != Window.MAIN)
             {
                 if (RoomModule.Instance().AmIHost())
                 {

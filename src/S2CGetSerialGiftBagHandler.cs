@@ -14,7 +14,7 @@ public class S2CGetSerialGiftBagHandler : IMessageHandler
         {
             uimain = (zillionaire.module.main.UIMainScript)WindowManagerBeh.Instance().GetWindow(Window.MAIN);
         }
-        if (rsp.Result == ResponseCode.RC_OK)
+        if (rsp.Result == ResponseCode.OK)
         {
             // Advances the current serial event to its configured NextID so the next pack is
             // shown; CurrentEventId must be a key in SerialEvents.

@@ -225,7 +225,7 @@ public class UIRoomScene : AbsUIWindow
             PlayerStatus status = RoomModule.Instance().GetMyself().Status;
             switch (status)
             {
-                case PlayerStatus.Normal:
+                case PlayerStatus.Preparing:
                     //显示 不准备的button
                     UpdateStartGameBtn(true, prepareText);
                     break;
@@ -263,7 +263,7 @@ public class UIRoomScene : AbsUIWindow
         {
             LogModule.LogAssert(RoomModule.Instance().GetMyself() != null, "im click the readyBtn,my playerIntroDTO is null");
             PlayerStatus myStatus = RoomModule.Instance().GetMyself().Status;
-            if (myStatus == PlayerStatus.Normal)
+            if (myStatus == PlayerStatus.Preparing)
             {
                 RoomModule.Instance().PrepareFight();
             }

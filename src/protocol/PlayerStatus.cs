@@ -10,6 +10,7 @@ namespace protocol
 		Playing,
 		Auto,
 		Broke,
-		QiutFight
+		QiutFight,
+		Deal
 	}
 }

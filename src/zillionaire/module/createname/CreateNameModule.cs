@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using com.bu.config;
+using config;
 using com.bu.message;
 using protocol;
 using zillionaire.uicommon;

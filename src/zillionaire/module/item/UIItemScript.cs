@@ -133,16 +133,16 @@ namespace zillionaire.module.item
                 switch (openQuailty)
                 {
                     case 1:
-                        mainPanel.SetPopLabel(zillionaire.config.Config.Instance().GetTransateConfig("4010005").Description.Replace("#", "B"));
+                        mainPanel.SetPopLabel(config.Config.Instance().GetTransateConfig("4010005").Description.Replace("#", "B"));
                         break;
                     case 2:
-                        mainPanel.SetPopLabel(zillionaire.config.Config.Instance().GetTransateConfig("4010005").Description.Replace("#", "A"));
+                        mainPanel.SetPopLabel(config.Config.Instance().GetTransateConfig("4010005").Description.Replace("#", "A"));
                         break;
                     case 3:
-                        mainPanel.SetPopLabel(zillionaire.config.Config.Instance().GetTransateConfig("4010005").Description.Replace("#", "A+"));
+                        mainPanel.SetPopLabel(config.Config.Instance().GetTransateConfig("4010005").Description.Replace("#", "A+"));
                         break;
                     case 4:
-                        mainPanel.SetPopLabel(zillionaire.config.Config.Instance().GetTransateConfig("4010005").Description.Replace("#", "S"));
+                        mainPanel.SetPopLabel(config.Config.Instance().GetTransateConfig("4010005").Description.Replace("#", "S"));
                         break;
                 }
                 UICommon.SetTween(mainPanel.popObject, TweenType.Alpha);
@@ -234,7 +234,7 @@ namespace zillionaire.module.item
         {
             SetItemNum();
             extendGridPanel.ShowPanel(false);
-            WindowCommonUI.Instance().TipsSuccessAlert(this.transform, zillionaire.config.Config.Instance().GetTransateConfig("BW200001").Description);
+            WindowCommonUI.Instance().TipsSuccessAlert(this.transform, config.Config.Instance().GetTransateConfig("BW200001").Description);
             // gridCount is the number of cells to add. Cell names continue from the current child
             // count.
             CreateGrid(gridCount);
@@ -248,7 +248,7 @@ namespace zillionaire.module.item
         }
         public void SetDrawFirstPrice()
         {
-            buyPanel.SetBuy1CostBtn(zillionaire.config.Config.Instance().GetConfigIntValue("CheapDrawPrice").ToString(), zillionaire.config.Config.Instance().GetTransateConfig("4010021").Description.Replace("#", DataModule.Instance().MySelfDAO.CheapDrawMoney.ToString()));
+            buyPanel.SetBuy1CostBtn(config.Config.Instance().GetConfigIntValue("CheapDrawPrice").ToString(), config.Config.Instance().GetTransateConfig("4010021").Description.Replace("#", DataModule.Instance().MySelfDAO.CheapDrawMoney.ToString()));
         }
 
         private int GetDrawCost(int idx)
@@ -256,11 +256,11 @@ namespace zillionaire.module.item
             switch (idx)
             {
                 case 1:
-                    return zillionaire.config.Config.Instance().GetConfigIntValue("MediumDrawPrice");
+                    return config.Config.Instance().GetConfigIntValue("MediumDrawPrice");
                 case 2:
-                    return zillionaire.config.Config.Instance().GetConfigIntValue("ExpensiveDrawPrice");
+                    return config.Config.Instance().GetConfigIntValue("ExpensiveDrawPrice");
                 default:
-                    return zillionaire.config.Config.Instance().GetConfigIntValue("CheapDrawPrice");
+                    return config.Config.Instance().GetConfigIntValue("CheapDrawPrice");
             }
         }
 
@@ -339,13 +339,13 @@ namespace zillionaire.module.item
                 {
                     buyItemBtn[count].ShowBuyCost(true);
                     buyItemBtn[count].ShowBuyFree(false);
-                    buyItemBtn[count].SetBuyCost(GetDrawCost(count + 1).ToString(), zillionaire.config.Config.Instance().GetTransateConfig("4010028").Description.Replace("#", UICommon.GetCdTime(cdTime[type], FormatTimeType.Hour)));
+                    buyItemBtn[count].SetBuyCost(GetDrawCost(count + 1).ToString(), config.Config.Instance().GetTransateConfig("4010028").Description.Replace("#", UICommon.GetCdTime(cdTime[type], FormatTimeType.Hour)));
                 }
                 else
                 {
                     buyItemBtn[count].ShowBuyCost(false);
                     buyItemBtn[count].ShowBuyFree(true);
-                    buyItemBtn[count].SetBuyFree(zillionaire.config.Config.Instance().GetTransateConfig("4010022").Description);
+                    buyItemBtn[count].SetBuyFree(config.Config.Instance().GetTransateConfig("4010022").Description);
                 }
 
                 count += 1;
@@ -396,7 +396,7 @@ namespace zillionaire.module.item
                 // Equipped items cannot be selected for sale. The click only shows a failure tip.
                 if (userItem.ContainsKey(id))
                 {
-                    WindowCommonUI.Instance().TipsFailCenterAlert(this.transform, zillionaire.config.Config.Instance().GetTransateConfig("4010070").Description);
+                    WindowCommonUI.Instance().TipsFailCenterAlert(this.transform, config.Config.Instance().GetTransateConfig("4010070").Description);
                     return;
                 }
                 #endregion
@@ -414,7 +414,7 @@ namespace zillionaire.module.item
 
         private void SortAllItemListener()
         {
-            mainPanel.SetSortAllItemBtnLabel(zillionaire.config.Config.Instance().GetTransateConfig("4010009").Description);
+            mainPanel.SetSortAllItemBtnLabel(config.Config.Instance().GetTransateConfig("4010009").Description);
             // The flag flips before sorting, so the first press reverses the order used when the
             // bag opened.
             itemSortMax2Min = !itemSortMax2Min;
@@ -464,7 +464,7 @@ namespace zillionaire.module.item
                 }
                 createHelp = true;
             }
-            helpPanel.SetHelpItemLabel(ItemModule.Instance().GetAllItemTypeCount().ToString() + "/" + zillionaire.config.Config.Instance().BaseItemMap.ConfigMap.Count.ToString());
+            helpPanel.SetHelpItemLabel(ItemModule.Instance().GetAllItemTypeCount().ToString() + "/" + config.Config.Instance().BaseItemMap.ConfigMap.Count.ToString());
             helpPanel.selfPanel.SetActive(true);
             helpPanel.ResetPanel();
         }
@@ -513,7 +513,7 @@ namespace zillionaire.module.item
             }
             else
             {
-                WindowCommonUI.Instance().TipsScreenCenter(this.transform, zillionaire.config.Config.Instance().GetTransateConfig("4010008").Description);
+                WindowCommonUI.Instance().TipsScreenCenter(this.transform, config.Config.Instance().GetTransateConfig("4010008").Description);
             }
         }
 
@@ -532,7 +532,7 @@ namespace zillionaire.module.item
         {
             if (allEquipDict.ContainsKey(itemId))
             {
-                equipPanel.SetEquipBtn(zillionaire.config.Config.Instance().GetTransateConfig("4010038").Description, "blueBtn");
+                equipPanel.SetEquipBtn(config.Config.Instance().GetTransateConfig("4010038").Description, "blueBtn");
                 equipPanel.selfPanel.SetActive(true);
                 SetItemDetail(itemId, equipPanel.equipItemBg, equipPanel.equipItem, equipPanel.equipItemQuality, equipPanel.equipItemLevel);
                 equipPanel.SetEquipInfo(ItemModule.Instance().GetItemName(itemId), ItemModule.Instance().GetItemBackground(itemId), ItemModule.Instance().GetItemDestribe(itemId));
@@ -554,15 +554,15 @@ namespace zillionaire.module.item
         {
             // Extending is blocked when the bag is at PackageMaxSize. A size above that value
             // would not match this test.
-            if (DataModule.Instance().MySelfDAO.PackageSize == zillionaire.config.Config.Instance().GetConfigIntValue("PackageMaxSize"))
+            if (DataModule.Instance().MySelfDAO.PackageSize == config.Config.Instance().GetConfigIntValue("PackageMaxSize"))
             {
-                string tips = zillionaire.config.Config.Instance().GetTransateConfig("4010034").Description.Replace("#", zillionaire.config.Config.Instance().GetConfigIntValue("ExtendPackageSize").ToString());
+                string tips = config.Config.Instance().GetTransateConfig("4010034").Description.Replace("#", config.Config.Instance().GetConfigIntValue("ExtendPackageSize").ToString());
                 WindowCommonUI.Instance().TipsFailCenterAlert(this.transform, tips);
             }
             else
             {
                 extendGridPanel.ShowPanel(true);
-                extendGridPanel.SetDescribe(zillionaire.config.Config.Instance().GetTransateConfig("4010015").Description.Replace("#", zillionaire.config.Config.Instance().GetConfigIntValue("ExtendPackageSize").ToString()));
+                extendGridPanel.SetDescribe(config.Config.Instance().GetTransateConfig("4010015").Description.Replace("#", config.Config.Instance().GetConfigIntValue("ExtendPackageSize").ToString()));
                 extendGridPanel.SetExtendCostLabel(ItemModule.Instance().GetExtendCost().ToString());
             }
         }
@@ -574,9 +574,9 @@ namespace zillionaire.module.item
 
         private void ExtendConfirmListener()
         {
-            if (DataModule.Instance().MySelfDAO.PackageSize == zillionaire.config.Config.Instance().GetConfigIntValue("PackageMaxSize"))
+            if (DataModule.Instance().MySelfDAO.PackageSize == config.Config.Instance().GetConfigIntValue("PackageMaxSize"))
             {
-                WindowCommonUI.Instance().TipsFailCenterAlert(this.transform, zillionaire.config.Config.Instance().GetTransateConfig("4010034").Description);
+                WindowCommonUI.Instance().TipsFailCenterAlert(this.transform, config.Config.Instance().GetTransateConfig("4010034").Description);
             }
             else if (ItemModule.Instance().GetExtendCost() <= DataModule.Instance().MySelfDAO.Diamond)
             {
@@ -585,7 +585,7 @@ namespace zillionaire.module.item
             else
             {
                 extendGridPanel.ShowPanel(false);
-                WindowCommonUI.Instance().TipsTextNoTitleCloseBtnAlert(this.transform, zillionaire.config.Config.Instance().GetTransateConfig("4010061").Description, this.gameObject, "TipsTextNoTitleClose", "BuyDiamondListener", zillionaire.config.Config.Instance().GetTransateConfig("4010062").Description, string.Empty);
+                WindowCommonUI.Instance().TipsTextNoTitleCloseBtnAlert(this.transform, config.Config.Instance().GetTransateConfig("4010061").Description, this.gameObject, "TipsTextNoTitleClose", "BuyDiamondListener", config.Config.Instance().GetTransateConfig("4010062").Description, string.Empty);
             }
         }
 
@@ -630,15 +630,15 @@ namespace zillionaire.module.item
 
             if (ItemModule.Instance().IsContainsHighQualityItem())
             {
-                WindowCommonUI.Instance().TipsTextSureCancleNoTitleAlert(this.transform, zillionaire.config.Config.Instance().GetTransateConfig("4010051").Description, this.gameObject, "TipsTextSureCancleNoTitleAlertClose", "StartStrengthenListener", string.Empty, zillionaire.config.Config.Instance().GetTransateConfig("4010055").Description, zillionaire.config.Config.Instance().GetTransateConfig("4010054").Description);
+                WindowCommonUI.Instance().TipsTextSureCancleNoTitleAlert(this.transform, config.Config.Instance().GetTransateConfig("4010051").Description, this.gameObject, "TipsTextSureCancleNoTitleAlertClose", "StartStrengthenListener", string.Empty, config.Config.Instance().GetTransateConfig("4010055").Description, config.Config.Instance().GetTransateConfig("4010054").Description);
             }
             else if (ItemModule.Instance().IsContainsAQualityItem())
             {
-                WindowCommonUI.Instance().TipsTextSureCancleNoTitleAlert(this.transform, zillionaire.config.Config.Instance().GetTransateConfig("4010052").Description, this.gameObject, "TipsTextSureCancleNoTitleAlertClose", "StartStrengthenListener", string.Empty, zillionaire.config.Config.Instance().GetTransateConfig("4010055").Description, zillionaire.config.Config.Instance().GetTransateConfig("4010054").Description);
+                WindowCommonUI.Instance().TipsTextSureCancleNoTitleAlert(this.transform, config.Config.Instance().GetTransateConfig("4010052").Description, this.gameObject, "TipsTextSureCancleNoTitleAlertClose", "StartStrengthenListener", string.Empty, config.Config.Instance().GetTransateConfig("4010055").Description, config.Config.Instance().GetTransateConfig("4010054").Description);
             }
             else if (!IsItemMaxLevel(ItemModule.Instance().StrengthenMain))
             {
-                WindowCommonUI.Instance().TipsTextSureCancleNoTitleAlert(this.transform, zillionaire.config.Config.Instance().GetTransateConfig("4010053").Description, this.gameObject, "TipsTextSureCancleNoTitleAlertClose", "StartStrengthenListener", string.Empty, zillionaire.config.Config.Instance().GetTransateConfig("4010055").Description, zillionaire.config.Config.Instance().GetTransateConfig("4010054").Description);
+                WindowCommonUI.Instance().TipsTextSureCancleNoTitleAlert(this.transform, config.Config.Instance().GetTransateConfig("4010053").Description, this.gameObject, "TipsTextSureCancleNoTitleAlertClose", "StartStrengthenListener", string.Empty, config.Config.Instance().GetTransateConfig("4010055").Description, config.Config.Instance().GetTransateConfig("4010054").Description);
             }
         }
 
@@ -649,7 +649,7 @@ namespace zillionaire.module.item
             // buy-gold prompt replaces the confirm prompt.
             if (ItemModule.Instance().GetStrengthenExp() > DataModule.Instance().MySelfDAO.Gold)
             {
-                WindowCommonUI.Instance().TipsTextNoTitleCloseBtnAlert(this.transform, zillionaire.config.Config.Instance().GetTransateConfig("4010060").Description, this.gameObject, "TipsTextNoTitleClose", "TipsTextNoTitleMessageGold", zillionaire.config.Config.Instance().GetTransateConfig("4010054").Description, string.Empty);
+                WindowCommonUI.Instance().TipsTextNoTitleCloseBtnAlert(this.transform, config.Config.Instance().GetTransateConfig("4010060").Description, this.gameObject, "TipsTextNoTitleClose", "TipsTextNoTitleMessageGold", config.Config.Instance().GetTransateConfig("4010054").Description, string.Empty);
                 WindowCommonUI.Instance().TipsTextSureCancleNoTitleClose();
             }
             else
@@ -665,7 +665,7 @@ namespace zillionaire.module.item
             max2min = true;
             if (ItemModule.Instance().ItemMaxLevel(id))
             {
-                WindowCommonUI.Instance().TipsSuccessAlert(this.transform, zillionaire.config.Config.Instance().GetTransateConfig("4010057").Description);
+                WindowCommonUI.Instance().TipsSuccessAlert(this.transform, config.Config.Instance().GetTransateConfig("4010057").Description);
                 return;
             }
             // The slot data is reset before StrengthenMain changes, so slots from an earlier main
@@ -895,13 +895,13 @@ namespace zillionaire.module.item
             // to the bag, and no draw request is sent.
             if (DataModule.Instance().MySelfDAO.PackageSize == DataModule.Instance().MyItemDAO.GetAllItem().Count)
             {
-                WindowCommonUI.Instance().TipsTextNoTitleCloseBtnAlert(this.transform, zillionaire.config.Config.Instance().GetTransateConfig("4010032").Description, this.gameObject, "TipsTextNoTitleCloseBtnClose", "ItemGridMaxListener", zillionaire.config.Config.Instance().GetTransateConfig("4010054").Description, id);
+                WindowCommonUI.Instance().TipsTextNoTitleCloseBtnAlert(this.transform, config.Config.Instance().GetTransateConfig("4010032").Description, this.gameObject, "TipsTextNoTitleCloseBtnClose", "ItemGridMaxListener", config.Config.Instance().GetTransateConfig("4010054").Description, id);
             }
             else if (id.Equals("0"))
             {
-                if (zillionaire.config.Config.Instance().GetConfigIntValue("CheapDrawPrice") > DataModule.Instance().MySelfDAO.CheapDrawMoney)
+                if (config.Config.Instance().GetConfigIntValue("CheapDrawPrice") > DataModule.Instance().MySelfDAO.CheapDrawMoney)
                 {
-                    WindowCommonUI.Instance().TipsFailCenterAlert(this.transform, zillionaire.config.Config.Instance().GetTransateConfig("4010004").Description);
+                    WindowCommonUI.Instance().TipsFailCenterAlert(this.transform, config.Config.Instance().GetTransateConfig("4010004").Description);
                 }
                 else
                 {
@@ -915,7 +915,7 @@ namespace zillionaire.module.item
             {
                 if (GetDrawCost(int.Parse(id)) > DataModule.Instance().MySelfDAO.Diamond)
                 {
-                    WindowCommonUI.Instance().TipsTextNoTitleCloseBtnAlert(this.transform, zillionaire.config.Config.Instance().GetTransateConfig("4010061").Description, this.gameObject, "TipsTextNoTitleClose", "BuyDiamondListener", zillionaire.config.Config.Instance().GetTransateConfig("4010054").Description, id);
+                    WindowCommonUI.Instance().TipsTextNoTitleCloseBtnAlert(this.transform, config.Config.Instance().GetTransateConfig("4010061").Description, this.gameObject, "TipsTextNoTitleClose", "BuyDiamondListener", config.Config.Instance().GetTransateConfig("4010054").Description, id);
                 }
                 else
                 {
@@ -1044,7 +1044,7 @@ namespace zillionaire.module.item
                     string tips2 = "可获得";
                     string tips3 = "[FFF7A3]选择了A以上的宝物，是否出售？";
                     saleMultiplePanel.SetSaleCostLabel(tips1, tips2, tips3);
-                    saleMultiplePanel.SetConfirmAndCancelLabels(zillionaire.config.Config.Instance().GetTransateConfig("4010012").Description, zillionaire.config.Config.Instance().GetTransateConfig("4010013").Description);
+                    saleMultiplePanel.SetConfirmAndCancelLabels(config.Config.Instance().GetTransateConfig("4010012").Description, config.Config.Instance().GetTransateConfig("4010013").Description);
                     saleMultiplePanel.ShowPanel(true);
                 }
                 else
@@ -1053,7 +1053,7 @@ namespace zillionaire.module.item
                     string tips2 = "可获得";
                     string tips3 = "[FFF7A3]是否出售已选宝物？";
                     saleMultiplePanel.SetSaleCostLabel(tips1, tips2, tips3);
-                    saleMultiplePanel.SetConfirmAndCancelLabels(zillionaire.config.Config.Instance().GetTransateConfig("4010012").Description, zillionaire.config.Config.Instance().GetTransateConfig("4010013").Description);
+                    saleMultiplePanel.SetConfirmAndCancelLabels(config.Config.Instance().GetTransateConfig("4010012").Description, config.Config.Instance().GetTransateConfig("4010013").Description);
                     saleMultiplePanel.ShowPanel(true);
                 }
                 // "all" as the confirm id sends the whole selection through
@@ -1124,7 +1124,7 @@ namespace zillionaire.module.item
             // The first layout uses Max2Min. SortItemByRull reads itemSortMax2Min for the actual
             // direction.
             SortAllItem(SORTTYPE.Max2Min);
-            int equipSize = zillionaire.config.Config.Instance().GetConfigIntValue("ItemEquipSize");
+            int equipSize = config.Config.Instance().GetConfigIntValue("ItemEquipSize");
             CreateEquipGrid(equipSize);
             Dictionary<string, int> userItem = DataModule.Instance().MyItemDAO.GetUserItemIds();
             foreach (string key in userItem.Keys)
@@ -1134,7 +1134,7 @@ namespace zillionaire.module.item
             
             int openGrid = ItemModule.Instance().GetOpenGrid();
             CreateCloseEquip(openGrid);
-            equipmentPanel.SetCardInfoLabel(zillionaire.config.Config.Instance().GetTransateConfig("4010007").Description.Replace("#", openGrid.ToString()));
+            equipmentPanel.SetCardInfoLabel(config.Config.Instance().GetTransateConfig("4010007").Description.Replace("#", openGrid.ToString()));
             SetHeroClass();
             SetItemNum();
             bottomAddScript.UpdateBottom();
@@ -1356,12 +1356,12 @@ namespace zillionaire.module.item
         {
             if (allEquipDict.ContainsKey(id))
             {
-                equipPanel.SetEquipBtn(zillionaire.config.Config.Instance().GetTransateConfig("4010038").Description, "blueBtn");
+                equipPanel.SetEquipBtn(config.Config.Instance().GetTransateConfig("4010038").Description, "blueBtn");
                 equipPanel.SetEquipBtnFuncName("EquipButtonListener");
             }
             else
             {
-                equipPanel.SetEquipBtn(zillionaire.config.Config.Instance().GetTransateConfig("4010037").Description, "blueBtn");
+                equipPanel.SetEquipBtn(config.Config.Instance().GetTransateConfig("4010037").Description, "blueBtn");
             }
         }
 
@@ -1579,7 +1579,7 @@ namespace zillionaire.module.item
             if (ItemModule.Instance().ItemMaxLevel(id))
             {
                 equipPanel.ShowPanel(false);
-                WindowCommonUI.Instance().TipsSuccessAlert(this.transform, zillionaire.config.Config.Instance().GetTransateConfig("4010057").Description);
+                WindowCommonUI.Instance().TipsSuccessAlert(this.transform, config.Config.Instance().GetTransateConfig("4010057").Description);
                 return true;
             }
             return false;
@@ -1591,7 +1591,7 @@ namespace zillionaire.module.item
             UI2DCamera.GetComponent<UICamera>().enabled = false;
             if (ItemModule.Instance().IsItemMaxLevel(mainStrengthen))
             {
-                strengthenPanel.SetTitleLabel(zillionaire.config.Config.Instance().GetTransateConfig("4010057").Description);
+                strengthenPanel.SetTitleLabel(config.Config.Instance().GetTransateConfig("4010057").Description);
                 strengthenPanel.SetBtnFuncName("StrengthenMaxListener");
             }
             else
@@ -1600,13 +1600,13 @@ namespace zillionaire.module.item
                 strengthenPanel.SetBtnFuncName("StrengthenSuccessListener");
             }
             SetItemDetail(mainStrengthen, strengthenPanel.equipItemBg, strengthenPanel.equipItem, strengthenPanel.equipItemQuality, strengthenPanel.equipItemLevel);
-            strengthenPanel.SetItemLevelLabel(zillionaire.config.Config.Instance().GetBaseItemConfig(DataModule.Instance().MyItemDAO.GetItem(mainStrengthen).ConfigId).Name, ItemModule.Instance().GetLevelItemDescribe(mainStrengthen, DataModule.Instance().MyItemDAO.GetItem(mainStrengthen).Level), ItemModule.Instance().GetLevelItemDescribe(mainStrengthen, ItemModule.Instance().LowLevel));
+            strengthenPanel.SetItemLevelLabel(config.Config.Instance().GetBaseItemConfig(DataModule.Instance().MyItemDAO.GetItem(mainStrengthen).ConfigId).Name, ItemModule.Instance().GetLevelItemDescribe(mainStrengthen, DataModule.Instance().MyItemDAO.GetItem(mainStrengthen).Level), ItemModule.Instance().GetLevelItemDescribe(mainStrengthen, ItemModule.Instance().LowLevel));
             // If the level did not change, no success panel follows. A tip shows the exp gained,
             // using the value saved in StrengthenAddListener.
             if (ItemModule.Instance().LowLevel == DataModule.Instance().MyItemDAO.GetItem(mainStrengthen).Level)
             {
                 strengthenPanel.ShowSuccessPanel(false);
-                WindowCommonUI.Instance().TipsSuccessAlert(this.transform, zillionaire.config.Config.Instance().GetTransateConfig("4010058").Description.Replace("#", addExp.ToString()));
+                WindowCommonUI.Instance().TipsSuccessAlert(this.transform, config.Config.Instance().GetTransateConfig("4010058").Description.Replace("#", addExp.ToString()));
             }
             else
             {
@@ -1694,7 +1694,7 @@ namespace zillionaire.module.item
             equipPanel.ShowPanel(false);
             // After a sale the mask stays only if the group cancel button is still showing.
             maskPanel.SetActive(mainPanel.groupCancleBtn.activeSelf);
-            WindowCommonUI.Instance().TipsScreenCenter(this.transform, zillionaire.config.Config.Instance().GetTransateConfig("4010044").Description);
+            WindowCommonUI.Instance().TipsScreenCenter(this.transform, config.Config.Instance().GetTransateConfig("4010044").Description);
             itemClickStatus = ItemClickStatus.NORMAL;
             tipsCostGoldMask = true;
             mainPanel.SetGroupSaleCostLabel("0");

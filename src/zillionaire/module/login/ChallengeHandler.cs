@@ -36,13 +36,13 @@ namespace zillionaire.module.login
             DataModule.Instance().MySelfDAO.RankRewardIsOpen = challenge.RankRewardIsOpen;
             DataModule.Instance().MySelfDAO.NoticeIsOpen = challenge.NoticeIsOpen;
             DataModule.Instance().MySelfDAO.ShareIsOpen = challenge.ShareIsOpen;
-            Debug.Log("zongle " + challenge.ZongLeIsOpen);
+            Debug.Log("zongle " + challenge.RenvoZoIsOpen);
             PlatformLoginModule.Instance().SetCachierURL(challenge.CashierUrl);
-            PlatformLoginModule.Instance().SetEnableZLLogin(challenge.ZongLeIsOpen);
+            PlatformLoginModule.Instance().SetEnableZLLogin(challenge.RenvoZoIsOpen);
             PlatformLoginModule.Instance().SetZLDebug(challenge.DebugSdkIsOpen);
             PlatformLoginModule.Instance().SetReceiveSDKSwitcher(true);
 
-            if(challenge.ZongLeIsOpen)
+            if(challenge.RenvoZoIsOpen)
             {
                 SDKManager.Login();
                 return;

@@ -3,7 +3,6 @@ using UnityEngine;
 using config;
 using log;
 using DTO;
-using uicommon;
 using zillionaire.command;
 using zillionaire.module.login;
 using zillionaire.uicommon;

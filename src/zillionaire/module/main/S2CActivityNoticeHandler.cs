@@ -1,6 +1,6 @@
 using UnityEngine;
 using protocol;
-using zillionaire.config;
+using config;
 using zillionaire.module.main;
 
 namespace zillionaire.module.main

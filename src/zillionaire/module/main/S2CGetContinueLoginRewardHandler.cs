@@ -13,7 +13,7 @@ namespace zillionaire.module.main
 
             // CD_REMAINNING is ignored on purpose; other unlisted results are also dropped
             // silently.
-            if (rsp.Result == ResponseCode.RC_OK)
+            if (rsp.Result == ResponseCode.OK)
             {
                 // Mails are copied to a new list before being handed to the mail store.
                 List<MailDTO> mail = new List<MailDTO>(rsp.Mails);

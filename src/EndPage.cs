@@ -1,0 +1,9 @@
+/// <summary>
+/// Page a dragged page item settles on.
+/// </summary>
+public enum EndPage
+{
+    Last,
+    Current,
+    Next,
+}

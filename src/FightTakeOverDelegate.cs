@@ -1,0 +1,4 @@
+/// <summary>
+/// Called when the take-over panel is done.
+/// </summary>
+public delegate void FightTakeOverDelegate();

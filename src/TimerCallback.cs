@@ -1,0 +1,4 @@
+/// <summary>
+/// Called by TimerModule when its time is reached.
+/// </summary>
+public delegate void TimerCallback();

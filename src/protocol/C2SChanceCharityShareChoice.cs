@@ -1,0 +1,56 @@
+namespace protocol
+{
+
+  [System.Serializable]
+  public class C2SChanceCharityShareChoice : Thrift.Protocol.TAbstractBase, Thrift.Protocol.TBase
+  {
+
+    public Isset __isset;
+    [System.Serializable]
+    public struct Isset {
+    }
+
+    public C2SChanceCharityShareChoice() {
+    }
+
+    public void Read (Thrift.Protocol.TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true)
+      {
+        Thrift.Protocol.TField field = iprot.ReadFieldBegin();
+        if (field.Type == Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          default: 
+            Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(Thrift.Protocol.TProtocol oprot) {
+      Thrift.Protocol.TStruct struc = new Thrift.Protocol.TStruct("C2SChanceCharityShareChoice");
+      oprot.WriteStructBegin(struc);
+      Thrift.Protocol.TField field = new Thrift.Protocol.TField();
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+    public override string ToString() {
+      System.Text.StringBuilder __sb = new System.Text.StringBuilder("C2SChanceCharityShareChoice(");
+      __sb.Append(")");
+      return __sb.ToString();
+    }
+
+    public static int GetProtocolType() {
+      return 100624;
+    }
+
+  }
+
+}

@@ -1,0 +1,185 @@
+namespace protocol
+{
+
+  [System.Serializable]
+  public class S2CBuyTileChoice : Thrift.Protocol.TAbstractBase, Thrift.Protocol.TBase
+  {
+    private PlayerEnum _playerIndex;
+    private int _tileIndex;
+    private int _costCash;
+    private int _discountCash;
+
+    public PlayerEnum PlayerIndex
+    {
+      get
+      {
+        return _playerIndex;
+      }
+      set
+      {
+        __isset.playerIndex = true;
+        this._playerIndex = value;
+      }
+    }
+
+    public int TileIndex
+    {
+      get
+      {
+        return _tileIndex;
+      }
+      set
+      {
+        __isset.tileIndex = true;
+        this._tileIndex = value;
+      }
+    }
+
+    public int CostCash
+    {
+      get
+      {
+        return _costCash;
+      }
+      set
+      {
+        __isset.costCash = true;
+        this._costCash = value;
+      }
+    }
+
+    public int DiscountCash
+    {
+      get
+      {
+        return _discountCash;
+      }
+      set
+      {
+        __isset.discountCash = true;
+        this._discountCash = value;
+      }
+    }
+
+
+    public Isset __isset;
+    [System.Serializable]
+    public struct Isset {
+      public bool playerIndex;
+      public bool tileIndex;
+      public bool costCash;
+      public bool discountCash;
+    }
+
+    public S2CBuyTileChoice() {
+    }
+
+    public void Read (Thrift.Protocol.TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true)
+      {
+        Thrift.Protocol.TField field = iprot.ReadFieldBegin();
+        if (field.Type == Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 1:
+            if (field.Type == Thrift.Protocol.TType.I32) {
+              PlayerIndex = (PlayerEnum)iprot.ReadI32();
+            } else { 
+              Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 2:
+            if (field.Type == Thrift.Protocol.TType.I32) {
+              TileIndex = iprot.ReadI32();
+            } else { 
+              Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 3:
+            if (field.Type == Thrift.Protocol.TType.I32) {
+              CostCash = iprot.ReadI32();
+            } else { 
+              Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 4:
+            if (field.Type == Thrift.Protocol.TType.I32) {
+              DiscountCash = iprot.ReadI32();
+            } else { 
+              Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(Thrift.Protocol.TProtocol oprot) {
+      Thrift.Protocol.TStruct struc = new Thrift.Protocol.TStruct("S2CBuyTileChoice");
+      oprot.WriteStructBegin(struc);
+      Thrift.Protocol.TField field = new Thrift.Protocol.TField();
+      if (__isset.playerIndex) {
+        field.Name = "playerIndex";
+        field.Type = Thrift.Protocol.TType.I32;
+        field.ID = 1;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32((int)PlayerIndex);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.tileIndex) {
+        field.Name = "tileIndex";
+        field.Type = Thrift.Protocol.TType.I32;
+        field.ID = 2;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32(TileIndex);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.costCash) {
+        field.Name = "costCash";
+        field.Type = Thrift.Protocol.TType.I32;
+        field.ID = 3;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32(CostCash);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.discountCash) {
+        field.Name = "discountCash";
+        field.Type = Thrift.Protocol.TType.I32;
+        field.ID = 4;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32(DiscountCash);
+        oprot.WriteFieldEnd();
+      }
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+    public override string ToString() {
+      System.Text.StringBuilder __sb = new System.Text.StringBuilder("S2CBuyTileChoice(");
+      __sb.Append("PlayerIndex: ");
+      __sb.Append(PlayerIndex);
+      __sb.Append(",TileIndex: ");
+      __sb.Append(TileIndex);
+      __sb.Append(",CostCash: ");
+      __sb.Append(CostCash);
+      __sb.Append(",DiscountCash: ");
+      __sb.Append(DiscountCash);
+      __sb.Append(")");
+      return __sb.ToString();
+    }
+
+    public static int GetProtocolType() {
+      return 100072;
+    }
+
+  }
+
+}

@@ -1,0 +1,121 @@
+namespace protocol
+{
+
+  [System.Serializable]
+  public class S2CGambleChoice : Thrift.Protocol.TAbstractBase, Thrift.Protocol.TBase
+  {
+    private GambleChoice _choice;
+    private int _curRewardCash;
+
+    public GambleChoice Choice
+    {
+      get
+      {
+        return _choice;
+      }
+      set
+      {
+        __isset.choice = true;
+        this._choice = value;
+      }
+    }
+
+    public int CurRewardCash
+    {
+      get
+      {
+        return _curRewardCash;
+      }
+      set
+      {
+        __isset.curRewardCash = true;
+        this._curRewardCash = value;
+      }
+    }
+
+
+    public Isset __isset;
+    [System.Serializable]
+    public struct Isset {
+      public bool choice;
+      public bool curRewardCash;
+    }
+
+    public S2CGambleChoice() {
+    }
+
+    public void Read (Thrift.Protocol.TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true)
+      {
+        Thrift.Protocol.TField field = iprot.ReadFieldBegin();
+        if (field.Type == Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 1:
+            if (field.Type == Thrift.Protocol.TType.I32) {
+              Choice = (GambleChoice)iprot.ReadI32();
+            } else { 
+              Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 2:
+            if (field.Type == Thrift.Protocol.TType.I32) {
+              CurRewardCash = iprot.ReadI32();
+            } else { 
+              Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(Thrift.Protocol.TProtocol oprot) {
+      Thrift.Protocol.TStruct struc = new Thrift.Protocol.TStruct("S2CGambleChoice");
+      oprot.WriteStructBegin(struc);
+      Thrift.Protocol.TField field = new Thrift.Protocol.TField();
+      if (__isset.choice) {
+        field.Name = "choice";
+        field.Type = Thrift.Protocol.TType.I32;
+        field.ID = 1;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32((int)Choice);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.curRewardCash) {
+        field.Name = "curRewardCash";
+        field.Type = Thrift.Protocol.TType.I32;
+        field.ID = 2;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32(CurRewardCash);
+        oprot.WriteFieldEnd();
+      }
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+    public override string ToString() {
+      System.Text.StringBuilder __sb = new System.Text.StringBuilder("S2CGambleChoice(");
+      __sb.Append("Choice: ");
+      __sb.Append(Choice);
+      __sb.Append(",CurRewardCash: ");
+      __sb.Append(CurRewardCash);
+      __sb.Append(")");
+      return __sb.ToString();
+    }
+
+    public static int GetProtocolType() {
+      return 100337;
+    }
+
+  }
+
+}

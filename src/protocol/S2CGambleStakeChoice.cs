@@ -1,0 +1,121 @@
+namespace protocol
+{
+
+  [System.Serializable]
+  public class S2CGambleStakeChoice : Thrift.Protocol.TAbstractBase, Thrift.Protocol.TBase
+  {
+    private PlayerEnum _playerIndex;
+    private int _stakeIndex;
+
+    public PlayerEnum PlayerIndex
+    {
+      get
+      {
+        return _playerIndex;
+      }
+      set
+      {
+        __isset.playerIndex = true;
+        this._playerIndex = value;
+      }
+    }
+
+    public int StakeIndex
+    {
+      get
+      {
+        return _stakeIndex;
+      }
+      set
+      {
+        __isset.stakeIndex = true;
+        this._stakeIndex = value;
+      }
+    }
+
+
+    public Isset __isset;
+    [System.Serializable]
+    public struct Isset {
+      public bool playerIndex;
+      public bool stakeIndex;
+    }
+
+    public S2CGambleStakeChoice() {
+    }
+
+    public void Read (Thrift.Protocol.TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true)
+      {
+        Thrift.Protocol.TField field = iprot.ReadFieldBegin();
+        if (field.Type == Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 1:
+            if (field.Type == Thrift.Protocol.TType.I32) {
+              PlayerIndex = (PlayerEnum)iprot.ReadI32();
+            } else { 
+              Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 2:
+            if (field.Type == Thrift.Protocol.TType.I32) {
+              StakeIndex = iprot.ReadI32();
+            } else { 
+              Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(Thrift.Protocol.TProtocol oprot) {
+      Thrift.Protocol.TStruct struc = new Thrift.Protocol.TStruct("S2CGambleStakeChoice");
+      oprot.WriteStructBegin(struc);
+      Thrift.Protocol.TField field = new Thrift.Protocol.TField();
+      if (__isset.playerIndex) {
+        field.Name = "playerIndex";
+        field.Type = Thrift.Protocol.TType.I32;
+        field.ID = 1;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32((int)PlayerIndex);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.stakeIndex) {
+        field.Name = "stakeIndex";
+        field.Type = Thrift.Protocol.TType.I32;
+        field.ID = 2;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32(StakeIndex);
+        oprot.WriteFieldEnd();
+      }
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+    public override string ToString() {
+      System.Text.StringBuilder __sb = new System.Text.StringBuilder("S2CGambleStakeChoice(");
+      __sb.Append("PlayerIndex: ");
+      __sb.Append(PlayerIndex);
+      __sb.Append(",StakeIndex: ");
+      __sb.Append(StakeIndex);
+      __sb.Append(")");
+      return __sb.ToString();
+    }
+
+    public static int GetProtocolType() {
+      return 100371;
+    }
+
+  }
+
+}

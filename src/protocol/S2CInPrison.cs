@@ -1,0 +1,153 @@
+namespace protocol
+{
+
+  [System.Serializable]
+  public class S2CInPrison : Thrift.Protocol.TAbstractBase, Thrift.Protocol.TBase
+  {
+    private PlayerEnum _playerIndex;
+    private ChoiceInPrison _choice;
+    private int _costCash;
+
+    public PlayerEnum PlayerIndex
+    {
+      get
+      {
+        return _playerIndex;
+      }
+      set
+      {
+        __isset.playerIndex = true;
+        this._playerIndex = value;
+      }
+    }
+
+    public ChoiceInPrison Choice
+    {
+      get
+      {
+        return _choice;
+      }
+      set
+      {
+        __isset.choice = true;
+        this._choice = value;
+      }
+    }
+
+    public int CostCash
+    {
+      get
+      {
+        return _costCash;
+      }
+      set
+      {
+        __isset.costCash = true;
+        this._costCash = value;
+      }
+    }
+
+
+    public Isset __isset;
+    [System.Serializable]
+    public struct Isset {
+      public bool playerIndex;
+      public bool choice;
+      public bool costCash;
+    }
+
+    public S2CInPrison() {
+    }
+
+    public void Read (Thrift.Protocol.TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true)
+      {
+        Thrift.Protocol.TField field = iprot.ReadFieldBegin();
+        if (field.Type == Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 1:
+            if (field.Type == Thrift.Protocol.TType.I32) {
+              PlayerIndex = (PlayerEnum)iprot.ReadI32();
+            } else { 
+              Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 2:
+            if (field.Type == Thrift.Protocol.TType.I32) {
+              Choice = (ChoiceInPrison)iprot.ReadI32();
+            } else { 
+              Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 3:
+            if (field.Type == Thrift.Protocol.TType.I32) {
+              CostCash = iprot.ReadI32();
+            } else { 
+              Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(Thrift.Protocol.TProtocol oprot) {
+      Thrift.Protocol.TStruct struc = new Thrift.Protocol.TStruct("S2CInPrison");
+      oprot.WriteStructBegin(struc);
+      Thrift.Protocol.TField field = new Thrift.Protocol.TField();
+      if (__isset.playerIndex) {
+        field.Name = "playerIndex";
+        field.Type = Thrift.Protocol.TType.I32;
+        field.ID = 1;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32((int)PlayerIndex);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.choice) {
+        field.Name = "choice";
+        field.Type = Thrift.Protocol.TType.I32;
+        field.ID = 2;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32((int)Choice);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.costCash) {
+        field.Name = "costCash";
+        field.Type = Thrift.Protocol.TType.I32;
+        field.ID = 3;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32(CostCash);
+        oprot.WriteFieldEnd();
+      }
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+    public override string ToString() {
+      System.Text.StringBuilder __sb = new System.Text.StringBuilder("S2CInPrison(");
+      __sb.Append("PlayerIndex: ");
+      __sb.Append(PlayerIndex);
+      __sb.Append(",Choice: ");
+      __sb.Append(Choice);
+      __sb.Append(",CostCash: ");
+      __sb.Append(CostCash);
+      __sb.Append(")");
+      return __sb.ToString();
+    }
+
+    public static int GetProtocolType() {
+      return 100373;
+    }
+
+  }
+
+}

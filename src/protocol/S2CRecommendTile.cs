@@ -1,0 +1,121 @@
+namespace protocol
+{
+
+  [System.Serializable]
+  public class S2CRecommendTile : Thrift.Protocol.TAbstractBase, Thrift.Protocol.TBase
+  {
+    private PlayerEnum _playerIndex;
+    private int _tileIndex;
+
+    public PlayerEnum PlayerIndex
+    {
+      get
+      {
+        return _playerIndex;
+      }
+      set
+      {
+        __isset.playerIndex = true;
+        this._playerIndex = value;
+      }
+    }
+
+    public int TileIndex
+    {
+      get
+      {
+        return _tileIndex;
+      }
+      set
+      {
+        __isset.tileIndex = true;
+        this._tileIndex = value;
+      }
+    }
+
+
+    public Isset __isset;
+    [System.Serializable]
+    public struct Isset {
+      public bool playerIndex;
+      public bool tileIndex;
+    }
+
+    public S2CRecommendTile() {
+    }
+
+    public void Read (Thrift.Protocol.TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true)
+      {
+        Thrift.Protocol.TField field = iprot.ReadFieldBegin();
+        if (field.Type == Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          case 1:
+            if (field.Type == Thrift.Protocol.TType.I32) {
+              PlayerIndex = (PlayerEnum)iprot.ReadI32();
+            } else { 
+              Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 2:
+            if (field.Type == Thrift.Protocol.TType.I32) {
+              TileIndex = iprot.ReadI32();
+            } else { 
+              Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          default: 
+            Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(Thrift.Protocol.TProtocol oprot) {
+      Thrift.Protocol.TStruct struc = new Thrift.Protocol.TStruct("S2CRecommendTile");
+      oprot.WriteStructBegin(struc);
+      Thrift.Protocol.TField field = new Thrift.Protocol.TField();
+      if (__isset.playerIndex) {
+        field.Name = "playerIndex";
+        field.Type = Thrift.Protocol.TType.I32;
+        field.ID = 1;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32((int)PlayerIndex);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.tileIndex) {
+        field.Name = "tileIndex";
+        field.Type = Thrift.Protocol.TType.I32;
+        field.ID = 2;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32(TileIndex);
+        oprot.WriteFieldEnd();
+      }
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+    public override string ToString() {
+      System.Text.StringBuilder __sb = new System.Text.StringBuilder("S2CRecommendTile(");
+      __sb.Append("PlayerIndex: ");
+      __sb.Append(PlayerIndex);
+      __sb.Append(",TileIndex: ");
+      __sb.Append(TileIndex);
+      __sb.Append(")");
+      return __sb.ToString();
+    }
+
+    public static int GetProtocolType() {
+      return 100381;
+    }
+
+  }
+
+}

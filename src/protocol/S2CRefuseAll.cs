@@ -1,0 +1,56 @@
+namespace protocol
+{
+
+  [System.Serializable]
+  public class S2CRefuseAll : Thrift.Protocol.TAbstractBase, Thrift.Protocol.TBase
+  {
+
+    public Isset __isset;
+    [System.Serializable]
+    public struct Isset {
+    }
+
+    public S2CRefuseAll() {
+    }
+
+    public void Read (Thrift.Protocol.TProtocol iprot)
+    {
+      iprot.ReadStructBegin();
+      while (true)
+      {
+        Thrift.Protocol.TField field = iprot.ReadFieldBegin();
+        if (field.Type == Thrift.Protocol.TType.Stop) { 
+          break;
+        }
+        switch (field.ID)
+        {
+          default: 
+            Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            break;
+        }
+        iprot.ReadFieldEnd();
+      }
+      iprot.ReadStructEnd();
+    }
+
+    public void Write(Thrift.Protocol.TProtocol oprot) {
+      Thrift.Protocol.TStruct struc = new Thrift.Protocol.TStruct("S2CRefuseAll");
+      oprot.WriteStructBegin(struc);
+      Thrift.Protocol.TField field = new Thrift.Protocol.TField();
+      oprot.WriteFieldStop();
+      oprot.WriteStructEnd();
+    }
+
+    public override string ToString() {
+      System.Text.StringBuilder __sb = new System.Text.StringBuilder("S2CRefuseAll(");
+      __sb.Append(")");
+      return __sb.ToString();
+    }
+
+    public static int GetProtocolType() {
+      return 100635;
+    }
+
+  }
+
+}

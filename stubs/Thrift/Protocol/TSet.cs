@@ -1,0 +1,16 @@
+// Stand-in for Apache Thrift's C# runtime: Thrift.Protocol.TSet.
+namespace Thrift.Protocol
+{
+  public struct TSet
+  {
+    public TSet(TType elementType, int count) : this()
+    {
+      ElementType = elementType;
+      Count = count;
+    }
+
+    public TType ElementType { get; set; }
+
+    public int Count { get; set; }
+  }
+}
