@@ -4,6 +4,7 @@ using com.obrotia.protocol;
 using Message;
 using messageBody;
 using com.obrotia.item;
+using protocol;
 
 /// <summary>
 /// 【Battle界面】基础的战斗场景（玩家出场前的动画之类的全部在此类处理）

@@ -4,10 +4,26 @@ namespace protocol
   [System.Serializable]
   public class S2CRespondFriend : Thrift.Protocol.TAbstractBase, Thrift.Protocol.TBase
   {
+    private ResponseCode _result;
+
+    public ResponseCode Result
+    {
+      get
+      {
+        return _result;
+      }
+      set
+      {
+        __isset.result = true;
+        this._result = value;
+      }
+    }
+
 
     public Isset __isset;
     [System.Serializable]
     public struct Isset {
+      public bool result;
     }
 
     public S2CRespondFriend() {
@@ -24,6 +40,13 @@ namespace protocol
         }
         switch (field.ID)
         {
+          case 1:
+            if (field.Type == Thrift.Protocol.TType.I32) {
+              Result = (ResponseCode)iprot.ReadI32();
+            } else { 
+              Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
           default: 
             Thrift.Protocol.TProtocolUtil.Skip(iprot, field.Type);
             break;
@@ -37,12 +60,22 @@ namespace protocol
       Thrift.Protocol.TStruct struc = new Thrift.Protocol.TStruct("S2CRespondFriend");
       oprot.WriteStructBegin(struc);
       Thrift.Protocol.TField field = new Thrift.Protocol.TField();
+      if (__isset.result) {
+        field.Name = "result";
+        field.Type = Thrift.Protocol.TType.I32;
+        field.ID = 1;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32((int)Result);
+        oprot.WriteFieldEnd();
+      }
       oprot.WriteFieldStop();
       oprot.WriteStructEnd();
     }
 
     public override string ToString() {
       System.Text.StringBuilder __sb = new System.Text.StringBuilder("S2CRespondFriend(");
+      __sb.Append("Result: ");
+      __sb.Append(Result);
       __sb.Append(")");
       return __sb.ToString();
     }

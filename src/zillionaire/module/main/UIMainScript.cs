@@ -1,0 +1,732 @@
+using System.Collections.Generic;
+using UnityEngine;
+using protocol;
+using zillionaire.uicommon;
+using zillionaire.module.herocard;
+
+namespace zillionaire.module.main
+{
+    /// <summary>
+    /// 主界面Script. The main screen is made of parts that the scene fills in (player info, rank
+    /// and mail panels, activities, check-in, first charge, redemption code); the server reply
+    /// handlers call the methods below to refresh the part they concern. Friend, mail and rank rows
+    /// are kept by id so a reply can update or remove its own row.
+    /// </summary>
+    public class UIMainScript : AbsUIWindow
+    {
+        public UIBottomAddScript bottomAddScript;//底部显示
+
+        public GameObject Top;
+        public GameObject Effect;
+
+        //玩家信息
+        public InfoPanelScript infoPanel;
+        public NewCardsButtonScript newCardsButton;
+
+        //好友排行，邮件数量
+        public RankPanelScript rankPanel;
+        public GameObject friendRankItemPrefab;
+        public GameObject friendRewardGrid;
+        public GameObject friendRewardItemPrefab;
+
+        //总排行
+        public GameObject allRankGrid;
+        public GameObject allRankItemPrefab;
+        public GameObject noRank;
+
+        //排行奖励
+        public RankRewardPanelScript rankRewardPanel;
+
+        //战绩
+        public RecordPanelScript recordPanel;
+
+        //他人信息
+        public OtherPersonScript otherPerson;
+
+        //邮件，体力
+        public MailScript mailScript;
+        public GameObject mailItemPrefab;
+        public GameObject cloverMailItemPrefab;
+
+        //活动
+        public ActivityTagScript vipTag;
+        public ActivityTagScript loopGiftTag;
+        public ActivityVipScript vipPanel;
+        public ActivityLoopGiftScript loopGiftPanel;
+        public ActivityContinueLoginScript continueLoginPanel;
+        public ActivityPanelScript activityPanel;
+        public ActivityRewardPanelScript activityRewardPanel;
+        public NewItemScript leftButtonTip;
+
+        //签到
+        public RegistrationItemScript[] registrationItems;
+
+        //首充奖励
+        public FirstChargeRewardScript firstChargeReward;
+
+        //兑换码
+        public RedemptionCodeScript redemptionCode;
+
+        /// <summary>
+        /// Rows by friend id, mail id, clover mail id and overall rank.
+        /// </summary>
+        private Dictionary<string, GameObject> friendRankDict = new Dictionary<string, GameObject>();
+        private Dictionary<string, GameObject> friendRewardDict = new Dictionary<string, GameObject>();
+        private Dictionary<string, GameObject> mailDict = new Dictionary<string, GameObject>();
+        private Dictionary<string, GameObject> cloverMailDict = new Dictionary<string, GameObject>();
+        private Dictionary<int, GameObject> allRankDict = new Dictionary<int, GameObject>();
+
+        /// <summary>
+        /// Refreshes every part from the stored data each time the main screen is shown; friend and
+        /// mail rows are rebuilt, since replies that arrive elsewhere only change the stores.
+        /// </summary>
+        public override void OnMonoEnable()
+        {
+            Top.SetActive(true);
+            Effect.SetActive(true);
+
+            bottomAddScript.UpdateBottom();
+            SetPlayerInfo();
+            SetActivity();
+            UpdateNewCards();
+            UpdateVIPSpriteInMainScene(DataModule.Instance().MySelfDAO.VipLeftSeconds > 0);
+
+            CreateFriendRank();
+            ClearMail();
+            AddMail(DataModule.Instance().MyMailDAO.GetMailList());
+            AddCloverMail();
+            if (MainModule.Instance().NewMail)
+            {
+                SetNewMail();
+            }
+
+            AllRankReward();
+            recordPanel.SetMyGreetintLabel(DataModule.Instance().MySelfDAO.Comment);
+            SetActivityTip();
+            SetLeftButtonTip();
+        }
+
+        public override void OnMonoDisable()
+        {
+            if (WindowCommonUI.Instance() != null)
+            {
+                WindowCommonUI.Instance().CloseAllAlert(true);
+            }
+            ClearFriendRank();
+        }
+
+        #region 玩家信息
+
+        private void SetPlayerInfo()
+        {
+            UserDAO self = DataModule.Instance().MySelfDAO;
+            infoPanel.SetPlayerNameLabel(self.NickName);
+
+            string diceConfigId = DataModule.Instance().MyDiceDAO.GetDice(self.UseDiceId).ConfigId;
+            infoPanel.SetDiceInfo(zillionaire.module.dice.DiceModule.Instance().GetDiceIconBack(diceConfigId),
+                zillionaire.module.dice.DiceModule.Instance().GetDiceIconFront(diceConfigId),
+                config.Config.Instance().GetBaseDiceConfig(diceConfigId).Name);
+        }
+
+        /// <summary>
+        /// 新卡数量
+        /// </summary>
+        public void UpdateNewCards()
+        {
+            int count = HeroCardModule.Instance().NewCardsCount;
+            newCardsButton.SetNewCardsBtnLabel(count.ToString());
+            newCardsButton.ShowNewCardsBtn(count > 0);
+        }
+
+        /// <summary>
+        /// The VIP badge follows the player's name on the info panel and on the own rank row.
+        /// </summary>
+        public void UpdateVIPSpriteInMainScene(bool isVip)
+        {
+            infoPanel.SetVSprite(isVip);
+            rankPanel.SetVSprite(isVip);
+        }
+
+        public void CommentRsp(string comment)
+        {
+            recordPanel.SetMyGreetintLabel(comment);
+        }
+
+        /// <summary>
+        /// UserInfoDetail carries no fields in this tree, so the profile panel is only opened.
+        /// </summary>
+        public void UserInfoDetailRsp(UserInfoDetail userInfo)
+        {
+            otherPerson.gameObject.SetActive(true);
+        }
+
+        public void ServerFailed()
+        {
+            WindowCommonUI.Instance().TipsScreenCenter(transform, "对方所在服务器维护中", true);
+        }
+
+        #endregion
+
+        #region 好友排行
+
+        /// <summary>
+        /// Friends are listed by cups, most first; the player's own row is the RankMine part and
+        /// counts in the rank numbers. A friend with support from yesterday also gets a reward row.
+        /// </summary>
+        private void CreateFriendRank()
+        {
+            ClearFriendRank();
+
+            UserDAO self = DataModule.Instance().MySelfDAO;
+            List<FriendUserInfoDTO> friends = new List<FriendUserInfoDTO>(DataModule.Instance().MyFriendDAO.FriendsInfo);
+            friends.Sort((a, b) => b.Cup.CompareTo(a.Cup));
+
+            int myRank = 1;
+            for (int i = 0; i < friends.Count; i++)
+            {
+                FriendUserInfoDTO friend = friends[i];
+                if (friend.Cup > self.TotalCup)
+                {
+                    myRank++;
+                }
+                int rank = friend.Cup > self.TotalCup ? i + 1 : i + 2;
+                string icon = config.Config.Instance().GetBaseHeroConfig(friend.UserHeroConfig).Icon;
+
+                GameObject rankGO = UICommon.CreatePrefabOri(rankPanel.FriendRankGrid.transform, friendRankItemPrefab, rank.ToString("D4"));
+                FriendRankItemScript rankItem = rankGO.GetComponent<FriendRankItemScript>();
+                rankItem.SetFriendRankItem(friend.Cup.ToString(), icon, friend.NickName);
+                rankItem.SetRankLabel(rank.ToString());
+                rankItem.SetVSprite(friend.IsVip);
+                rankItem.SetEnergyButton("GiveEnergyListener", gameObject, friend.UserId);
+                // Energy can be sent to each friend once.
+                rankItem.energyButton.gameObject.SetActive(!DataModule.Instance().MyRankDAO.SendCloverUsers.Contains(friend.UserId));
+                friendRankDict.Add(friend.UserId, rankGO);
+
+                if (friend.YestdaySupport > 0)
+                {
+                    GameObject rewardGO = UICommon.CreatePrefabOri(friendRewardGrid.transform, friendRewardItemPrefab, rank.ToString("D4"));
+                    FriendRewardItemScript rewardItem = rewardGO.GetComponent<FriendRewardItemScript>();
+                    rewardItem.SetFriendRewardItem(friend.Cup.ToString(), icon, friend.NickName);
+                    rewardItem.SetRankLabel(rank.ToString());
+                    rewardItem.SetVSprite(friend.IsVip);
+                    rewardItem.SetRewardButton("gold2", friend.YestdaySupport.ToString());
+                    rewardItem.SetGetRewardButton(friend.UserId, "GetSupportListener", gameObject);
+                    rewardItem.GetRewardButton.gameObject.SetActive(!DataModule.Instance().MyRankDAO.ReceivedSupportUsers.Contains(friend.UserId));
+                    friendRewardDict.Add(friend.UserId, rewardGO);
+                }
+            }
+
+            rankPanel.SetMineNameLabel(self.NickName);
+            rankPanel.SetMineCupLabel(self.TotalCup.ToString());
+            rankPanel.SetMineRankLabel(myRank.ToString());
+            rankPanel.SetPortraitSprite(config.Config.Instance().GetBaseHeroConfig(DataModule.Instance().MyHeroDAO.GetHeroById(self.HeroId).ConfigId).Icon);
+
+            rankPanel.FriendRankGrid.GetComponent<UIGrid>().repositionNow = true;
+            friendRewardGrid.GetComponent<UIGrid>().repositionNow = true;
+        }
+
+        private void ClearFriendRank()
+        {
+            foreach (string id in friendRankDict.Keys)
+            {
+                Destroy(friendRankDict[id]);
+            }
+            friendRankDict.Clear();
+
+            foreach (string id in friendRewardDict.Keys)
+            {
+                Destroy(friendRewardDict[id]);
+            }
+            friendRewardDict.Clear();
+        }
+
+        private void GiveEnergyListener(string friendId)
+        {
+            MainModule.Instance().SendCloverReq(friendId);
+        }
+
+        private void GetSupportListener(string friendId)
+        {
+            MainModule.Instance().GetSupportReq(friendId);
+        }
+
+        /// <summary>
+        /// 送体力成功. The friend's energy button goes away and the clover effect plays on the row.
+        /// </summary>
+        public void GiveEnergyRsp(string friendId)
+        {
+            if (friendRankDict.ContainsKey(friendId))
+            {
+                friendRankDict[friendId].GetComponent<FriendRankItemScript>().energyButton.gameObject.SetActive(false);
+                rankPanel.PlaySendCloverAnim(friendRankDict[friendId].transform);
+            }
+        }
+
+        /// <summary>
+        /// 领取好友支援成功
+        /// </summary>
+        public void GetSupportRsp(string friendId)
+        {
+            if (friendRewardDict.ContainsKey(friendId))
+            {
+                friendRewardDict[friendId].GetComponent<FriendRewardItemScript>().GetRewardButton.gameObject.SetActive(false);
+                rankPanel.PlayGoldSequenceAnim(friendRewardDict[friendId].transform);
+            }
+        }
+
+        /// <summary>
+        /// The friend store has already dropped the friend, so the list is rebuilt; when this player
+        /// did the deleting, the profile panel it was done from is closed.
+        /// </summary>
+        public void DeleteFriendRsp(string friendId, bool isMine)
+        {
+            if (isMine)
+            {
+                otherPerson.gameObject.SetActive(false);
+            }
+            CreateFriendRank();
+        }
+
+        #endregion
+
+        #region 总排行
+
+        /// <summary>
+        /// Adds one page of the overall rank; from is the rank of the first user. Rows are named by
+        /// rank so the grid keeps them in order whichever way the pages arrive.
+        /// </summary>
+        public void UpdateAllRank(int from, int population, List<UserInfoDTO> users)
+        {
+            noRank.SetActive(false);
+
+            for (int i = 0; i < users.Count; i++)
+            {
+                int rank = from + i;
+                UserInfoDTO user = users[i];
+                if (allRankDict.ContainsKey(rank))
+                {
+                    Destroy(allRankDict[rank]);
+                    allRankDict.Remove(rank);
+                }
+                GameObject go = UICommon.CreatePrefabOri(allRankGrid.transform, allRankItemPrefab, rank.ToString("D8"));
+                AllRankItemScript item = go.GetComponent<AllRankItemScript>();
+                item.SetAllRankItem(user.Cup.ToString(), config.Config.Instance().GetBaseHeroConfig(user.UserHeroConfig).Icon, user.NickName);
+                item.SetRankLabel(rank.ToString());
+                item.SetVSprite(user.IsVip);
+                allRankDict.Add(rank, go);
+            }
+
+            // The first and last user ids are where the next page up or down starts.
+            if (users.Count > 0)
+            {
+                if (MainModule.Instance().AllRankUp == -1 || from < MainModule.Instance().AllRankUp)
+                {
+                    MainModule.Instance().AllRankUpId = users[0].UserId;
+                }
+                if (from + users.Count > MainModule.Instance().AllRankDown)
+                {
+                    MainModule.Instance().AllRankDownId = users[users.Count - 1].UserId;
+                }
+            }
+
+            rankPanel.SetDownArrowActive(from + users.Count <= population);
+            allRankGrid.GetComponent<UIGrid>().repositionNow = true;
+        }
+
+        public void NoRank()
+        {
+            noRank.SetActive(true);
+            rankPanel.SetDownArrowActive(false);
+        }
+
+        #endregion
+
+        #region 排行奖励
+
+        /// <summary>
+        /// Shows the current rank on the reward panel and on the own rank row.
+        /// </summary>
+        public void RefreshRankReward(int rank, int population)
+        {
+            rankRewardPanel.SetMyRankRewardLabel(rank + "/" + population);
+            rankPanel.SetMineRankLabel(rank.ToString());
+        }
+
+        /// <summary>
+        /// Last week's rank reward: claimable while not yet received and a rank exists. A rank that
+        /// is not an index (IsIndex false) is a percentage.
+        /// </summary>
+        public void AllRankReward()
+        {
+            UserDAO self = DataModule.Instance().MySelfDAO;
+            bool canGet = !self.HasReceivedReward && self.LastWeekRank > 0;
+
+            rankRewardPanel.SetRewardThingLabel(self.LastWeekRank > 0 ? self.LastWeekRank + (self.IsIndex ? string.Empty : "%") : string.Empty);
+            rankRewardPanel.SetGetRewardBtnColliderActive(canGet);
+            rankRewardPanel.SetRankRewardNotice(canGet);
+            rankPanel.SetCanGetReward(rankPanel.canGetRewardLabel.text, canGet);
+
+            long refreshTime = DataModule.Instance().MyRankDAO.GetRecordRefreshTime();
+            rankPanel.SetRefreshLabel(UICommon.GetLeftTime(refreshTime), refreshTime > 0);
+        }
+
+        public void GetRankRewardRsp()
+        {
+            rankRewardPanel.SetGetRewardBtnColliderActive(false);
+            rankRewardPanel.SetRankRewardNotice(false);
+            rankPanel.SetCanGetReward(string.Empty, false);
+        }
+
+        #endregion
+
+        #region 邮件
+
+        /// <summary>
+        /// Adds a row for each mail not shown yet; a click on the row claims its reward.
+        /// </summary>
+        public void AddMail(List<MailDTO> mails)
+        {
+            foreach (MailDTO mail in mails)
+            {
+                if (!mailDict.ContainsKey(mail.Id))
+                {
+                    GameObject go = UICommon.CreatePrefab(mailScript.mailGrid.transform, mailItemPrefab, mail.Id, mail.Id, "GetRewardListener", gameObject);
+                    // System mail has no sender.
+                    go.transform.Find("Label").GetComponent<UILabel>().text = mail.From == null ? string.Empty : mail.From.NickName;
+                    mailDict.Add(mail.Id, go);
+                }
+            }
+            mailScript.mailGrid.GetComponent<UIGrid>().repositionNow = true;
+            SetMailCount();
+        }
+
+        private void AddCloverMail()
+        {
+            foreach (CloverMailDTO cloverMail in DataModule.Instance().MyMailDAO.GetCloverMailList())
+            {
+                if (!cloverMailDict.ContainsKey(cloverMail.Id))
+                {
+                    GameObject go = UICommon.CreatePrefab(mailScript.mailGrid.transform, cloverMailItemPrefab, cloverMail.Id, cloverMail.Id, "GetCloverListener", gameObject);
+                    go.transform.Find("Label").GetComponent<UILabel>().text = cloverMail.From.NickName;
+                    cloverMailDict.Add(cloverMail.Id, go);
+                }
+            }
+            mailScript.mailGrid.GetComponent<UIGrid>().repositionNow = true;
+            SetMailCount();
+        }
+
+        private void ClearMail()
+        {
+            foreach (string id in mailDict.Keys)
+            {
+                Destroy(mailDict[id]);
+            }
+            mailDict.Clear();
+
+            foreach (string id in cloverMailDict.Keys)
+            {
+                Destroy(cloverMailDict[id]);
+            }
+            cloverMailDict.Clear();
+        }
+
+        private void RemoveMail(string id)
+        {
+            if (mailDict.ContainsKey(id))
+            {
+                Destroy(mailDict[id]);
+                mailDict.Remove(id);
+            }
+            mailScript.mailGrid.GetComponent<UIGrid>().repositionNow = true;
+            SetMailCount();
+        }
+
+        private void RemoveCloverMail(string id)
+        {
+            if (cloverMailDict.ContainsKey(id))
+            {
+                Destroy(cloverMailDict[id]);
+                cloverMailDict.Remove(id);
+            }
+            mailScript.mailGrid.GetComponent<UIGrid>().repositionNow = true;
+            SetMailCount();
+        }
+
+        private void GetRewardListener(string mailId)
+        {
+            MainModule.Instance().GetRewardReq(mailId);
+        }
+
+        private void GetCloverListener(string cloverMailId)
+        {
+            MainModule.Instance().GetCloverReq(cloverMailId);
+        }
+
+        /// <summary>
+        /// The oldest mail was dropped from the store because the mailbox was full.
+        /// </summary>
+        public void DeleteOldMail(string mailId)
+        {
+            RemoveMail(mailId);
+        }
+
+        /// <summary>
+        /// 领取邮件奖励成功
+        /// </summary>
+        public void GetRewardRsp(string mailId)
+        {
+            RemoveMail(mailId);
+        }
+
+        /// <summary>
+        /// 领取体力成功
+        /// </summary>
+        public void GetCloverRsp(string cloverMailId)
+        {
+            RemoveCloverMail(cloverMailId);
+        }
+
+        /// <summary>
+        /// The handler has deleted every clover mail it received; their rows go too.
+        /// </summary>
+        public void GetAllCloverRsp()
+        {
+            List<string> ids = new List<string>(cloverMailDict.Keys);
+            foreach (string id in ids)
+            {
+                if (DataModule.Instance().MyMailDAO.GetCloverMail(id) == null)
+                {
+                    RemoveCloverMail(id);
+                }
+            }
+            SetMailCount();
+        }
+
+        /// <summary>
+        /// Counts on the rank panel's mail button and on the mail panel. Get-all stays usable while
+        /// clover mail is waiting and receives are left today.
+        /// </summary>
+        public void SetMailCount()
+        {
+            int mailCount = DataModule.Instance().MyMailDAO.GetMailList().Count;
+            int cloverCount = DataModule.Instance().MyMailDAO.GetCloverMailList().Count;
+            int leftReceive = DataModule.Instance().MySelfDAO.LeftReceiveCloverTimes;
+
+            rankPanel.SetMailCountLabel((mailCount + cloverCount).ToString());
+            rankPanel.SetMailCountSpriteActive(mailCount + cloverCount > 0);
+            mailScript.SetMailLeftLabel(mailCount.ToString());
+            mailScript.SetEnergyLeftLabel(leftReceive.ToString());
+            mailScript.SetAllCloverBtnActive(cloverCount > 0 && leftReceive > 0, mailScript.getAllCloverBtnLabel.text);
+        }
+
+        public void SetNewMail()
+        {
+            rankPanel.SetMailNewSpriteActive(true);
+        }
+
+        #endregion
+
+        #region 活动
+
+        /// <summary>
+        /// 钥匙数量，抽奖按钮
+        /// </summary>
+        public void SetActivity()
+        {
+            string keyNum = DataModule.Instance().MySelfDAO.KeyNum.ToString();
+            infoPanel.SetKeyNumOutLabel(keyNum);
+            activityPanel.SetKeyNumInLabel(keyNum);
+            activityPanel.SetAcitvityOneButton(MainModule.Instance().IsHaveOneKey());
+            activityPanel.SetActivityFiveButton(MainModule.Instance().IsHaveFiveKey());
+        }
+
+        /// <summary>
+        /// 抽奖结果. The reward comes as a mail; one box per reward of the mail and of the missed
+        /// rewards is opened on the reward panel.
+        /// </summary>
+        public void DrawTreasureRsp(MailDTO mail, List<RewardDTO> missRewards)
+        {
+            AddMail(new List<MailDTO> { mail });
+            SetActivity();
+
+            int rewardCount = mail.Rewards.Count + missRewards.Count;
+            activityRewardPanel.gameObject.SetActive(true);
+            activityRewardPanel.SetAllDrawTreasureFalse();
+            for (int i = 0; i < activityRewardPanel.activityRewardList.Count; i++)
+            {
+                activityRewardPanel.SetOpenBoxButton(i, false);
+                activityRewardPanel.SetDrawSpriteActive(i, i < rewardCount);
+            }
+        }
+
+        /// <summary>
+        /// Tips on the activity tags: VIP diamonds that can be collected, and a serial gift bag whose
+        /// task is finished.
+        /// </summary>
+        public void SetActivityTip()
+        {
+            vipTag.SetTipSprite(CanGetVipDiamond());
+            loopGiftTag.SetTipSprite(CanGetLoopGift());
+        }
+
+        /// <summary>
+        /// The tip on the main screen's left button shows while any activity reward or the first
+        /// charge reward can be collected.
+        /// </summary>
+        public void SetLeftButtonTip()
+        {
+            UserDAO self = DataModule.Instance().MySelfDAO;
+            bool canGetFirstCharge = self.FirstChargeRewardIsOpen && self.CanGetFirstChargeReward;
+            if (CanGetVipDiamond() || CanGetLoopGift() || canGetFirstCharge)
+            {
+                leftButtonTip.ShowTip();
+            }
+            else
+            {
+                leftButtonTip.HideTip();
+            }
+        }
+
+        private bool CanGetVipDiamond()
+        {
+            UserDAO self = DataModule.Instance().MySelfDAO;
+            return self.VipLeftSeconds > 0 && !self.HasGetVipDiamonds;
+        }
+
+        private bool CanGetLoopGift()
+        {
+            Dictionary<string, string> serialEvents = DataModule.Instance().MySelfDAO.SerialEvents;
+            if (serialEvents == null)
+            {
+                return false;
+            }
+            foreach (string eventId in serialEvents.Keys)
+            {
+                if (MainModule.Instance().CanGetLoopGift(eventId))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Continue-login rewards arrive as mail.
+        /// </summary>
+        public void AfterGetReward()
+        {
+            AddMail(DataModule.Instance().MyMailDAO.GetMailList());
+            SetActivityTip();
+            SetLeftButtonTip();
+        }
+
+        public void ShowContinueLoginOutOfDate()
+        {
+            DataModule.Instance().MySelfDAO.IsContinueLoginOutOfDate = true;
+            continueLoginPanel.CloseContent();
+        }
+
+        /// <summary>
+        /// VIP bought: the VIP page switches to its subscribed view.
+        /// </summary>
+        public void SwitchContent(bool isCharge)
+        {
+            vipPanel.SetVipIsCharge(isCharge);
+        }
+
+        /// <summary>
+        /// Daily VIP diamonds and the days left; collecting is allowed until done today.
+        /// </summary>
+        public void InitVIPDiamond(int vipDiamond, long leftSecond)
+        {
+            vipPanel.SetChargedRewardInfo(vipPanel.backDescribe.text, "diamond1", vipDiamond.ToString());
+            vipPanel.SetLeftDay(UICommon.GetLeftDay(leftSecond).ToString());
+            vipPanel.SetGetButtonInfo(vipPanel.getBtnText.text, !DataModule.Instance().MySelfDAO.HasGetVipDiamonds);
+            SetActivityTip();
+            SetLeftButtonTip();
+        }
+
+        /// <summary>
+        /// The new diamond total is already stored and shown by the bottom bar.
+        /// </summary>
+        public void AfterGetVIPDiamondSuccess(int diamond)
+        {
+            DataModule.Instance().MySelfDAO.HasGetVipDiamonds = true;
+            vipPanel.SetGetButtonInfo(vipPanel.getBtnText.text, false);
+            SetActivityTip();
+            SetLeftButtonTip();
+        }
+
+        /// <summary>
+        /// 循环礼包领取结果: on success the gift cards turn over; on failure the button can be used
+        /// again.
+        /// </summary>
+        public void GetSerialGiftBagRsp(bool isSuccess)
+        {
+            if (isSuccess)
+            {
+                loopGiftPanel.SetAllIconTurn();
+                loopGiftPanel.SetGetButtonInfo(loopGiftPanel.getBtnText.text, false);
+                AddMail(DataModule.Instance().MyMailDAO.GetMailList());
+            }
+            else
+            {
+                loopGiftPanel.SetGetButtonInfo(loopGiftPanel.getBtnText.text, true);
+            }
+        }
+
+        /// <summary>
+        /// The serial gift bag's task is done, so its gift can be collected.
+        /// </summary>
+        public void SerialGiftBagTaskFinishedRsp()
+        {
+            loopGiftPanel.SetGetButtonInfo(loopGiftPanel.getBtnText.text, true);
+            SetActivityTip();
+            SetLeftButtonTip();
+        }
+
+        #endregion
+
+        #region 签到，首充，兑换码
+
+        /// <summary>
+        /// checkInId is the day's index in registrationItems; that day gets its stamp.
+        /// </summary>
+        public void GetCheckInRewardRsp(string checkInId)
+        {
+            int idx;
+            if (int.TryParse(checkInId, out idx) && idx >= 0 && idx < registrationItems.Length)
+            {
+                registrationItems[idx].SetGetRewardBtnActive(false);
+                registrationItems[idx].SetStampActive(true);
+                registrationItems[idx].PlayRegistrationAnim();
+            }
+        }
+
+        /// <summary>
+        /// 首充奖励领取成功: each reward slot gets its stamp and the charge button turns gray.
+        /// </summary>
+        public void FirstChargeRewardRsp()
+        {
+            for (int i = 0; i < firstChargeReward.stamp.Count && i < firstChargeReward.animParent.Count; i++)
+            {
+                firstChargeReward.PlayAnim(i);
+            }
+            firstChargeReward.SetChargeButtonActive(false);
+            SetLeftButtonTip();
+        }
+
+        /// <summary>
+        /// 兑换码结果: the input alert closes and the result panel shows the reply text and face.
+        /// </summary>
+        public void RedemptioncodeRsp(string rspLabel, string describe, string face)
+        {
+            redemptionCode.SetRedemptionCodeAlertActive(false);
+            redemptionCode.SetRedemptionRspGOActive(true);
+            redemptionCode.SetRedemptionCodeRspPanel(rspLabel, describe, face);
+            AddMail(DataModule.Instance().MyMailDAO.GetMailList());
+        }
+
+        #endregion
+    }
+}
