@@ -88,11 +88,11 @@ public class ActivityPanelScript : MonoBehaviour {
 			// The five-battle button is blue and the one-battle button is yellow; SetBtnDisable
 			// greys out either one.
 			UIZillionaireCommon.SetBtnEnable(ActivityFiveButton,
-			                               UIZillionaireCommon.BTNCOLOR.BLUE);
+			                               UIZillionaireCommon.BTNCOLOR.BLUE, false);
 		}
 		else 
 		{
-			UIZillionaireCommon.SetBtnDisable(ActivityFiveButton);
+			UIZillionaireCommon.SetBtnDisable(ActivityFiveButton, false);
 		}
 
 	}
@@ -115,11 +115,11 @@ public class ActivityPanelScript : MonoBehaviour {
 		if (active)
 		{
 			UIZillionaireCommon.SetBtnEnable(ActivityOneButton,
-			                            UIZillionaireCommon.BTNCOLOR.YELLOW);
+			                            UIZillionaireCommon.BTNCOLOR.YELLOW, false);
 		}
 		else
 		{
-			UIZillionaireCommon.SetBtnDisable(ActivityOneButton);
+			UIZillionaireCommon.SetBtnDisable(ActivityOneButton, false);
 		}
 		
 	}

@@ -136,7 +136,7 @@ public class FightBuildScenicPanelBeh : AbsOperatePanelBeh
             // Any type other than view1 or view2 logs an exception and leaves the labels as they
             // were.
             default:
-                LogModule.LogException("show scenic char pointType has ex!");
+                LogModule.LogException("show scenic char pointType has ex!", null);
                 break;
         }
     } 

@@ -73,7 +73,7 @@ public class FightStepInStartPointHandler : AbsFightMessageHandler
 			default:
 				// An unknown status only logs and never calls HandleDone, so the handler stays
 				// open.
-				LogModule.LogException("Error Step in start point: " + msg.Status);
+				LogModule.LogException("Error Step in start point: " + msg.Status, null);
 				break;
 			}
 

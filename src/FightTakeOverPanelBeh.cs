@@ -91,9 +91,9 @@ public class FightTakeOverPanelBeh : AbsOperatePanelBeh
 
         SetTweenDis(takeoverPlayerIdx, tileIdx);
 
-        takeOverSprite.gameObject.SetTween(TweenType.Alpha);
-        takeOverSprite.gameObject.SetTween(TweenType.Scale);
-        takeOverSprite.gameObject.SetTween(TweenType.Position);
+        UICommon.SetTween(takeOverSprite.gameObject, TweenType.Alpha);
+        UICommon.SetTween(takeOverSprite.gameObject, TweenType.Scale);
+        UICommon.SetTween(takeOverSprite.gameObject, TweenType.Position);
     }
 
     private void StopDis()
@@ -120,9 +120,9 @@ public class FightTakeOverPanelBeh : AbsOperatePanelBeh
         spriteScale.from = Vector3.zero;
         spriteScale.to = Vector3.one;
 
-        takeOverSprite.gameObject.SetTween(TweenType.Alpha);
-        takeOverSprite.gameObject.SetTween(TweenType.Scale);
-        takeOverSprite.gameObject.SetTween(TweenType.Position);
+        UICommon.SetTween(takeOverSprite.gameObject, TweenType.Alpha);
+        UICommon.SetTween(takeOverSprite.gameObject, TweenType.Scale);
+        UICommon.SetTween(takeOverSprite.gameObject, TweenType.Position);
 
         // The tile first shows in toIdx's colours before the swap.
         SetTileIcon(tileIdx, toIdx);

@@ -21,7 +21,7 @@ public class FightTaxBrokeHandler : AbsFightMessageHandler
 			StarMapBeh.Instance().taxReward.Show();
 		}		
 		
-		heroBeh.playerInfoPanelBeh.ShowPayCashSroll(heroBeh.Cash - msg.Tax);
+		heroBeh.playerInfoPanelBeh.ShowPayCashSroll(heroBeh.Cash - msg.Tax, 0);
 		FlyCashPoolBeh.Instance().Fly(new FlyCashData(msg.Tax, heroBeh.playerUIPos, PlayerEnum.None));
 		
 		FightModule.Instance().PlaySound(FightModule.Instance().FightMapSoundConf.GoBroke);

@@ -27,7 +27,7 @@ public class FightTaxByGoldLoanHandler : AbsFightMessageHandler
 			StarMapBeh.Instance().taxReward.Show();
 		}		
 		
-		curSelectedHero.playerInfoPanelBeh.ShowPayCashSroll(curSelectedHero.Cash - msg.Tax);
+		curSelectedHero.playerInfoPanelBeh.ShowPayCashSroll(curSelectedHero.Cash - msg.Tax, 0);
 		FlyCashPoolBeh.Instance().Fly(new FlyCashData(msg.Tax, curSelectedHero.playerUIPos, PlayerEnum.None));
 		
 		curSelectedHero.PayTax(msg.Tax);

@@ -53,7 +53,7 @@ public class RollDiceAction : AbsTeachingAction
                              UnityEngine.Random.Range(Math.Max(1, point - 6), point - 1);
             n2 = point - n1;
         }
-        hero.RollDice(n1, n2);
+        hero.RollDice(n1, n2, null);
 
         if (!isExpect)
         {
@@ -78,7 +78,7 @@ public class RollDiceAction : AbsTeachingAction
             {
                 // With no callback, this action never calls HandleDone itself, so the queue stalls
                 // until something else advances it.
-                GetUIRookieScene().rollEffectPanel.Show(n1 + n2, 0, n1 + n2); //如果要设置断点，有的操作需要等新手养成页面点击跳过以后才触发，故这里不能设置回调                    
+                GetUIRookieScene().rollEffectPanel.Show(n1 + n2, 0, n1 + n2, null); //如果要设置断点，有的操作需要等新手养成页面点击跳过以后才触发，故这里不能设置回调                    
             }
         }
     }

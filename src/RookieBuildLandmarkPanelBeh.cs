@@ -34,7 +34,7 @@ public class RookieBuildLandmarkPanelBeh : MonoBehaviour
 		buildingNameLabel.text = conf.Name;
 
 		// Levels start at 1 and the lists at 0, so level 3 reads index 2.
-		int mostBuildableIndex = AreaBuildingManager.MostBuildableLevel - 1;
+		int mostBuildableIndex = (int)AreaBuildingManager.MostBuildableLevel - 1;
 		int buyPrice = conf.BuildCostList[mostBuildableIndex];
 
 		int tollPrice = conf.TollCostList[mostBuildableIndex];

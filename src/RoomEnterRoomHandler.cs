@@ -33,7 +33,7 @@ public class RoomEnterRoomHandler : IMessageHandler
         if (RoomModule.Instance().isInvited)
         {
             Window pushWindow = RoomModule.Instance().GetPushWindow(false, 
-                enterResult.RoomType == RoomType.Team);
+                enterResult.RoomType == RoomType.Team, false);
            
             WindowManagerBeh.Instance().PushWindow(pushWindow);
         }
@@ -42,7 +42,7 @@ public class RoomEnterRoomHandler : IMessageHandler
             // Whether the player was in create mode picks the creator or the joiner window.
             bool isCreatScene = RoomModule.Instance().fightLevelData.GetFightCondition() is BaseCreatFightCondition;
             Window pushWindow = RoomModule.Instance().GetPushWindow(isCreatScene,
-                enterResult.RoomType == RoomType.Team);
+                enterResult.RoomType == RoomType.Team, false);
             WindowManagerBeh.Instance().PushWindow(pushWindow);
         }
 

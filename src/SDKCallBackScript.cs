@@ -176,19 +176,19 @@ public class SDKCallBackScript : MonoBehaviour
             }
             else if (status.Equals(1))
             {
-                LogModule.LogException("order req param has ex!");
+                LogModule.LogException("order req param has ex!", null);
             }
             else if (status.Equals(11))
             {
-                LogModule.LogException("cashier not exist!");
+                LogModule.LogException("cashier not exist!", null);
             }
             else if (status.Equals(16))
             {
-                LogModule.LogException("cashier dataBase error!");
+                LogModule.LogException("cashier dataBase error!", null);
             }
             else
             {
-                LogModule.LogException("cashier back has ex!");
+                LogModule.LogException("cashier back has ex!", null);
             }
         }
         else

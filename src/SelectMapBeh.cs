@@ -55,7 +55,7 @@ public class SelectMapBeh : MonoBehaviour
 		case MapType.Random:
 			break;
 		default:
-			LogModule.LogWarning("Help map btn click, the mapType has er: " + RoomModule.Instance().mapType);
+			LogModule.LogWarning("Help map btn click, the mapType has er: " + RoomModule.Instance().mapType, null);
 			break;
 		}
 	}
@@ -74,7 +74,7 @@ public class SelectMapBeh : MonoBehaviour
 			mapDesLabel.text = Config.GetTranslateDescription("6000036");
 			break;
 		default:
-			LogModule.LogWarning("Set map describe, the mapType has er: " + RoomModule.Instance().mapType);
+			LogModule.LogWarning("Set map describe, the mapType has er: " + RoomModule.Instance().mapType, null);
 			break;
 		}
 	}

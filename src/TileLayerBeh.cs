@@ -600,7 +600,7 @@ public class TileLayerBeh : MonoBehaviour
             case BuildLevel.Level3:
                 return FightModule.Instance().FightMapSoundConf.ResortBuild3;
             default:
-                LogModule.LogException("Error build scenic level : " + buildLevel);
+                LogModule.LogException("Error build scenic level : " + buildLevel, null);
                 return null;
         }
     }

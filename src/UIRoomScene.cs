@@ -220,7 +220,7 @@ public class UIRoomScene : AbsUIWindow
         }
         else
         {
-            // Guests see a toggle: "prepare" when Normal and "ready" when Ready. Any other status
+            // Guests see a toggle: "prepare" when Preparing and "ready" when Ready. Any other status
             // leaves the button untouched.
             PlayerStatus status = RoomModule.Instance().GetMyself().Status;
             switch (status)

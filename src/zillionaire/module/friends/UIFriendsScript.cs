@@ -315,7 +315,7 @@ namespace zillionaire.module.friends
 	        }
 	        else
 	        {
-	            UIZillionaireCommon.SetBtnEnable(friendItemScript.btnAccept, UIZillionaireCommon.BTNCOLOR.GREEN);
+	            UIZillionaireCommon.SetBtnEnable(friendItemScript.btnAccept, UIZillionaireCommon.BTNCOLOR.GREEN, false);
 				friendItemScript.SetBtnAccept("加为好友", !isInvited);
 				friendItemScript.ShowCommonBg(true);
 	            friendItemScript.SetBtnBg(this.common0Atlas, "greenBtn");
@@ -399,7 +399,7 @@ namespace zillionaire.module.friends
 
 			if (inviteOthersTab.GetSearchInputValue().Equals(DataModule.Instance().MySelfDAO.UniqueId))
 			{
-				WindowCommonUI.Instance().TipsFailCenterAlert(transform, config.Config.Instance().GetTransateConfig("1020003").Description);
+				WindowCommonUI.Instance().TipsFailCenterAlert(transform, config.Config.Instance().GetTransateConfig("1020003").Description, false);
 				return;
 		    }
 		    
@@ -407,14 +407,14 @@ namespace zillionaire.module.friends
 	        // but the request sends the original text, not id.
 	        if (!int.TryParse(inviteOthersTab.GetSearchInputValue(), out id))
 	        {
-	            WindowCommonUI.Instance().TipsFailCenterAlert(transform, config.Config.Instance().GetTransateConfig("1020004").Description);
+	            WindowCommonUI.Instance().TipsFailCenterAlert(transform, config.Config.Instance().GetTransateConfig("1020004").Description, false);
 	            return;
 	        }
 				
 		    // Equality only: a friend count above MaxFriendSize would pass this check.
 		    if (DataModule.Instance().MyFriendDAO.FriendsInfo.Count == config.Config.Instance().GetConfigIntValue("MaxFriendSize"))
 		    {
-		        WindowCommonUI.Instance().TipsFailCenterAlert(transform, config.Config.Instance().GetTransateConfig("1020011").Description);
+		        WindowCommonUI.Instance().TipsFailCenterAlert(transform, config.Config.Instance().GetTransateConfig("1020011").Description, false);
 	            return;
 	        }
 	        FriendsModule.Instance().SearchFriendReq(inviteOthersTab.GetSearchInputValue());
@@ -446,7 +446,7 @@ namespace zillionaire.module.friends
 			
 	        if (str.Equals(string.Empty))
 	        {
-	            UIZillionaireCommon.SetBtnDisable(inviteOthersTab.btnSearchConfirm);
+	            UIZillionaireCommon.SetBtnDisable(inviteOthersTab.btnSearchConfirm, false);
 	            inviteOthersTab.ShowBtnCleanSearch(false);
 	            inviteOthersTab.ShowNotFindFriend(false);
 	            inviteOthersTab.ShowBtnSuggestionFriend(true);
@@ -455,12 +455,12 @@ namespace zillionaire.module.friends
 	        }
 	        else if (str.Equals("\b") && this.inviteOthersTab.GetSearchInputValue().Length == 1)
 	        {
-	            UIZillionaireCommon.SetBtnDisable(inviteOthersTab.btnSearchConfirm);
+	            UIZillionaireCommon.SetBtnDisable(inviteOthersTab.btnSearchConfirm, false);
 	            inviteOthersTab.ShowBtnCleanSearch(false);
 	        }
 			else
 			{
-				UIZillionaireCommon.SetBtnEnable(inviteOthersTab.btnSearchConfirm, UIZillionaireCommon.BTNCOLOR.GREEN);
+				UIZillionaireCommon.SetBtnEnable(inviteOthersTab.btnSearchConfirm, UIZillionaireCommon.BTNCOLOR.GREEN, false);
 	            inviteOthersTab.ShowBtnCleanSearch(true);
 			}
 		}
@@ -539,7 +539,7 @@ namespace zillionaire.module.friends
 	    private void RefuseAllListener()
 	    {
 			WindowCommonUI.Instance().TipsTextNoTitleCloseBtnAlert(transform, config.Config.Instance().GetTransateConfig("1020008").Description, gameObject, 
-			    "CloseAllAlert", "RefuseAll", config.Config.Instance().GetTransateConfig("4010054").Description);
+			    "CloseAllAlert", "RefuseAll", config.Config.Instance().GetTransateConfig("4010054").Description, string.Empty, false);
 	    }
 
 		private void RefuseAll()
@@ -549,7 +549,7 @@ namespace zillionaire.module.friends
 				FriendsModule.Instance().RefuseAll();
 			}
 			this.CloseAllAlert();
-			WindowCommonUI.Instance().TipsSuccessAlert(transform, config.Config.Instance().GetTransateConfig("1020020").Description);
+			WindowCommonUI.Instance().TipsSuccessAlert(transform, config.Config.Instance().GetTransateConfig("1020020").Description, false);
 		}
 		
 		/// <summary>
@@ -580,7 +580,7 @@ namespace zillionaire.module.friends
 
 			if (DataModule.Instance().MyFriendDAO.GetFriend(id) != null)
 			{
-				WindowCommonUI.Instance().TipsSuccessAlert(transform, config.Config.Instance().GetTransateConfig("1020005").Description);
+				WindowCommonUI.Instance().TipsSuccessAlert(transform, config.Config.Instance().GetTransateConfig("1020005").Description, false);
 				if (this.suggestionFriendDict.ContainsKey(id))
 				{
 					FriendsItemScript friendItemScript = this.suggestionFriendDict[id].GetComponent<FriendsItemScript>();
@@ -595,7 +595,7 @@ namespace zillionaire.module.friends
 			}
 	        if (FriendsModule.Instance().IsInviteFriend(id))
 	        {
-	            WindowCommonUI.Instance().TipsFailCenterAlert(transform, config.Config.Instance().GetTransateConfig("1020006").Description);
+	            WindowCommonUI.Instance().TipsFailCenterAlert(transform, config.Config.Instance().GetTransateConfig("1020006").Description, false);
 				if(this.suggestionFriendDict.ContainsKey(id))
 				{
 					FriendsItemScript friendItemScript = this.suggestionFriendDict[id].GetComponent<FriendsItemScript>();
@@ -613,7 +613,7 @@ namespace zillionaire.module.friends
 			}
 			else
 			{
-				WindowCommonUI.Instance().TipsFailCenterAlert(transform, config.Config.Instance().GetTransateConfig("1020010").Description);
+				WindowCommonUI.Instance().TipsFailCenterAlert(transform, config.Config.Instance().GetTransateConfig("1020010").Description, false);
 				isCanInviting = true;
 			}
 		}
@@ -638,13 +638,13 @@ namespace zillionaire.module.friends
 	    {
 	        if (searchedFriend == null)
 	        {
-	            WindowCommonUI.Instance().TipsFailCenterAlert(transform, config.Config.Instance().GetTransateConfig("1020015").Description);
+	            WindowCommonUI.Instance().TipsFailCenterAlert(transform, config.Config.Instance().GetTransateConfig("1020015").Description, false);
 	            return;
 	        }
 
 	        if (DataModule.Instance().MyFriendDAO.GetFriend(searchedFriend.UserId) != null)
 	        {
-				WindowCommonUI.Instance().TipsFailCenterAlert(transform, config.Config.Instance().GetTransateConfig("1020005").Description);
+				WindowCommonUI.Instance().TipsFailCenterAlert(transform, config.Config.Instance().GetTransateConfig("1020005").Description, false);
 	            return;
 	        }
 
@@ -721,7 +721,7 @@ namespace zillionaire.module.friends
 
 		   if(DataModule.Instance().MyFriendDAO.FriendsInfo.Count == config.Config.Instance().GetConfigIntValue("MaxFriendSize"))
 		   {
-				WindowCommonUI.Instance().TipsFailCenterAlert(transform, config.Config.Instance().GetTransateConfig("1020011").Description);
+				WindowCommonUI.Instance().TipsFailCenterAlert(transform, config.Config.Instance().GetTransateConfig("1020011").Description, false);
 	            return;
 		   }
 	        FriendsModule.Instance().RespondFriendReq(id, accept);
@@ -773,13 +773,13 @@ namespace zillionaire.module.friends
 				{
 	                string acceptTips = config.Config.Instance().GetTransateConfig("1020009").Description.Replace(
 	                    "$", DataModule.Instance().MyFriendDAO.GetInvitationName(id));
-	                WindowCommonUI.Instance().TipsSuccessAlert(transform, acceptTips);
+	                WindowCommonUI.Instance().TipsSuccessAlert(transform, acceptTips, false);
  				    friendItemScript.SetOperateAcceptBtn("accepted", false);
 					this.friendInvitationDict.Remove(id);
 				}
 				else
 				{
-					WindowCommonUI.Instance().TipsSuccessAlert(transform, config.Config.Instance().GetTransateConfig("1020020").Description);
+					WindowCommonUI.Instance().TipsSuccessAlert(transform, config.Config.Instance().GetTransateConfig("1020020").Description, false);
 					friendItemScript.SetOperateAcceptBtn("refused", false);
 					this.friendInvitationDict.Remove(id);
 				}
@@ -818,7 +818,7 @@ namespace zillionaire.module.friends
 
 		private void FullFriends()
 		{
-            WindowCommonUI.Instance().TipsFailCenterAlert(transform, "对方珍稀灵兽槽已满，请检查才是");
+            WindowCommonUI.Instance().TipsFailCenterAlert(transform, "对方珍稀灵兽槽已满，请检查才是", false);
 		}
 
 	    /// <summary>
@@ -902,7 +902,7 @@ namespace zillionaire.module.friends
 	        }
 	        SetInvitedFriend(inviteOthersTab.searchedPanel, true);
 
-	        WindowCommonUI.Instance().TipsSuccessAlert(transform, config.Config.Instance().GetTransateConfig("1020006").Description);
+	        WindowCommonUI.Instance().TipsSuccessAlert(transform, config.Config.Instance().GetTransateConfig("1020006").Description, false);
 			isCanInviting = true;
 	    }
 		
@@ -916,12 +916,12 @@ namespace zillionaire.module.friends
 	        if (diffTime > 0)
 	        {
 				mySuggestionTab.SetSuggestionCDLabel(true, UICommon.GetCdTime(diffTime, FormatTimeType.Minute));
-	            UIZillionaireCommon.SetBtnDisable(mySuggestionTab.btnChangeAll);
+	            UIZillionaireCommon.SetBtnDisable(mySuggestionTab.btnChangeAll, false);
 	        }
 	        else
 	        {
 	            mySuggestionTab.SetSuggestionCDLabel(false, string.Empty);
-	            UIZillionaireCommon.SetBtnEnable(mySuggestionTab.btnChangeAll, UIZillionaireCommon.BTNCOLOR.YELLOW);
+	            UIZillionaireCommon.SetBtnEnable(mySuggestionTab.btnChangeAll, UIZillionaireCommon.BTNCOLOR.YELLOW, false);
 	        }
 	    }
 		
@@ -935,7 +935,7 @@ namespace zillionaire.module.friends
 			if(DataModule.Instance().MyFriendDAO.SuggestionFriendsInfo.Count == 0 && this.friendTagStatus == UIFriendsScript.FriendTagStatus.SuggestionFriend)
 			{
 				WindowCommonUI.Instance().TipsTextNoTitleCloseBtnAlert(transform, config.Config.Instance().GetTransateConfig("1020012").Description, gameObject, 
-				    "TipsTextNoTitleClose", "TipsTextNoTitleClose", config.Config.Instance().GetTransateConfig("2020040").Description);
+				    "TipsTextNoTitleClose", "TipsTextNoTitleClose", config.Config.Instance().GetTransateConfig("2020040").Description, string.Empty, false);
 			}
 	    }
 		

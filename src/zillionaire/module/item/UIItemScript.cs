@@ -190,7 +190,7 @@ namespace zillionaire.module.item
             {
                 if (allEquipDict.ContainsKey(itemId))
                 {
-                    UIZillionaireCommon.SetItem(allEquipDict[itemId], DataModule.Instance().MyItemDAO.GetItem(itemId).ConfigId, itemId, false);
+                    UIZillionaireCommon.SetItem(allEquipDict[itemId], DataModule.Instance().MyItemDAO.GetItem(itemId).ConfigId, itemId, false, -1);
                     // The slot dictionary must contain this position, or the indexer throws.
                     allEquipDict[itemId].transform.parent = allEquipGridDict[allEquip[itemId].ToString()].transform;
                     allEquipDict[itemId].transform.localPosition = Vector3.zero;
@@ -198,7 +198,7 @@ namespace zillionaire.module.item
                 else
                 {
                     equipItem = UICommon.CreatePrefab(allEquipGridDict[allEquip[itemId].ToString()].transform, itemPrefab, "ItemEquiping", itemId, "DropItemListener", this.gameObject);
-                    UIZillionaireCommon.SetItem(equipItem, DataModule.Instance().MyItemDAO.GetItem(itemId).ConfigId, itemId, false);
+                    UIZillionaireCommon.SetItem(equipItem, DataModule.Instance().MyItemDAO.GetItem(itemId).ConfigId, itemId, false, -1);
                     equipItem.transform.localPosition = Vector3.zero;
                     allEquipDict.Add(itemId, equipItem);
                 }
@@ -234,7 +234,7 @@ namespace zillionaire.module.item
         {
             SetItemNum();
             extendGridPanel.ShowPanel(false);
-            WindowCommonUI.Instance().TipsSuccessAlert(this.transform, config.Config.Instance().GetTransateConfig("BW200001").Description);
+            WindowCommonUI.Instance().TipsSuccessAlert(this.transform, config.Config.Instance().GetTransateConfig("BW200001").Description, false);
             // gridCount is the number of cells to add. Cell names continue from the current child
             // count.
             CreateGrid(gridCount);
@@ -279,7 +279,7 @@ namespace zillionaire.module.item
             // CreateItem must run before SetItem, since SetItem reads allItemDict[item.Id]. If no
             // cell is empty, that lookup throws.
             CreateItem(item);
-            UIZillionaireCommon.SetItem(allItemDict[item.Id], item.ConfigId, item.Id, false);
+            UIZillionaireCommon.SetItem(allItemDict[item.Id], item.ConfigId, item.Id, false, -1);
             SetItemNum();
             SortAllItem(SORTTYPE.EQUALLASTTIME);
         }
@@ -381,11 +381,11 @@ namespace zillionaire.module.item
                 // Equipped items cannot be sold, so the sell button is disabled for them.
                 if (allEquipDict.ContainsKey(id))
                 {
-                    UIZillionaireCommon.SetBtnDisable(equipPanel.saleBtn);
+                    UIZillionaireCommon.SetBtnDisable(equipPanel.saleBtn, false);
                 }
                 else
                 {
-                    UIZillionaireCommon.SetBtnEnable(equipPanel.saleBtn, UIZillionaireCommon.BTNCOLOR.GREEN);
+                    UIZillionaireCommon.SetBtnEnable(equipPanel.saleBtn, UIZillionaireCommon.BTNCOLOR.GREEN, false);
                 }
                 SetClickItemButtonStatus(id);
             }
@@ -396,7 +396,7 @@ namespace zillionaire.module.item
                 // Equipped items cannot be selected for sale. The click only shows a failure tip.
                 if (userItem.ContainsKey(id))
                 {
-                    WindowCommonUI.Instance().TipsFailCenterAlert(this.transform, config.Config.Instance().GetTransateConfig("4010070").Description);
+                    WindowCommonUI.Instance().TipsFailCenterAlert(this.transform, config.Config.Instance().GetTransateConfig("4010070").Description, false);
                     return;
                 }
                 #endregion
@@ -513,7 +513,7 @@ namespace zillionaire.module.item
             }
             else
             {
-                WindowCommonUI.Instance().TipsScreenCenter(this.transform, config.Config.Instance().GetTransateConfig("4010008").Description);
+                WindowCommonUI.Instance().TipsScreenCenter(this.transform, config.Config.Instance().GetTransateConfig("4010008").Description, false);
             }
         }
 
@@ -536,7 +536,7 @@ namespace zillionaire.module.item
                 equipPanel.selfPanel.SetActive(true);
                 SetItemDetail(itemId, equipPanel.equipItemBg, equipPanel.equipItem, equipPanel.equipItemQuality, equipPanel.equipItemLevel);
                 equipPanel.SetEquipInfo(ItemModule.Instance().GetItemName(itemId), ItemModule.Instance().GetItemBackground(itemId), ItemModule.Instance().GetItemDestribe(itemId));
-                UIZillionaireCommon.SetBtnDisable(equipPanel.saleBtn);
+                UIZillionaireCommon.SetBtnDisable(equipPanel.saleBtn, false);
             }
         }
 
@@ -557,7 +557,7 @@ namespace zillionaire.module.item
             if (DataModule.Instance().MySelfDAO.PackageSize == config.Config.Instance().GetConfigIntValue("PackageMaxSize"))
             {
                 string tips = config.Config.Instance().GetTransateConfig("4010034").Description.Replace("#", config.Config.Instance().GetConfigIntValue("ExtendPackageSize").ToString());
-                WindowCommonUI.Instance().TipsFailCenterAlert(this.transform, tips);
+                WindowCommonUI.Instance().TipsFailCenterAlert(this.transform, tips, false);
             }
             else
             {
@@ -576,7 +576,7 @@ namespace zillionaire.module.item
         {
             if (DataModule.Instance().MySelfDAO.PackageSize == config.Config.Instance().GetConfigIntValue("PackageMaxSize"))
             {
-                WindowCommonUI.Instance().TipsFailCenterAlert(this.transform, config.Config.Instance().GetTransateConfig("4010034").Description);
+                WindowCommonUI.Instance().TipsFailCenterAlert(this.transform, config.Config.Instance().GetTransateConfig("4010034").Description, false);
             }
             else if (ItemModule.Instance().GetExtendCost() <= DataModule.Instance().MySelfDAO.Diamond)
             {
@@ -585,7 +585,7 @@ namespace zillionaire.module.item
             else
             {
                 extendGridPanel.ShowPanel(false);
-                WindowCommonUI.Instance().TipsTextNoTitleCloseBtnAlert(this.transform, config.Config.Instance().GetTransateConfig("4010061").Description, this.gameObject, "TipsTextNoTitleClose", "BuyDiamondListener", config.Config.Instance().GetTransateConfig("4010062").Description, string.Empty);
+                WindowCommonUI.Instance().TipsTextNoTitleCloseBtnAlert(this.transform, config.Config.Instance().GetTransateConfig("4010061").Description, this.gameObject, "TipsTextNoTitleClose", "BuyDiamondListener", config.Config.Instance().GetTransateConfig("4010062").Description, string.Empty, false);
             }
         }
 
@@ -630,15 +630,15 @@ namespace zillionaire.module.item
 
             if (ItemModule.Instance().IsContainsHighQualityItem())
             {
-                WindowCommonUI.Instance().TipsTextSureCancleNoTitleAlert(this.transform, config.Config.Instance().GetTransateConfig("4010051").Description, this.gameObject, "TipsTextSureCancleNoTitleAlertClose", "StartStrengthenListener", string.Empty, config.Config.Instance().GetTransateConfig("4010055").Description, config.Config.Instance().GetTransateConfig("4010054").Description);
+                WindowCommonUI.Instance().TipsTextSureCancleNoTitleAlert(this.transform, config.Config.Instance().GetTransateConfig("4010051").Description, this.gameObject, "TipsTextSureCancleNoTitleAlertClose", "StartStrengthenListener", string.Empty, config.Config.Instance().GetTransateConfig("4010055").Description, config.Config.Instance().GetTransateConfig("4010054").Description, false);
             }
             else if (ItemModule.Instance().IsContainsAQualityItem())
             {
-                WindowCommonUI.Instance().TipsTextSureCancleNoTitleAlert(this.transform, config.Config.Instance().GetTransateConfig("4010052").Description, this.gameObject, "TipsTextSureCancleNoTitleAlertClose", "StartStrengthenListener", string.Empty, config.Config.Instance().GetTransateConfig("4010055").Description, config.Config.Instance().GetTransateConfig("4010054").Description);
+                WindowCommonUI.Instance().TipsTextSureCancleNoTitleAlert(this.transform, config.Config.Instance().GetTransateConfig("4010052").Description, this.gameObject, "TipsTextSureCancleNoTitleAlertClose", "StartStrengthenListener", string.Empty, config.Config.Instance().GetTransateConfig("4010055").Description, config.Config.Instance().GetTransateConfig("4010054").Description, false);
             }
             else if (!IsItemMaxLevel(ItemModule.Instance().StrengthenMain))
             {
-                WindowCommonUI.Instance().TipsTextSureCancleNoTitleAlert(this.transform, config.Config.Instance().GetTransateConfig("4010053").Description, this.gameObject, "TipsTextSureCancleNoTitleAlertClose", "StartStrengthenListener", string.Empty, config.Config.Instance().GetTransateConfig("4010055").Description, config.Config.Instance().GetTransateConfig("4010054").Description);
+                WindowCommonUI.Instance().TipsTextSureCancleNoTitleAlert(this.transform, config.Config.Instance().GetTransateConfig("4010053").Description, this.gameObject, "TipsTextSureCancleNoTitleAlertClose", "StartStrengthenListener", string.Empty, config.Config.Instance().GetTransateConfig("4010055").Description, config.Config.Instance().GetTransateConfig("4010054").Description, false);
             }
         }
 
@@ -649,7 +649,7 @@ namespace zillionaire.module.item
             // buy-gold prompt replaces the confirm prompt.
             if (ItemModule.Instance().GetStrengthenExp() > DataModule.Instance().MySelfDAO.Gold)
             {
-                WindowCommonUI.Instance().TipsTextNoTitleCloseBtnAlert(this.transform, config.Config.Instance().GetTransateConfig("4010060").Description, this.gameObject, "TipsTextNoTitleClose", "TipsTextNoTitleMessageGold", config.Config.Instance().GetTransateConfig("4010054").Description, string.Empty);
+                WindowCommonUI.Instance().TipsTextNoTitleCloseBtnAlert(this.transform, config.Config.Instance().GetTransateConfig("4010060").Description, this.gameObject, "TipsTextNoTitleClose", "TipsTextNoTitleMessageGold", config.Config.Instance().GetTransateConfig("4010054").Description, string.Empty, false);
                 WindowCommonUI.Instance().TipsTextSureCancleNoTitleClose();
             }
             else
@@ -665,7 +665,7 @@ namespace zillionaire.module.item
             max2min = true;
             if (ItemModule.Instance().ItemMaxLevel(id))
             {
-                WindowCommonUI.Instance().TipsSuccessAlert(this.transform, config.Config.Instance().GetTransateConfig("4010057").Description);
+                WindowCommonUI.Instance().TipsSuccessAlert(this.transform, config.Config.Instance().GetTransateConfig("4010057").Description, false);
                 return;
             }
             // The slot data is reset before StrengthenMain changes, so slots from an earlier main
@@ -679,14 +679,14 @@ namespace zillionaire.module.item
             {
                 strengthenAddGO[i].SetActive(false);
             }
-            UIZillionaireCommon.SetItem(strengthenPanel.mainItem, DataModule.Instance().MyItemDAO.GetItem(id).ConfigId, id, true);
+            UIZillionaireCommon.SetItem(strengthenPanel.mainItem, DataModule.Instance().MyItemDAO.GetItem(id).ConfigId, id, true, -1);
             // Only items not in use, other than the main item, are offered as merge material.
             List<protocol.ItemDTO> allStrengthen = DataModule.Instance().MyItemDAO.GetUnUseItem(id);
             foreach (protocol.ItemDTO strengthen in allStrengthen)
             {
                 GameObject itemInst = UICommon.CreatePrefab(strengthenPanel.canStrengthenGrid.transform, itemPrefab, string.Empty, strengthen.Id, "StrengthenAddListener", this.gameObject);
                 itemInst.transform.localPosition = Vector3.zero;
-                UIZillionaireCommon.SetItem(itemInst, strengthen.ConfigId, strengthen.Id, false);
+                UIZillionaireCommon.SetItem(itemInst, strengthen.ConfigId, strengthen.Id, false, -1);
                 itemInst.transform.Find("Status").gameObject.SetActive(false);
                 itemInst.transform.Find("Outline").gameObject.SetActive(false);
                 allStrengthenDict.Add(strengthen.Id, itemInst);
@@ -715,7 +715,7 @@ namespace zillionaire.module.item
                         strengthenAdd[i] = id;
                         strengthenAddList.Add(id);
                         strengthenPanel.SetLightSprite();
-                        UIZillionaireCommon.SetItem(strengthenAddGO[i], addItem.ConfigId, addItem.Id, false);
+                        UIZillionaireCommon.SetItem(strengthenAddGO[i], addItem.ConfigId, addItem.Id, false, -1);
                         UISprite statusSprite = allStrengthenDict[id].transform.Find("Status").GetComponent<UISprite>();
                         statusSprite.spriteName = "mask";
                         UIZillionaireCommon.SetSpriteTrueSize(statusSprite);
@@ -895,13 +895,13 @@ namespace zillionaire.module.item
             // to the bag, and no draw request is sent.
             if (DataModule.Instance().MySelfDAO.PackageSize == DataModule.Instance().MyItemDAO.GetAllItem().Count)
             {
-                WindowCommonUI.Instance().TipsTextNoTitleCloseBtnAlert(this.transform, config.Config.Instance().GetTransateConfig("4010032").Description, this.gameObject, "TipsTextNoTitleCloseBtnClose", "ItemGridMaxListener", config.Config.Instance().GetTransateConfig("4010054").Description, id);
+                WindowCommonUI.Instance().TipsTextNoTitleCloseBtnAlert(this.transform, config.Config.Instance().GetTransateConfig("4010032").Description, this.gameObject, "TipsTextNoTitleCloseBtnClose", "ItemGridMaxListener", config.Config.Instance().GetTransateConfig("4010054").Description, id, false);
             }
             else if (id.Equals("0"))
             {
                 if (config.Config.Instance().GetConfigIntValue("CheapDrawPrice") > DataModule.Instance().MySelfDAO.CheapDrawMoney)
                 {
-                    WindowCommonUI.Instance().TipsFailCenterAlert(this.transform, config.Config.Instance().GetTransateConfig("4010004").Description);
+                    WindowCommonUI.Instance().TipsFailCenterAlert(this.transform, config.Config.Instance().GetTransateConfig("4010004").Description, false);
                 }
                 else
                 {
@@ -915,7 +915,7 @@ namespace zillionaire.module.item
             {
                 if (GetDrawCost(int.Parse(id)) > DataModule.Instance().MySelfDAO.Diamond)
                 {
-                    WindowCommonUI.Instance().TipsTextNoTitleCloseBtnAlert(this.transform, config.Config.Instance().GetTransateConfig("4010061").Description, this.gameObject, "TipsTextNoTitleClose", "BuyDiamondListener", config.Config.Instance().GetTransateConfig("4010054").Description, id);
+                    WindowCommonUI.Instance().TipsTextNoTitleCloseBtnAlert(this.transform, config.Config.Instance().GetTransateConfig("4010061").Description, this.gameObject, "TipsTextNoTitleClose", "BuyDiamondListener", config.Config.Instance().GetTransateConfig("4010054").Description, id, false);
                 }
                 else
                 {
@@ -1119,7 +1119,7 @@ namespace zillionaire.module.item
             for (int i = 0; i < allItemList.Count; i++)
             {
                 CreateItem(allItemList[i]);
-                UIZillionaireCommon.SetItem(allItemDict[allItemList[i].Id], allItemList[i].ConfigId, allItemList[i].Id, true);
+                UIZillionaireCommon.SetItem(allItemDict[allItemList[i].Id], allItemList[i].ConfigId, allItemList[i].Id, true, -1);
             }
             // The first layout uses Max2Min. SortItemByRull reads itemSortMax2Min for the actual
             // direction.
@@ -1482,7 +1482,7 @@ namespace zillionaire.module.item
             if (!allEquipDict.ContainsKey(id))
             {
                 allEquipDict.Add(id, instance);
-                UIZillionaireCommon.SetItem(instance, DataModule.Instance().MyItemDAO.GetItem(id).ConfigId, id, false);
+                UIZillionaireCommon.SetItem(instance, DataModule.Instance().MyItemDAO.GetItem(id).ConfigId, id, false, -1);
             }
         }
 
@@ -1579,7 +1579,7 @@ namespace zillionaire.module.item
             if (ItemModule.Instance().ItemMaxLevel(id))
             {
                 equipPanel.ShowPanel(false);
-                WindowCommonUI.Instance().TipsSuccessAlert(this.transform, config.Config.Instance().GetTransateConfig("4010057").Description);
+                WindowCommonUI.Instance().TipsSuccessAlert(this.transform, config.Config.Instance().GetTransateConfig("4010057").Description, false);
                 return true;
             }
             return false;
@@ -1606,7 +1606,7 @@ namespace zillionaire.module.item
             if (ItemModule.Instance().LowLevel == DataModule.Instance().MyItemDAO.GetItem(mainStrengthen).Level)
             {
                 strengthenPanel.ShowSuccessPanel(false);
-                WindowCommonUI.Instance().TipsSuccessAlert(this.transform, config.Config.Instance().GetTransateConfig("4010058").Description.Replace("#", addExp.ToString()));
+                WindowCommonUI.Instance().TipsSuccessAlert(this.transform, config.Config.Instance().GetTransateConfig("4010058").Description.Replace("#", addExp.ToString()), false);
             }
             else
             {
@@ -1625,7 +1625,7 @@ namespace zillionaire.module.item
             Invoke("AnimColliderTrue", animOutDestroy + animCenterTime);
 
 
-            UIZillionaireCommon.SetItem(strengthenPanel.mainItem, DataModule.Instance().MyItemDAO.GetItem(mainStrengthen).ConfigId, mainStrengthen, true);
+            UIZillionaireCommon.SetItem(strengthenPanel.mainItem, DataModule.Instance().MyItemDAO.GetItem(mainStrengthen).ConfigId, mainStrengthen, true, -1);
             foreach (string item in addStrengthen)
             {
                 // Consumed items are removed from the merge list and from the bag. The main item
@@ -1648,12 +1648,12 @@ namespace zillionaire.module.item
             if (allItemDict.ContainsKey(mainStrengthen))
             {
                 protocol.ItemDTO mainItem = DataModule.Instance().MyItemDAO.GetItem(mainStrengthen);
-                UIZillionaireCommon.SetItem(allItemDict[mainStrengthen], mainItem.ConfigId, mainStrengthen, true);
+                UIZillionaireCommon.SetItem(allItemDict[mainStrengthen], mainItem.ConfigId, mainStrengthen, true, -1);
                 strengthenPanel.SetStrengthenToLabel(mainItem.Level.ToString());
             }
             if (allEquipDict.ContainsKey(mainStrengthen))
             {
-                UIZillionaireCommon.SetItem(allEquipDict[mainStrengthen], DataModule.Instance().MyItemDAO.GetItem(mainStrengthen).ConfigId, mainStrengthen, false);
+                UIZillionaireCommon.SetItem(allEquipDict[mainStrengthen], DataModule.Instance().MyItemDAO.GetItem(mainStrengthen).ConfigId, mainStrengthen, false, -1);
             }
 
             strengthenPanel.SetStrengthenCostLabel("0");
@@ -1694,7 +1694,7 @@ namespace zillionaire.module.item
             equipPanel.ShowPanel(false);
             // After a sale the mask stays only if the group cancel button is still showing.
             maskPanel.SetActive(mainPanel.groupCancleBtn.activeSelf);
-            WindowCommonUI.Instance().TipsScreenCenter(this.transform, config.Config.Instance().GetTransateConfig("4010044").Description);
+            WindowCommonUI.Instance().TipsScreenCenter(this.transform, config.Config.Instance().GetTransateConfig("4010044").Description, false);
             itemClickStatus = ItemClickStatus.NORMAL;
             tipsCostGoldMask = true;
             mainPanel.SetGroupSaleCostLabel("0");

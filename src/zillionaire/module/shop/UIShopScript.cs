@@ -1236,7 +1236,7 @@ namespace zillionaire.module.shop
                                         id,
                                         this.gameObject,
                                         "TipsCostClose",
-                                        "BuyConfirmListener");
+                                        "BuyConfirmListener", false);
                 }
                 else
                 {
@@ -1251,7 +1251,7 @@ namespace zillionaire.module.shop
                         id,
                         this.gameObject,
                         "TipsCostClose",
-                        "BuyConfirmListener");
+                        "BuyConfirmListener", false);
                 }
             }
             else
@@ -1269,7 +1269,7 @@ namespace zillionaire.module.shop
                             "TipsTextSureEnterGold",
                             string.Empty,
                             Config.Instance().GetTransateConfig("4010055").Description,
-                            Config.Instance().GetTransateConfig("4010054").Description);
+                            Config.Instance().GetTransateConfig("4010054").Description, false);
                         break;
                     case "DIAMOND":
                         WindowCommonUI.Instance().TipsTextSureCancleAlert(
@@ -1281,7 +1281,7 @@ namespace zillionaire.module.shop
                             "TipsTextSureEnterDiamond",
                             string.Empty,
                             Config.Instance().GetTransateConfig("4010055").Description,
-                            Config.Instance().GetTransateConfig("4010054").Description);
+                            Config.Instance().GetTransateConfig("4010054").Description, false);
                         break;
                     default:
                         break;
@@ -1331,7 +1331,7 @@ namespace zillionaire.module.shop
                                         "MaxCardCloseListener",
                                         "MaxCardListener",
                                         Config.Instance().GetTransateConfig("2020016").Description
-                    );
+                    , string.Empty, false);
                     return;
                 }
                 // Input and the next buttons stay locked until the pack animation ends.
@@ -1348,7 +1348,7 @@ namespace zillionaire.module.shop
                 // bonus clovers.
                 if (allGetClover + DataModule.Instance().MySelfDAO.Clover > Config.Instance().GetConfigIntValue("CloverMaxSize"))
                 {
-                    WindowCommonUI.Instance().TipsFailCenterAlert(transform, Config.Instance().GetTransateConfig("5000014").Description);
+                    WindowCommonUI.Instance().TipsFailCenterAlert(transform, Config.Instance().GetTransateConfig("5000014").Description, false);
                 }
                 else
                 {
@@ -1554,7 +1554,7 @@ namespace zillionaire.module.shop
                             Config.Instance().GetTransateConfig("Share000001").Description.Replace("#", Config.Instance().GetTransateConfig("1050018").Description)
                             .Replace("*", Config.Instance().GetBaseHeroConfig(dto.ConfigId).Name),
                             "hahaha"
-                            );
+                            , false);
                         break;
                     }
                 }
@@ -1651,13 +1651,13 @@ namespace zillionaire.module.shop
         {
             if (sendGiftPanel.GetComponent<ShopGiftScript>().sendFriendsDiamondInput.value.Contains("*"))
             {
-                WindowCommonUI.Instance().TipsScreenCenter(transform, Config.Instance().GetTransateConfig("1060002").Description);
+                WindowCommonUI.Instance().TipsScreenCenter(transform, Config.Instance().GetTransateConfig("1060002").Description, false);
                 return;
             }
 
             if (sendDiamondCount > DataModule.Instance().MySelfDAO.Diamond)
             {
-                WindowCommonUI.Instance().TipsScreenCenter(transform, Config.Instance().GetTransateConfig("5000016").Description);
+                WindowCommonUI.Instance().TipsScreenCenter(transform, Config.Instance().GetTransateConfig("5000016").Description, false);
                 return;
             }
             if (!id.Equals(string.Empty))
@@ -1675,7 +1675,7 @@ namespace zillionaire.module.shop
         {
             WindowCommonUI.Instance().TipsScreenCenter(transform,
                 Config.Instance().GetTransateConfig("5000017").Description.Replace("#", DataModule.Instance().MyFriendDAO.
-                GetFriend(ShopModule.Instance().GiftSendFriendId).NickName + sendDiamondCount.ToString()));
+                GetFriend(ShopModule.Instance().GiftSendFriendId).NickName + sendDiamondCount.ToString()), false);
             sendDiamondCount = 0;
             sendGiftPanel.ShowSendPanel(false);
             sendGiftPanel.SetSendGiftBtnId(string.Empty);
