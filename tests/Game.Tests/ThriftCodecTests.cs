@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using protocol;
+using Thrift.Collections;
 using Thrift.Protocol;
 using Thrift.Transport;
 using Xunit;
@@ -35,6 +37,39 @@ namespace Game.Tests
 			C2SGetRank rank = Assert.IsType<C2SGetRank>(received);
 			Assert.Equal(21, rank.From);
 			Assert.True(rank.Up);
+		}
+
+		[Fact]
+		public void ListSetMapAndNestedStructsRoundTrip()
+		{
+			PlayerDTO player = new PlayerDTO(PlayerEnum.P2, "u2", "Bob", TeamEnum.None, 900, 500, 1,
+				new HeroDTO { Id = "h1", ConfigId = "101001", Level = 3 }, 1, 0, false, false,
+				new Dictionary<int, ItemDTO> { { 0, new ItemDTO { Id = "i1", ConfigId = "200001", Level = 2 } } },
+				PlayerStatus.Playing, 0, 1.0, 0.5, 1.0, 1.0, 10, 1.0, true, new List<int> { 4, 9 });
+			TileDTO tile = new TileDTO();
+			tile.OwnerPlayerIndex = PlayerEnum.P2;
+			tile.CurLevelSet = new THashSet<BuildLevel> { BuildLevel.Level1, BuildLevel.Level3 };
+			tile.BuffList = new List<TileTollBuff> { new TileTollBuff { BuffType = TileTollBuffType.Olympic, Times = 2, LeftRound = 3, EventId = "e7" } };
+			FightSnapshootDTO snapshot = new FightSnapshootDTO(new List<PlayerDTO> { player }, "3", "302", RoomType.Team, 1000, PlayerEnum.P2, 4, 30, false);
+			snapshot.TileMap = new Dictionary<int, TileDTO> { { 12, tile } };
+			S2CStartFight sent = new S2CStartFight { SnapshootDTO = snapshot, BlueTicketCost = 5 };
+
+			byte[] frame;
+			ThriftCodec.EncodeTLV(sent, out frame);
+			TBase received;
+			int type;
+			ThriftCodec.DecodeTLV(new MemoryStream(frame), out received, out type);
+
+			S2CStartFight start = Assert.IsType<S2CStartFight>(received);
+			Assert.Equal(sent.ToString(), start.ToString());
+			Assert.False(start.__isset.redTicketCost);
+			PlayerDTO back = Assert.Single(start.SnapshootDTO.PlayerList);
+			Assert.Equal("200001", back.ItemList[0].ConfigId);
+			Assert.Equal(new List<int> { 4, 9 }, back.PropList);
+			TileDTO backTile = start.SnapshootDTO.TileMap[12];
+			Assert.Contains(BuildLevel.Level3, backTile.CurLevelSet);
+			Assert.Equal(2, backTile.CurLevelSet.Count);
+			Assert.Equal("e7", Assert.Single(backTile.BuffList).EventId);
 		}
 
 		[Fact]
