@@ -1,5 +1,6 @@
 // Stand-in for Unity's player loop: the host drives frames; lifecycle calls, destroy queue and level loads.
 using System;
+using System.Reflection;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -104,6 +105,9 @@ namespace UnityEngine
             if (buildDepth > 0) return;
             MonoBehaviour[] pending = pendingAwake.ToArray();
             pendingAwake.Clear();
+            // A loaded scene has its fields set whether or not its objects are active.
+            foreach (MonoBehaviour mb in pending)
+                if (!mb.destroyed) FillOnce(mb);
             foreach (MonoBehaviour mb in pending)
                 if (!mb.destroyed && mb.gameObject.activeInHierarchy) Activate(mb);
         }
@@ -129,6 +133,7 @@ namespace UnityEngine
             mb.fillPlaceholders = go.placeholder || Building;
             if (go.asset) return;
             behaviours.Add(mb);
+            if (go.placeholder && !Building) FillOnce(mb);
             if (Building) pendingAwake.Add(mb);
             else if (go.activeInHierarchy) Activate(mb);
         }
@@ -147,7 +152,7 @@ namespace UnityEngine
             if (!mb.awoken)
             {
                 mb.awoken = true;
-                if (mb.fillPlaceholders) Placeholders.Fill(mb);
+                FillOnce(mb);
                 Messages.CallLifecycle(mb, "Awake");
             }
             if (mb.enabled && !mb.onEnabled && !mb.destroyed && mb.gameObject.activeInHierarchy)
@@ -155,6 +160,23 @@ namespace UnityEngine
                 mb.onEnabled = true;
                 Messages.CallLifecycle(mb, "OnEnable");
             }
+        }
+
+        static void FillOnce(MonoBehaviour mb)
+        {
+            if (!mb.fillPlaceholders || mb.filled) return;
+            mb.filled = true;
+            Placeholders.Fill(mb);
+        }
+
+        // The live scene-made script of a singleton type (one with a static Instance()), which a scene
+        // links into the fields that name that type; null when the scene has none.
+        internal static MonoBehaviour SceneSingleton(Type type)
+        {
+            if (type.GetMethod("Instance", BindingFlags.Public | BindingFlags.Static, null, Type.EmptyTypes, null) == null) return null;
+            foreach (MonoBehaviour mb in behaviours)
+                if (!mb.destroyed && !mb.gameObject.placeholder && type.IsInstanceOfType(mb)) return mb;
+            return null;
         }
 
         static void Deactivate(MonoBehaviour mb)

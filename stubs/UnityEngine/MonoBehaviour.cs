@@ -12,6 +12,7 @@ namespace UnityEngine
         [NonSerialized] internal bool onEnabled;
         // Blank placeholders go into empty inspector fields at Awake (scene-made and placeholder objects).
         [NonSerialized] internal bool fillPlaceholders;
+        [NonSerialized] internal bool filled;
 
         public bool useGUILayout { get; set; } = true;
 

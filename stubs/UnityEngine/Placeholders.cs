@@ -56,8 +56,9 @@ namespace UnityEngine
             return f.IsPublic || f.IsDefined(typeof(SerializeField), false);
         }
 
-        // Before Awake of a scene-made script: each empty serialized field of a GameObject or Component type
-        // gets a blank child named after the field; empty arrays, lists and strings become empty as Unity
+        // Before Awake of a scene-made script (or when its scene is built): each empty serialized field of a
+        // GameObject or Component type gets the scene's own object where the type is a singleton, else a
+        // blank child named after the field; empty arrays, lists and strings become empty as Unity
         // would load them.
         // Scripts added to those blanks get theirs too, one level down and no further.
         internal static void Fill(MonoBehaviour mb)
@@ -85,6 +86,12 @@ namespace UnityEngine
             {
                 if ((Object)value != null) return;
                 if (ft != typeof(GameObject) && (ft.IsAbstract || ft.IsInterface)) return;
+                MonoBehaviour single = typeof(MonoBehaviour).IsAssignableFrom(ft) ? Engine.SceneSingleton(ft) : null;
+                if (single != null)
+                {
+                    f.SetValue(mb, single);
+                    return;
+                }
                 GameObject go = Make(f.Name, mb.transform, mb.gameObject.asset);
                 f.SetValue(mb, ft == typeof(GameObject) ? (object)go : go.GetComponent(ft));
             }
