@@ -68,6 +68,13 @@ namespace Host
 			windows.CreateRoom = Window<CreatRoomScene>(w, "CreateRoom");
 			windows.CreateTeamRoom = Window<CreatTeamRoomScene>(w, "CreateTeamRoom");
 
+			foreach (string button in new[] { "Dice", "Hero", "Item", "Friend", "Fight" })
+				Button(windows.Main, button + "Button", windows.Main, button + "Listener");
+			MainWindowParts(windows.Main);
+			CardWindowParts(windows);
+			FriendWindowParts(windows.Friend);
+			RoomWindowParts(windows);
+
 			CommonUI(root);
 			SoundPrefabs();
 
@@ -78,6 +85,13 @@ namespace Host
 				sdk.AddComponent<ShareManager>();
 			}
 		}
+
+		// Each job's part of the main scene, in a file of its own (Scenes.<Part>.cs).
+		static partial void MainWindowParts(GameObject main);
+		static partial void CardWindowParts(WindowManagerBeh windows);
+		static partial void FriendWindowParts(GameObject friend);
+		static partial void RoomWindowParts(WindowManagerBeh windows);
+		static partial void CommonUIParts(WindowCommonUI common);
 
 		// The shared pop-ups: each stays hidden until the code shows it; the map chooser holds the map carousel.
 		static void CommonUI(GameObject root)
@@ -103,6 +117,7 @@ namespace Host
 			maps.middleMapModel = Map(maps, "WorldMap", MapType.World, "302", "402", "502");
 			maps.rightMapModel = Map(maps, "RandomMap", MapType.Random);
 			maps.slots = new[] { Add<UIMovebleSlot>(maps.gameObject, "LeftSlot"), Add<UIMovebleSlot>(maps.gameObject, "MiddleSlot"), Add<UIMovebleSlot>(maps.gameObject, "RightSlot") };
+			CommonUIParts(common);
 		}
 
 		// A "not enough ..." pop-up: its OK button calls the buy method (the code re-points it for tickets).

@@ -240,6 +240,32 @@ namespace zillionaire.module.main
             friendRewardDict.Clear();
         }
 
+        // The main screen's buttons to the other windows.
+        private void DiceListener()
+        {
+            WindowManagerBeh.Instance().PushWindow(Window.DICE);
+        }
+
+        private void HeroListener()
+        {
+            WindowManagerBeh.Instance().PushWindow(Window.HERO);
+        }
+
+        private void ItemListener()
+        {
+            WindowManagerBeh.Instance().PushWindow(Window.ITEM);
+        }
+
+        private void FriendListener()
+        {
+            WindowManagerBeh.Instance().PushWindow(Window.FRIEND);
+        }
+
+        private void FightListener()
+        {
+            WindowManagerBeh.Instance().PushWindow(Window.FightLevel);
+        }
+
         private void GiveEnergyListener(string friendId)
         {
             MainModule.Instance().SendCloverReq(friendId);
