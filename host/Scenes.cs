@@ -53,7 +53,7 @@ namespace Host
 			WindowManagerBeh windows = Add<WindowManagerBeh>(root, "WindowManager");
 			GameObject w = windows.gameObject;
 			windows.Login = Login(w);
-			windows.CreateName = Window<UICreateNameScript>(w, "CreateName");
+			windows.CreateName = CreateName(w);
 			windows.Main = Window<UIMainScript>(w, "Main");
 			windows.Dice = Window<UIDiceScript>(w, "Dice");
 			windows.Hero = Window<UIHeroCardScript>(w, "Hero");
@@ -180,6 +180,38 @@ namespace Host
 			Child(login, "MaskPanel");
 			Child(login, "PopupList").AddComponent<UIPopupList>();
 			return login;
+		}
+
+		// The create-name window: the carousel's slot layout (centre first, z as depth), the hero info board,
+		// the role confirm button, the name box (input, create and close buttons) and the refusal box.
+		static GameObject CreateName(GameObject parent)
+		{
+			GameObject go = Window<UICreateNameScript>(parent, "CreateName");
+			UICreateNameScript createName = go.GetComponent<UICreateNameScript>();
+			createName.fullRolePos = new[] { new Vector3(0, 0, 10), new Vector3(220, 20, 6), new Vector3(-220, 20, 6), new Vector3(380, 40, 2), new Vector3(-380, 40, 2) };
+			createName.fullRoleScal = new[] { Vector3.one, new Vector3(0.7f, 0.7f, 1), new Vector3(0.7f, 0.7f, 1), new Vector3(0.5f, 0.5f, 1), new Vector3(0.5f, 0.5f, 1) };
+			createName.tweenTime = new[] { 0.2f, 0.15f };
+			UICreateNameDescribe describe = Add<UICreateNameDescribe>(go, "InfoCharactor");
+			describe.maxPerLine = 12;
+			describe.roleNameLabel = Add<UILabel>(describe.gameObject, "RoleName");
+			describe.describeLabel = Add<UILabel>(describe.gameObject, "Describe");
+			describe.gameObject.AddComponent<TweenAlpha>().enabled = false;
+			createName.objInfoCharactor = describe.gameObject;
+			Button(go, "ConfirmRoleButton", go, "ConfirmYourRole");
+
+			UICreateNameNickname nickname = Add<UICreateNameNickname>(go, "CreateNameBox", false);
+			GameObject input = Child(nickname.gameObject, "NameInput");
+			Add<UILabel>(input, "Label");
+			nickname.nameInput = input.AddComponent<UIInput>();
+			Button(nickname.gameObject, "CreateNameButton", go, "CreateYourName");
+			Button(nickname.gameObject, "CloseNameButton", go, "CloseCreateNameBoard");
+			createName.objBoxCreateName = nickname.gameObject;
+
+			UICreateNameConfirm confirm = Add<UICreateNameConfirm>(go, "ConfirmBox", false);
+			confirm.nickName = Add<UILabel>(confirm.gameObject, "Message");
+			Button(confirm.gameObject, "ConfirmOKButton", go, "CloseConfirmBoard");
+			createName.objBoxConfirm = confirm.gameObject;
+			return go;
 		}
 
 		// A window object (inactive until the window manager shows it) with the script that GetCurrentUIWindow<T> expects.
