@@ -349,7 +349,7 @@ public class RoomModule
         {
             req.MapConfigId = mapConfID;
         }
-        Net.Instance().SendChannelMessage(req, C2SCreateRoom.GetProtocolType(), typeof(S2CEnterRoom), typeof(S2CEnterRoomError));
+        Net.Instance().SendChannelMessage(req, C2SCreateRoom.GetProtocolType(), typeof(S2CEnterRoom), typeof(S2CEnterRoomError), typeof(S2CCreateRoom));
     }
 
     /// <summary>

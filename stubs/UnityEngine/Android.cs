@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine's Android bridge (AndroidJavaObject/Class) and Handheld: no device here, so
-// calls do nothing, say so in the log and return default values.
+// calls do nothing, say so in the log and return default values; only the SDK bridge's share answers.
 using System;
+using System.Collections;
 
 namespace UnityEngine
 {
@@ -33,7 +34,36 @@ namespace UnityEngine
         public T CallStatic<T>(string methodName, params object[] args)
         {
             Call(methodName, args);
+            if (methodName == "toBifrost" && args.Length == 1 && args[0] is string) Bifrost((string)args[0]);
             return default(T);
+        }
+
+        // The SDK bridge takes a JSON request. Its init names the object and method that get the SDK's
+        // answers; the share SDK answers each share as done, on the next frame as a device would.
+        static string callbackObject, callbackMethod;
+
+        static void Bifrost(string json)
+        {
+            SimpleJSON.JSONNode request = SimpleJSON.JSONNode.Parse(json);
+            string action = request["action"];
+            if (action == "init")
+            {
+                callbackObject = request["msg"]["gName"];
+                callbackMethod = request["msg"]["mName"];
+            }
+            else if (action == "share" && callbackObject != null)
+            {
+                GameObject target = Engine.Find(callbackObject);
+                MonoBehaviour[] scripts = target == null ? new MonoBehaviour[0] : target.GetComponents<MonoBehaviour>();
+                if (scripts.Length > 0) scripts[0].StartCoroutine(Answer(target, "{\"action\":\"share\",\"status\":\"success\"}"));
+            }
+        }
+
+        static IEnumerator Answer(GameObject target, string json)
+        {
+            yield return null;
+            Debug.Log("AndroidJavaObject share SDK: shared");
+            target.SendMessage(callbackMethod, json);
         }
 
         public T Get<T>(string fieldName)

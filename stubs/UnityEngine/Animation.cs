@@ -43,6 +43,9 @@ namespace UnityEngine
     {
         readonly List<AnimationState> states = new List<AnimationState>();
         AnimationClip defaultClip;
+        // The added clips by name: a copy (Instantiate) has the same clips, with its own play state.
+        List<string> clipNames = new List<string>();
+        List<AnimationClip> clips = new List<AnimationClip>();
 
         public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
@@ -62,7 +65,8 @@ namespace UnityEngine
         {
             foreach (AnimationState s in states)
                 if (s.name == name) return s;
-            AnimationClip c = defaultClip != null && defaultClip.name == name ? defaultClip : new AnimationClip { name = name };
+            int added = clipNames.IndexOf(name);
+            AnimationClip c = added >= 0 ? clips[added] : defaultClip != null && defaultClip.name == name ? defaultClip : new AnimationClip { name = name };
             AnimationState state = new AnimationState { name = name, clip = c, wrapMode = c.wrapMode };
             states.Add(state);
             return state;
@@ -70,6 +74,13 @@ namespace UnityEngine
 
         public void AddClip(AnimationClip clip, string newName)
         {
+            int added = clipNames.IndexOf(newName);
+            if (added >= 0) clips[added] = clip;
+            else
+            {
+                clipNames.Add(newName);
+                clips.Add(clip);
+            }
             AnimationState s = State(newName);
             s.clip = clip;
         }

@@ -95,7 +95,7 @@ namespace UnityEngine
         {
             if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
             {
-                GameObject go = Placeholders.Make(name, null, true);
+                GameObject go = Prefabs.Make(name) ?? Placeholders.Make(name, null, true);
                 if (type == typeof(Object) || type == typeof(GameObject)) return go;
                 return go.GetComponent(type);
             }
@@ -104,6 +104,40 @@ namespace UnityEngine
             Object o = (Object)Activator.CreateInstance(type, true);
             o.name = name;
             return o;
+        }
+    }
+
+    // The prefabs the host builds where the code expects an asset's own scripts (the art stays blank):
+    // an asset of that name (a bundle's main asset, Resources.Load of .../NAME) is then that prefab.
+    public static class Prefabs
+    {
+        static readonly Dictionary<string, Action<GameObject>> builders = new Dictionary<string, Action<GameObject>>();
+        static int making;
+
+        // build adds the prefab's parts (new GameObjects, components and their settings) to its root.
+        public static void Register(string name, Action<GameObject> build)
+        {
+            builders[name] = build;
+        }
+
+        // While a builder runs, new GameObjects are parts of the prefab (assets), not scene objects.
+        internal static bool Making { get { return making > 0; } }
+
+        internal static GameObject Make(string name)
+        {
+            Action<GameObject> build;
+            if (!builders.TryGetValue(name, out build)) return null;
+            GameObject root = new GameObject(name, true);
+            making++;
+            try
+            {
+                build(root);
+            }
+            finally
+            {
+                making--;
+            }
+            return root;
         }
     }
 

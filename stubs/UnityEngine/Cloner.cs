@@ -88,6 +88,9 @@ namespace UnityEngine
                 foreach (FieldInfo f in t.GetFields(Flags))
                 {
                     if (f.IsLiteral || f.IsInitOnly || typeof(Delegate).IsAssignableFrom(f.FieldType)) continue;
+                    // Unity 4 serializes no generic type but List<T>: a dictionary, set or queue of a script
+                    // starts fresh in the clone, as its field initializer made it.
+                    if (t.Assembly != stubs && f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() != typeof(List<>)) continue;
                     // The stand-ins keep their state in plain fields: copy them all. Game scripts: what Unity
                     // serializes (public or [SerializeField], not [NonSerialized]); the rest starts fresh.
                     bool serialized = t.Assembly == stubs

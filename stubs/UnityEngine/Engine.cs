@@ -130,8 +130,13 @@ namespace UnityEngine
             MonoBehaviour mb = c as MonoBehaviour;
             if (mb == null) return;
             GameObject go = c.gameObject;
-            mb.fillPlaceholders = go.placeholder || Building;
-            if (go.asset) return;
+            mb.fillPlaceholders = go.placeholder || Building && !go.asset;
+            if (go.asset)
+            {
+                // A script on a blank asset (code that sets up a prefab itself) gets its blanks there too.
+                if (go.placeholder) FillOnce(mb);
+                return;
+            }
             behaviours.Add(mb);
             if (go.placeholder && !Building) FillOnce(mb);
             if (Building) pendingAwake.Add(mb);

@@ -17,9 +17,9 @@ namespace UnityEngine
 
         public GameObject() : this("New Game Object") { }
 
-        public GameObject(string name) : this(name, false) { }
+        public GameObject(string name) : this(name, Prefabs.Making) { }
 
-        public GameObject(string name, params Type[] components) : this(name, false)
+        public GameObject(string name, params Type[] components) : this(name, Prefabs.Making)
         {
             foreach (Type t in components) AddComponent(t);
         }

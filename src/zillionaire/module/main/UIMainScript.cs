@@ -8,9 +8,10 @@ namespace zillionaire.module.main
 {
     /// <summary>
     /// 主界面Script. The main screen is made of parts that the scene fills in (player info, rank
-    /// and mail panels, activities, check-in, first charge, redemption code); the server reply
-    /// handlers call the methods below to refresh the part they concern. Friend, mail and rank rows
-    /// are kept by id so a reply can update or remove its own row.
+    /// and mail panels, activities, check-in, first charge, redemption code, notice, settings,
+    /// help); the parts' buttons call the listeners below, and the server reply handlers call the
+    /// methods below to refresh the part they concern. Friend, mail and rank rows are kept by id so
+    /// a reply can update or remove its own row.
     /// </summary>
     public class UIMainScript : AbsUIWindow
     {
@@ -39,6 +40,7 @@ namespace zillionaire.module.main
 
         //战绩
         public RecordPanelScript recordPanel;
+        public UIInput commentInput;
 
         //他人信息
         public OtherPersonScript otherPerson;
@@ -59,6 +61,7 @@ namespace zillionaire.module.main
         public NewItemScript leftButtonTip;
 
         //签到
+        public RegistrationScript registration;
         public RegistrationItemScript[] registrationItems;
 
         //首充奖励
@@ -66,6 +69,21 @@ namespace zillionaire.module.main
 
         //兑换码
         public RedemptionCodeScript redemptionCode;
+
+        //公告
+        public AnnouncementPanelScript announcement;
+
+        //反馈
+        public UISettingFeedback feedback;
+
+        //帮助
+        public UIHelpScript help;
+
+        //设置：音乐，音效，省电
+        public GameObject settingPanel;
+        public UISettingSwitchButton musicSwitch;
+        public UISettingSwitchButton effectSwitch;
+        public UISettingSwitchButton powerSaveSwitch;
 
         /// <summary>
         /// Rows by friend id, mail id, clover mail id and overall rank.
@@ -104,6 +122,17 @@ namespace zillionaire.module.main
             recordPanel.SetMyGreetintLabel(DataModule.Instance().MySelfDAO.Comment);
             SetActivityTip();
             SetLeftButtonTip();
+            SetRegistration();
+
+            // The notice opens once, the first time the main screen shows after the start.
+            if (MainModule.Instance().FirstLogin)
+            {
+                MainModule.Instance().FirstLogin = false;
+                if (DataModule.Instance().MySelfDAO.NoticeIsOpen)
+                {
+                    announcement.ShowAnnouncement(ResourceModule.NotificationURL);
+                }
+            }
         }
 
         public override void OnMonoDisable()
@@ -198,6 +227,11 @@ namespace zillionaire.module.main
                 rankItem.SetRankLabel(rank.ToString());
                 rankItem.SetVSprite(friend.IsVip);
                 rankItem.SetEnergyButton("GiveEnergyListener", gameObject, friend.UserId);
+                // A click on the friend's portrait opens the profile.
+                ButtonIdScript detail = rankItem.playerIcon.GetComponent<ButtonIdScript>();
+                detail.messageReceiver = gameObject;
+                detail.funcName = "FriendDetailListener";
+                detail.id = friend.UserId;
                 // Energy can be sent to each friend once.
                 rankItem.energyButton.gameObject.SetActive(!DataModule.Instance().MyRankDAO.SendCloverUsers.Contains(friend.UserId));
                 friendRankDict.Add(friend.UserId, rankGO);
@@ -274,6 +308,27 @@ namespace zillionaire.module.main
         private void GetSupportListener(string friendId)
         {
             MainModule.Instance().GetSupportReq(friendId);
+        }
+
+        /// <summary>
+        /// The friend whose profile was asked for; the profile's delete button removes that friend.
+        /// </summary>
+        private string detailFriendId = string.Empty;
+
+        private void FriendDetailListener(string friendId)
+        {
+            detailFriendId = friendId;
+            MainModule.Instance().UserInfoDetailReq(friendId);
+        }
+
+        private void DeleteFriendListener()
+        {
+            MainModule.Instance().DeleteFriendReq(detailFriendId);
+        }
+
+        private void CommentListener()
+        {
+            MainModule.Instance().CommentReq(commentInput.value);
         }
 
         /// <summary>
@@ -365,6 +420,25 @@ namespace zillionaire.module.main
             rankPanel.SetDownArrowActive(false);
         }
 
+        /// <summary>
+        /// 总排行: the page around the player's own rank; the arrows load the pages above the
+        /// first rank shown and below the last.
+        /// </summary>
+        private void AllRankListener()
+        {
+            MainModule.Instance().GetUserRankReq(RankType.Middle, DataModule.Instance().MySelfDAO.MyUserID);
+        }
+
+        private void AllRankUpListener()
+        {
+            MainModule.Instance().GetRankReq(true, MainModule.Instance().AllRankUp);
+        }
+
+        private void AllRankDownListener()
+        {
+            MainModule.Instance().GetRankReq(false, MainModule.Instance().AllRankDown);
+        }
+
         #endregion
 
         #region 排行奖励
@@ -401,6 +475,33 @@ namespace zillionaire.module.main
             rankRewardPanel.SetGetRewardBtnColliderActive(false);
             rankRewardPanel.SetRankRewardNotice(false);
             rankPanel.SetCanGetReward(string.Empty, false);
+        }
+
+        /// <summary>
+        /// 排行奖励面板: opened with the current rank asked for.
+        /// </summary>
+        private void RankRewardListener()
+        {
+            rankRewardPanel.gameObject.SetActive(true);
+            MainModule.Instance().GetCurrentRankReq();
+        }
+
+        private void GetRankRewardListener()
+        {
+            MainModule.Instance().GetRankRewardReq();
+        }
+
+        /// <summary>
+        /// 战绩: the best cups and this week's wins of the fights, as S2CFightRecord stored them.
+        /// </summary>
+        private void RecordListener()
+        {
+            UserDAO self = DataModule.Instance().MySelfDAO;
+            recordPanel.gameObject.SetActive(true);
+            recordPanel.SetRecordMaxCupPastLabel(self.MaxTotalCup.ToString());
+            recordPanel.SetRecordMaxCupPerGameLabel(self.MaxSingleCup.ToString());
+            recordPanel.SetWeekSingleLabel(self.WeekSingleFightWin + "/" + self.WeekSingleFightNum);
+            recordPanel.SetWeekGroupLabel(self.WeekTeamFightWin + "/" + self.WeekTeamFightNum);
         }
 
         #endregion
@@ -486,6 +587,15 @@ namespace zillionaire.module.main
         private void GetCloverListener(string cloverMailId)
         {
             MainModule.Instance().GetCloverReq(cloverMailId);
+        }
+
+        /// <summary>
+        /// 一键领取体力: as many clover mails as receives are left today.
+        /// </summary>
+        private void GetAllCloverListener()
+        {
+            int count = Mathf.Min(DataModule.Instance().MyMailDAO.GetCloverMailList().Count, DataModule.Instance().MySelfDAO.LeftReceiveCloverTimes);
+            MainModule.Instance().GetAllCloverReq(count);
         }
 
         /// <summary>
@@ -711,9 +821,105 @@ namespace zillionaire.module.main
             SetLeftButtonTip();
         }
 
+        /// <summary>
+        /// VIP页: the subscribed view with the daily diamonds while VIP time is left, else the offer.
+        /// </summary>
+        private void VipTagListener()
+        {
+            UserDAO self = DataModule.Instance().MySelfDAO;
+            loopGiftPanel.CloseContent();
+            continueLoginPanel.CloseContent();
+            vipPanel.ShowContent();
+            SwitchContent(self.VipLeftSeconds > 0);
+            if (self.VipLeftSeconds > 0)
+            {
+                InitVIPDiamond(self.VipDiamond, self.VipLeftSeconds);
+            }
+        }
+
+        private void BuyVipListener()
+        {
+            MainModule.Instance().BuyVIPReq();
+        }
+
+        private void GetVipDiamondListener()
+        {
+            MainModule.Instance().GetVIPDiamond();
+        }
+
+        private void LoopGiftTagListener()
+        {
+            vipPanel.CloseContent();
+            continueLoginPanel.CloseContent();
+            loopGiftPanel.ShowContent();
+            loopGiftPanel.SetGetButtonInfo(loopGiftPanel.getBtnText.text, CanGetLoopGift());
+        }
+
+        /// <summary>
+        /// Takes the gift of the serial event whose task is finished; the button waits for the reply.
+        /// </summary>
+        private void GetLoopGiftListener()
+        {
+            foreach (string eventId in DataModule.Instance().MySelfDAO.SerialEvents.Keys)
+            {
+                if (MainModule.Instance().CanGetLoopGift(eventId))
+                {
+                    loopGiftPanel.SetGetButtonInfo(loopGiftPanel.getBtnText.text, false);
+                    MainModule.Instance().GetSerialGiftBagReq(eventId);
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 连续登录: the page of the player's continue-login event; its button claims that event's reward.
+        /// </summary>
+        private void ContinueLoginTagListener()
+        {
+            foreach (ContinueLoginDTO continueLogin in DataModule.Instance().MySelfDAO.ContinueLogins)
+            {
+                MainModule.Instance().SetCurContinueLoginDTO(continueLogin.ServerEventId);
+                break;
+            }
+            vipPanel.CloseContent();
+            loopGiftPanel.CloseContent();
+            if (DataModule.Instance().MySelfDAO.CurContinueLoginDTO != null && !DataModule.Instance().MySelfDAO.IsContinueLoginOutOfDate)
+            {
+                continueLoginPanel.ShowContent();
+            }
+        }
+
+        private void GetContinueLoginRewardListener()
+        {
+            MainModule.Instance().GetActivityRewardReq(DataModule.Instance().MySelfDAO.CurContinueLoginDTO.ServerEventId);
+        }
+
         #endregion
 
         #region 签到，首充，兑换码
+
+        /// <summary>
+        /// 签到: shown while check-in is open, the tutorial is done and today's reward waits (the
+        /// login's date, cleared once claimed). Days already checked in have their stamp; the next
+        /// day's button claims it.
+        /// </summary>
+        private void SetRegistration()
+        {
+            UserDAO self = DataModule.Instance().MySelfDAO;
+            bool canCheckIn = self.CheckInRewardIsOpen && self.ShowRegistration && !string.IsNullOrEmpty(self.RegistrationCounter);
+            registration.SetRegistrationActive(canCheckIn);
+            for (int i = 0; i < registrationItems.Length; i++)
+            {
+                registrationItems[i].SetBtnIdScript("GetCheckInRewardListener", i.ToString(), gameObject);
+                registrationItems[i].SetGetRewardBtnActive(canCheckIn && i == self.CheckInDays);
+                registrationItems[i].SetStampActive(i < self.CheckInDays);
+            }
+        }
+
+        private void GetCheckInRewardListener(string id)
+        {
+            MainModule.Instance().GetCheckInRewardReq(id);
+        }
 
         /// <summary>
         /// checkInId is the day's index in registrationItems; that day gets its stamp.
@@ -730,7 +936,20 @@ namespace zillionaire.module.main
         }
 
         /// <summary>
-        /// 首充奖励领取成功: each reward slot gets its stamp and the charge button turns gray.
+        /// 首充奖励: asked for only while it is open and the first charge has earned it.
+        /// </summary>
+        private void FirstChargeRewardListener()
+        {
+            UserDAO self = DataModule.Instance().MySelfDAO;
+            if (self.FirstChargeRewardIsOpen && self.CanGetFirstChargeReward)
+            {
+                MainModule.Instance().GetFirstChargeReward();
+            }
+        }
+
+        /// <summary>
+        /// 首充奖励领取成功: each reward slot gets its stamp, the charge button turns gray and the
+        /// bottom bar shows the new gold and diamonds.
         /// </summary>
         public void FirstChargeRewardRsp()
         {
@@ -739,6 +958,7 @@ namespace zillionaire.module.main
                 firstChargeReward.PlayAnim(i);
             }
             firstChargeReward.SetChargeButtonActive(false);
+            bottomAddScript.UpdateBottom();
             SetLeftButtonTip();
         }
 
@@ -751,6 +971,78 @@ namespace zillionaire.module.main
             redemptionCode.SetRedemptionRspGOActive(true);
             redemptionCode.SetRedemptionCodeRspPanel(rspLabel, describe, face);
             AddMail(DataModule.Instance().MyMailDAO.GetMailList());
+        }
+
+        private void RedemptionCodeListener()
+        {
+            redemptionCode.SetRedemptionRspGOActive(false);
+            redemptionCode.SetRedemptionCodeAlertActive(true);
+        }
+
+        /// <summary>
+        /// An empty code is not sent; the alert stays open for one.
+        /// </summary>
+        private void SendRedemptionCodeListener()
+        {
+            MainModule.Instance().RewardCodeReq(redemptionCode.GetInputText());
+        }
+
+        private void CloseRedemptionCodeListener()
+        {
+            redemptionCode.SetRedemptionCodeAlertActive(false);
+            redemptionCode.SetRedemptionRspGOActive(false);
+        }
+
+        #endregion
+
+        #region 设置
+
+        private void SettingListener()
+        {
+            settingPanel.SetActive(true);
+            musicSwitch.InitSwithBtn(MainModule.Instance().BGMusicSet);
+            effectSwitch.InitSwithBtn(MainModule.Instance().EffectMusicSet);
+            powerSaveSwitch.InitSwithBtn(MainModule.Instance().PowerSaveSet);
+        }
+
+        /// <summary>
+        /// Closing keeps the switches' states in the setting file, which the next start reads back.
+        /// </summary>
+        private void CloseSettingListener()
+        {
+            MainModule.Instance().BGMusicSet = musicSwitch.GetSwitchState();
+            MainModule.Instance().EffectMusicSet = effectSwitch.GetSwitchState();
+            MainModule.Instance().PowerSaveSet = powerSaveSwitch.GetSwitchState();
+            MainModule.Instance().WriteGameSetting();
+            GameBeh.Instance().EnableAudio(MainModule.Instance().BGMusicSet);
+            settingPanel.SetActive(false);
+        }
+
+        private void HelpListener()
+        {
+            help.HelpTagListener("0");
+        }
+
+        /// <summary>
+        /// 发送反馈: the feedback is handed to SendFeedbackInfo and the box empties.
+        /// </summary>
+        private void SendFeedbackListener()
+        {
+            MainModule.Instance().SendFeedbackInfo();
+            feedback.SetFeedbackValue(string.Empty);
+        }
+
+        /// <summary>
+        /// 分享: a share that the share SDK reports done asks the server for the share reward.
+        /// </summary>
+        private void ShareListener()
+        {
+            if (!DataModule.Instance().MySelfDAO.ShareIsOpen)
+            {
+                return;
+            }
+            ShareManager.Instance().Share2WeChat(config.Config.Instance().GetTransateConfig("Share010002").Description, "title", "description",
+                () => MainModule.Instance().SetShareGiftReq(transform), null);
         }
 
         #endregion
