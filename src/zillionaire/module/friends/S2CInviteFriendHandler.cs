@@ -5,7 +5,8 @@ namespace zillionaire.module.friends
 {
     /// <summary>
     /// Reply to an invitation sent by this player; the invited id is the one InviteFriendReq saved
-    /// in FriendsModule.InviteId. A sent invitation uses up one of the day's invitations.
+    /// in FriendsModule.InviteId. A sent invitation uses up one of the day's invitations; the friends
+    /// window or the room window (its add-friend panel) shows it.
     /// </summary>
     public class S2CInviteFriendHandler : IMessageHandler
     {
@@ -18,7 +19,9 @@ namespace zillionaire.module.friends
             ReceiverMessage receiverMessage = (ReceiverMessage)Message;
             S2CInviteFriend rsp = (S2CInviteFriend)receiverMessage.Base;
             string userId = FriendsModule.Instance().InviteId;
-            UIFriendsScript uiFriends = WindowManagerBeh.Instance().GetCurrentUIWindow<UIFriendsScript>();
+            // No window manager in a fight: an invitation sent from a fight's player details has no window to tell.
+            WindowManagerBeh windows = WindowManagerBeh.Instance();
+            UIFriendsScript uiFriends = windows != null ? windows.GetCurrentUIWindow<UIFriendsScript>() : null;
 
             switch (rsp.Result)
             {
@@ -28,6 +31,11 @@ namespace zillionaire.module.friends
                     if (uiFriends != null)
                     {
                         uiFriends.InviteFriendRsp(userId);
+                    }
+                    UIRoomScene room = windows != null ? windows.GetCurrentUIWindow<UIRoomScene>() : null;
+                    if (room != null)
+                    {
+                        room.AddFriendRsp(userId);
                     }
                     break;
                 case ResponseCode.MAINTAIN:

@@ -20,7 +20,7 @@ namespace zillionaire.module.friends
             DataModule.Instance().MyFriendDAO.AddFriend(rsp.NewFriend);
             DataModule.Instance().MyFriendDAO.DeleteRequiringFriend(rsp.NewFriend.UserId);
 
-            UIFriendsScript uiFriends = WindowManagerBeh.Instance().GetCurrentUIWindow<UIFriendsScript>();
+            UIFriendsScript uiFriends = WindowManagerBeh.Instance() != null ? WindowManagerBeh.Instance().GetCurrentUIWindow<UIFriendsScript>() : null;
             if (uiFriends != null)
             {
                 uiFriends.SetOwnFriendsLabel();

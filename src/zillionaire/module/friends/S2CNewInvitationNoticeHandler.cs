@@ -19,7 +19,7 @@ namespace zillionaire.module.friends
             S2CNewInvitationNotice rsp = (S2CNewInvitationNotice)receiverMessage.Base;
             DataModule.Instance().MyFriendDAO.AddFriendsInvitation(rsp.Invitation);
 
-            UIFriendsScript uiFriends = WindowManagerBeh.Instance().GetCurrentUIWindow<UIFriendsScript>();
+            UIFriendsScript uiFriends = WindowManagerBeh.Instance() != null ? WindowManagerBeh.Instance().GetCurrentUIWindow<UIFriendsScript>() : null;
             if (uiFriends != null)
             {
                 uiFriends.CreateInviteMsg();
