@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine's Android bridge (AndroidJavaObject/Class) and Handheld: no device here, so
-// calls do nothing, say so in the log and return default values; only the SDK bridge's share answers.
+// calls do nothing, say so in the log and return default values; only the SDK bridge's share and charge answer.
 using System;
 using System.Collections;
 
@@ -39,7 +39,8 @@ namespace UnityEngine
         }
 
         // The SDK bridge takes a JSON request. Its init names the object and method that get the SDK's
-        // answers; the share SDK answers each share as done, on the next frame as a device would.
+        // answers; the share SDK answers each share as done and the billing SDK each charge as not paid, on
+        // the next frame as a device would.
         static string callbackObject, callbackMethod;
 
         static void Bifrost(string json)
@@ -53,16 +54,26 @@ namespace UnityEngine
             }
             else if (action == "share" && callbackObject != null)
             {
-                GameObject target = Engine.Find(callbackObject);
-                MonoBehaviour[] scripts = target == null ? new MonoBehaviour[0] : target.GetComponents<MonoBehaviour>();
-                if (scripts.Length > 0) scripts[0].StartCoroutine(Answer(target, "{\"action\":\"share\",\"status\":\"success\"}"));
+                Reply("{\"action\":\"share\",\"status\":\"success\"}", "share SDK: shared");
+            }
+            else if (action == "charge" && callbackObject != null)
+            {
+                // No money is taken here: the billing SDK answers every charge as not paid.
+                Reply("{\"action\":\"charge\",\"status\":\"fail\"}", "billing SDK: not paid");
             }
         }
 
-        static IEnumerator Answer(GameObject target, string json)
+        static void Reply(string json, string note)
+        {
+            GameObject target = Engine.Find(callbackObject);
+            MonoBehaviour[] scripts = target == null ? new MonoBehaviour[0] : target.GetComponents<MonoBehaviour>();
+            if (scripts.Length > 0) scripts[0].StartCoroutine(Answer(target, json, note));
+        }
+
+        static IEnumerator Answer(GameObject target, string json, string note)
         {
             yield return null;
-            Debug.Log("AndroidJavaObject share SDK: shared");
+            Debug.Log("AndroidJavaObject " + note);
             target.SendMessage(callbackMethod, json);
         }
 

@@ -1058,7 +1058,7 @@ namespace zillionaire.module.item
                 }
                 // "all" as the confirm id sends the whole selection through
                 // SaleConfirmButtonListener to SellItemReq.
-                salePanel.SetSaleConfirmBtnId("all");
+                saleMultiplePanel.SetSaleConfirmBtnId("all");
             }
         }
 
