@@ -94,6 +94,14 @@ namespace Host
 							else go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
 							break;
 						}
+					case "press":
+					case "release":
+						{
+							GameObject go = Clickable(arg);
+							if (go == null) Console.WriteLine("> no active clickable object " + arg);
+							else go.SendMessage("OnPress", parts[0] == "press", SendMessageOptions.DontRequireReceiver);
+							break;
+						}
 					case "type":
 						{
 							string[] nt = arg.Split(new[] { ' ' }, 2);
@@ -116,7 +124,7 @@ namespace Host
 					case "quit":
 						return false;
 					default:
-						Console.WriteLine("> commands: click NAME | type NAME TEXT | key escape | frames N | dump | quit");
+						Console.WriteLine("> commands: click NAME | press NAME | release NAME | type NAME TEXT | key escape | frames N | dump | quit");
 						break;
 				}
 			}

@@ -49,6 +49,11 @@ namespace Host
 				Button(f, "AdvancedLevelButton", f, "OnAdvancedLevelClick");
 				level.aiBtn = Button(f, "AIButton", f, "OnAIClick").AddComponent<UIButton>();
 				Button(f, "FightLevelBackButton", f, "OnBackClick");
+				// A new player's way into the rookie teaching: the first level's mark opens the rookie panel.
+				level.level1Click = Button(f, "RookieFightButton", f, "RookieFightClick");
+				level.rookieFightPanel = Add<UIPanel>(f, "RookieFightPanel", false);
+				Button(level.rookieFightPanel.gameObject, "RookieFightOKButton", f, "RookieFightOKClick");
+				Button(level.rookieFightPanel.gameObject, "RookieFightCancelButton", f, "CancelRookieClick");
 			}
 
 			// Quick match (the entry opens the size choice: free-for-all 2/3/4 or random, or team) and create room

@@ -170,9 +170,7 @@ public class FightRollDicePanelBeh : AbsOperatePanelBeh
         this.forceSliderFor.alpha = 0f;
         this.forceSliderThumb.alpha = 0f;
         this.rollNumPanel.alpha = 0f;
-        // This test reads the oddEvenCount from the previous Show, because the field is only
-        // updated a few lines below.
-        this.oddButton.isEnabled = this.evenButton.isEnabled = this.oddEvenCount > 0;
+        this.oddButton.isEnabled = this.evenButton.isEnabled = oddEvenCount > 0;
 
         // 判断路障，判断2颗色子时，“单”“双”按钮角色状态
         if (FightModule.Instance().GetMySelfHeroBeh().CurRing == 0 && totalPropCount == 0 && FightModule.Instance().GetMySelfHeroBeh().PropList.Contains((int)NormalPropEnum.NPE_ROADBLOCK))
