@@ -104,6 +104,13 @@ namespace Host
 				Button(resort, "ResortTileCloseButton", resort, "OnCloseButtonClick");
 				GameObject common = scene.commonTilePanelBeh.gameObject;
 				Button(common, "CommonTileCloseButton", common, "OnCloseButtonClick");
+				// The way out of a fight against the computer (it shows only there) and its confirmation.
+				FightAIExistPanelBeh exist = Add<FightAIExistPanelBeh>(s, "AIExistPanel", false);
+				Button(exist.gameObject, "AIExistOKButton", exist.gameObject, "ExistBtnClick");
+				Button(exist.gameObject, "AIExistCancelButton", exist.gameObject, "CancelBtnClick");
+				GameObject leave = Child(s, "AIExistButton");
+				leave.AddComponent<BoxCollider>();
+				leave.AddComponent<FightAIExistClick>().existPanelBeh = exist;
 
 				scene.playerUIArr = PlayerUIs(s, fight2d.playerCashArr);
 				scene.playerDetailedInfoPanel = Add<FightPlayerDetailedInfoPanelBeh>(s, "PlayerDetailedInfoPanel", false);

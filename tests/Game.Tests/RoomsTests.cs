@@ -121,7 +121,9 @@ namespace Game.Tests
 				Assert.Equal("easy", game.Received<C2SEnterRoom>().BattleConfigId);
 				Assert.Equal("302", game.Received<C2SEnterRoom>().MapConfigId);
 				StartFight(game);
-				game.Server.Send(ScriptServer.ParseSend("send S2CQiutFightAIRoom {}"));
+				game.Do("click AIExistButton");
+				game.Do("click AIExistOKButton");
+				game.WaitFor<C2SQiutFightAIRoom>();
 				BackToAI(game);
 
 				game.Do("click AIFightButton");
