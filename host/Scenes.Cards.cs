@@ -36,13 +36,13 @@ namespace Host
 				DiceDescribeScript describe = Add<DiceDescribeScript>(d, "DiceDescribe");
 				GameObject table = Child(describe.gameObject, "Tips");
 				table.AddComponent<UITable>();
-				describe.tipsNameList = Labels(table, "TipName", 3);
-				describe.tipsList = Labels(table, "Tip", 3);
+				describe.tipsNameList = new List<UILabel>(Labels(table, "TipName", 3));
+				describe.tipsList = new List<UILabel>(Labels(table, "Tip", 3));
 				dice.DiceDescribe = describe.gameObject;
 
 				DicePropertyScript property = Add<DicePropertyScript>(d, "Property");
-				property.name = Labels(property.gameObject, "PropertyName", 3);
-				property.point = Labels(property.gameObject, "PropertyPoint", 3);
+				property.name = new List<UILabel>(Labels(property.gameObject, "PropertyName", 3));
+				property.point = new List<UILabel>(Labels(property.gameObject, "PropertyPoint", 3));
 				property.propertyGrid = Grids(property.gameObject, "PropertyGrid", 3);
 				property.propertyIconGrid = Grids(property.gameObject, "PropertyIconGrid", 3);
 				dice.property = property;
@@ -302,13 +302,6 @@ namespace Host
 				button.messageReceiver = receiver;
 				button.funcName = function;
 				return button;
-			}
-
-			static List<UILabel> Labels(GameObject parent, string name, int count)
-			{
-				List<UILabel> labels = new List<UILabel>();
-				for (int i = 0; i < count; i++) labels.Add(Add<UILabel>(parent, name + i));
-				return labels;
 			}
 
 			static List<GameObject> Grids(GameObject parent, string name, int count)

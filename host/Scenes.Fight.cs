@@ -12,9 +12,9 @@ namespace Host
 		static void RegisterFightScenes()
 		{
 			// The loading screens: the script's object is the whole screen (it destroys its own object when done).
-			SceneTable.Register(GameBeh.FightLoadingScene, () => FightParts.Add<FightLoadingSceneBeh>(null, "FightLoading"));
-			SceneTable.Register(GameBeh.RookieLoadingScene, () => FightParts.Add<RookieLoadingSceneBeh>(null, "RookieLoading"));
-			SceneTable.Register(GameBeh.ExistFightLoadingScene, () => FightParts.Add<ExitFightLoadingSceneBeh>(null, "ExitFightLoading"));
+			SceneTable.Register(GameBeh.FightLoadingScene, () => Add<FightLoadingSceneBeh>(null, "FightLoading"));
+			SceneTable.Register(GameBeh.RookieLoadingScene, () => Add<RookieLoadingSceneBeh>(null, "RookieLoading"));
+			SceneTable.Register(GameBeh.ExistFightLoadingScene, () => Add<ExitFightLoadingSceneBeh>(null, "ExitFightLoading"));
 			SceneTable.Register(GameBeh.FightScene, () => FightParts.FightScene(false));
 			SceneTable.Register(GameBeh.StarFightScene, () => FightParts.FightScene(true));
 			SceneTable.Register(GameBeh.RookieFightScene, FightParts.RookieFightScene);
@@ -569,28 +569,6 @@ namespace Host
 				return items;
 			}
 
-			static UILabel[] Labels(GameObject parent, string name, int count)
-			{
-				UILabel[] labels = new UILabel[count];
-				for (int i = 0; i < count; i++)
-				{
-					labels[i] = Add<UILabel>(parent, name + i);
-				}
-				return labels;
-			}
-
-			internal static GameObject Child(GameObject parent, string name, bool active = true)
-			{
-				GameObject go = new GameObject(name);
-				if (parent != null) go.transform.SetParent(parent.transform, false);
-				go.SetActive(active);
-				return go;
-			}
-
-			internal static T Add<T>(GameObject parent, string name, bool active = true) where T : Component
-			{
-				return Child(parent, name, active).AddComponent<T>();
-			}
 		}
 	}
 

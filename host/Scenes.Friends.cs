@@ -176,16 +176,6 @@ namespace Host
 				Sprite(tab.gameObject, "Background", "");
 				return tab.gameObject;
 			}
-
-			// A button that sends its id to the receiver's method (the code sets the id, or the receiver too).
-			static ButtonIdScript IdButton(GameObject parent, string name, GameObject receiver, string function)
-			{
-				ButtonIdScript button = Add<ButtonIdScript>(parent, name);
-				button.gameObject.AddComponent<BoxCollider>();
-				button.messageReceiver = receiver;
-				button.funcName = function;
-				return button;
-			}
 		}
 	}
 }

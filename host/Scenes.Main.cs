@@ -154,8 +154,8 @@ namespace Host
 				help.Tag = new[] { HelpTab(go, "HeroHelpTab", "0"), HelpTab(go, "DiceHelpTab", "1") };
 				help.heroHelp = Child(go, "HeroHelp");
 				UIHelpCScript common = Add<UIHelpCScript>(help.heroHelp, "CHero");
-				common.nameLabel = Labels(common.gameObject, "Name", 5);
-				common.describeLabel = Labels(common.gameObject, "Describe", 5);
+				common.nameLabel = Labels(common.gameObject, "Name", 5, 1);
+				common.describeLabel = Labels(common.gameObject, "Describe", 5, 1);
 				help.CHero = common.gameObject;
 				UIDiceHelpScript dice = Add<UIDiceHelpScript>(go, "DiceHelp", false);
 				dice.commonInfo = Rows(dice.gameObject, "Common", 9);
@@ -163,13 +163,6 @@ namespace Host
 				help.diceHelp = dice.gameObject;
 				Button(go, "CloseHelpButton", go, "HelpCloseListener");
 				return help;
-			}
-
-			static UILabel[] Labels(GameObject parent, string name, int count)
-			{
-				UILabel[] labels = new UILabel[count];
-				for (int i = 0; i < count; i++) labels[i] = Add<UILabel>(parent, name + (i + 1));
-				return labels;
 			}
 
 			// Rows of the dice help, each with the "name" and "describe" labels the help fills.
@@ -207,14 +200,6 @@ namespace Host
 				return row;
 			}
 
-			// A button that sends its id to the main window's method named in it (the window sets both).
-			static ButtonIdScript IdButton(GameObject parent, string name, GameObject m, bool active = true)
-			{
-				ButtonIdScript button = Add<ButtonIdScript>(parent, name, active);
-				button.gameObject.AddComponent<BoxCollider>();
-				button.messageReceiver = m;
-				return button;
-			}
 
 			// A friend's row in the friend rank: the portrait opens the profile, the energy button sends a clover.
 			static GameObject FriendRow(GameObject parent, GameObject m)
@@ -298,7 +283,7 @@ namespace Host
 			{
 				RegistrationItemScript day = Add<RegistrationItemScript>(parent, "Day" + (index + 1));
 				GameObject go = day.gameObject;
-				day.getRewardBtn = IdButton(go, "GetCheckInRewardButton", m, false);
+				day.getRewardBtn = IdButton(go, "GetCheckInRewardButton", m, null, false);
 				day.stamp = Child(go, "Stamp", false);
 				day.stamp.AddComponent<Animation>().enabled = false;
 				day.bgAnim = Child(go, "Background");

@@ -252,5 +252,24 @@ namespace Host
 			GameObject go = Child(parent, name, active);
 			return go.AddComponent<T>();
 		}
+
+		// A button that sends its id to the receiver's method (the code sets the id, and where function is null
+		// the method too).
+		static ButtonIdScript IdButton(GameObject parent, string name, GameObject receiver, string function = null, bool active = true)
+		{
+			ButtonIdScript button = Add<ButtonIdScript>(parent, name, active);
+			button.gameObject.AddComponent<BoxCollider>();
+			button.messageReceiver = receiver;
+			button.funcName = function;
+			return button;
+		}
+
+		// count labels named name + first, name + (first + 1), ...
+		static UILabel[] Labels(GameObject parent, string name, int count, int first = 0)
+		{
+			UILabel[] labels = new UILabel[count];
+			for (int i = 0; i < count; i++) labels[i] = Add<UILabel>(parent, name + (first + i));
+			return labels;
+		}
 	}
 }
