@@ -976,11 +976,6 @@ public class FightModule : IMessageHandler {
                 Net.Instance().SendMessage(new KeepAlive());
                 idleDuration = KeepAliveDuration;
             }
-            idleDuration -= Time.deltaTime;
-            if (idleDuration < 0) {
-                Net.Instance().SendMessage(new KeepAlive());
-                idleDuration = KeepAliveDuration;
-            }
         }
 
         // isHandling stays true while a handler is busy. The handler (or its caller) must set it
