@@ -144,20 +144,27 @@ namespace Host
 		}
 
 		// The sound prefabs (Resources/Prefabs/Sound/NAME): an AudioSource with a clip of that name for every
-		// value of the config's ConfigValue table, so the audio pools' sources carry their clips.
+		// value of the config's ConfigValue table and every fight map's music, so the audio pools' sources carry
+		// their clips.
 		static void SoundPrefabs()
 		{
 			foreach (config.ConfigData data in config.Config.Instance().ConfigDataList)
 			{
 				config.ConfigValueMap values = data.Map as config.ConfigValueMap;
-				if (values == null || values.ConfigMap == null) continue;
-				foreach (config.ConfigValue value in values.ConfigMap.Values)
-				{
-					if (string.IsNullOrEmpty(value.Value)) continue;
-					AudioSource source = ((Transform)Resources.Load("Prefabs/Sound/" + value.Value, typeof(Transform))).GetComponent<AudioSource>();
-					if (source.clip == null) source.clip = new AudioClip { name = value.Value };
-				}
+				if (values != null && values.ConfigMap != null)
+					foreach (config.ConfigValue value in values.ConfigMap.Values) SoundPrefab(value.Value);
+				config.FightingMapConfigMap maps = data.Map as config.FightingMapConfigMap;
+				if (maps != null && maps.ConfigMap != null)
+					foreach (config.FightingMapConfig map in maps.ConfigMap.Values)
+						foreach (string music in new[] { map.PreBackgroundMusic, map.TransBackgroundMusic, map.LastBackgroundMusic }) SoundPrefab(music);
 			}
+		}
+
+		static void SoundPrefab(string name)
+		{
+			if (string.IsNullOrEmpty(name)) return;
+			AudioSource source = ((Transform)Resources.Load("Prefabs/Sound/" + name, typeof(Transform))).GetComponent<AudioSource>();
+			if (source.clip == null) source.clip = new AudioClip { name = name };
 		}
 
 		// The login window: UILoginScript finds its panels by name; the buttons call its methods by UIButtonMessage.

@@ -364,16 +364,16 @@ namespace Game.Tests
 				game.Server.Send(new S2CCancelAutoPlay { PlayerIndex = PlayerEnum.P1 });
 				game.RunUntil(() => !Hero(PlayerEnum.P1).IsAuto && Engine.Find("AutoPlayPanel") == null, "auto play off");
 
-				// The server's syncs: time and rounds left, cash added, gold and diamonds, a recommended city and
-				// a notice in the middle of the screen.
-				game.Server.Send(new S2CSyncRoomInfo { LeftSecond = 300, LeftRound = 5, RoomAsset = 2000000 });
+				// The server's syncs: time and rounds left (10: the closing music starts), cash added, gold and
+				// diamonds, a recommended city and a notice in the middle of the screen.
+				game.Server.Send(new S2CSyncRoomInfo { LeftSecond = 300, LeftRound = 10, RoomAsset = 2000000 });
 				game.Server.Send(new S2CAddCash { PlayerIndex = PlayerEnum.P1, AddCash = 1000 });
 				game.Server.Send(new SyncProperty { CurGold = 12345, CurDiamond = 77 });
 				game.Server.Send(new S2CRecommendTile { PlayerIndex = PlayerEnum.P2, TileIndex = 10 });
 				game.Server.Send(new S2CStatusNotice { PlayerIndex = PlayerEnum.P1, StatusId = "2" });
 				game.RunUntil(() => Engine.Find("StatusNoticePanel") != null, "the notice");
 				Assert.Contains("\"Too poor to buy\"", game.Screen);
-				Assert.Equal(5, FightModule.Instance().LeftRound);
+				Assert.Equal(10, FightModule.Instance().LeftRound);
 				Assert.Equal(601000, Hero(PlayerEnum.P1).Cash);
 				Assert.Equal(12345, DataModule.Instance().MySelfDAO.Gold);
 				Assert.Equal(TileLayerBeh.Instance().GetTileBeh(10).transform.position, TileLayerBeh.Instance().recommendTip.transform.position);
