@@ -64,7 +64,9 @@ namespace Host
 				scene.buildPanelBeh = Add<FightBuildPanelBeh>(s, "BuildPanel", false);
 				scene.buildPanelBeh.levelBuildingInfoArr = BuildingInfoItems(scene.buildPanelBeh.gameObject, scene.buildPanelBeh);
 				scene.buildLandmarkPanelBeh = Add<FightBuildLandmarkPanelBeh>(s, "BuildLandmarkPanel", false);
-				scene.buildScenicPanelBeh = Add<FightBuildScenicPanelBeh>(s, "BuildScenicPanel", false);
+				scene.buildScenicPanelBeh = starMap
+					? Add<FightStarBuildScenicPanelBeh>(s, "BuildScenicPanel", false)
+					: Add<FightBuildScenicPanelBeh>(s, "BuildScenicPanel", false);
 				scene.payChoicePanelBeh = Add<FightPayChoicePanelBeh>(s, "PayChoicePanel", false);
 				scene.inPrisonChoicePanelBeh = Add<FightInPrisonChoicePanelBeh>(s, "InPrisonChoicePanel", false);
 				scene.chooseCardPanelBeh = Add<FightChooseCardPanelBeh>(s, "ChooseCardPanel", false);
