@@ -148,15 +148,12 @@ namespace Host
 				cards.thirdButton = Card(cards, "ThirdCardButton", "OnThirdCardButtonClick");
 				cards.fourthButton = Card(cards, "FourthCardButton", "OnFourthCardButtonClick");
 
-				// The roll: a tap on the roll button is its press and its release (force 1); odd and even
-				// are the dice control. The test number under the button is 0: no number forced.
+				// The roll: the roll button is held (press) and let go (release), the force bar's swing giving
+				// the force; odd and even are the dice control. The test number under the button is 0: no
+				// number forced.
 				FightRollDicePanelBeh roll = scene.rollDicePanelBeh;
 				GameObject r = roll.gameObject;
-				GameObject rollButton = Button(r, "RollButton", r, "OnRollButtonPress");
-				UIButtonMessage release = rollButton.AddComponent<UIButtonMessage>();
-				release.target = r;
-				release.functionName = "OnRollButtonRelease";
-				roll.rollButton = ImageButton(rollButton);
+				roll.rollButton = RollButton(r, "RollButton");
 				roll.oddButton = ImageButton(Button(r, "OddButton", r, "OnOddButtonRelease"));
 				roll.evenButton = ImageButton(Button(r, "EvenButton", r, "OnEvenButtonRelease"));
 				roll.testLabel = Add<UILabel>(r, "TestNumber");

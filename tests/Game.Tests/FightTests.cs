@@ -20,7 +20,9 @@ namespace Game.Tests
 				EnterFight(game);
 
 				Assert.Equal(0, Tap<C2SChooseCard>(game, "FirstCardButton").Index);
-				Assert.Equal(DiceControlChoice.None, Tap<C2SRollDiceChoice>(game, "RollButton").Choice);
+				C2SRollDiceChoice roll = Roll(game);
+				Assert.Equal(DiceControlChoice.None, roll.Choice);
+				Assert.True(roll.Force > 1);
 
 				// The dice say 3 and 4: the hero goes 7 tiles to City 5, where the land is for sale.
 				string screen = Shows(game, "BuildButton");
@@ -54,8 +56,7 @@ namespace Game.Tests
 				game.Server.Send(new S2CRollDiceChoice { PlayerIndex = PlayerEnum.P1 });
 				Click(game, "EvenButton");
 				Assert.Equal(new[] { 0, 2, 4, 26, 28, 30 }, Tiles(t => t.oddEvenSprite.gameObject.activeSelf));
-				Tap<C2SRollDiceChoice>(game, "RollButton");
-				Assert.Equal(DiceControlChoice.Even, game.Received<C2SRollDiceChoice>().Choice);
+				Assert.Equal(DiceControlChoice.Even, Roll(game).Choice);
 
 				// 4 and 4: the hero goes round to the start tile, is paid for the round and may build on a city of
 				// its own.
@@ -576,6 +577,17 @@ namespace Game.Tests
 			Click(game, button);
 			game.RunUntil(() => game.Server.Received.OfType<T>().Count() > before, typeof(T).Name);
 			return game.Received<T>();
+		}
+
+		// Holds the roll button until the force bar is past its middle, lets it go and gives the roll sent.
+		private static C2SRollDiceChoice Roll(GameSession game)
+		{
+			Shows(game, "RollButton");
+			game.Do("press RollButton");
+			game.RunUntil(() => UIFightSceneBeh.Instance().rollDicePanelBeh.forceSlider.value > 0.5f, "the force bar");
+			game.Do("release RollButton");
+			game.WaitFor<C2SRollDiceChoice>();
+			return game.Received<C2SRollDiceChoice>();
 		}
 
 		// The server moves a hero: its roll and the walk to the tile it lands on.
