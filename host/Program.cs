@@ -90,7 +90,11 @@ namespace Host
 					case "click":
 						{
 							GameObject go = Clickable(arg);
+							AbsTileBeh tile = go == null ? null : go.GetComponent<AbsTileBeh>();
 							if (go == null) Console.WriteLine("> no active clickable object " + arg);
+							// A tap on the board reaches the tile once, through the tile layer, while the layer takes touches.
+							else if (tile != null && !TileLayerBeh.Instance().IsAllowedTouch) Console.WriteLine("> the board takes no touch now");
+							else if (tile != null) tile.OnClick();
 							else go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
 							break;
 						}
