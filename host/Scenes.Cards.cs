@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using zillionaire.module.dice;
@@ -20,6 +21,10 @@ namespace Host
 			CardParts.Hero(windows.Hero.GetComponent<UIHeroCardScript>());
 			CardParts.Item(windows.Item.GetComponent<UIItemScript>());
 			Prefabs.Register("CardRoleItem", CardParts.CardRoleItem);
+			// A card box's turn: its clip turns the drawn cards face up, one after another.
+			Prefabs.Register("turnCardBoxAnimOne", CardParts.CardBoxTurn, "CardTurnDone");
+			Prefabs.Register("turnCardBoxAnimFive", CardParts.CardBoxTurn, Enumerable.Repeat("CardTurnDone", 5).ToArray());
+			Prefabs.Register("turnCardBoxAnimTen", CardParts.CardBoxTurn, Enumerable.Repeat("CardTurnDone", 10).ToArray());
 			CardParts.Shop(windows.Shop.GetComponent<UIShopScript>());
 		}
 
@@ -228,6 +233,9 @@ namespace Host
 				cards.gameObject.SetActive(false);
 				shop.showNextPanel = cards;
 				shop.cardRoleItemPrefab = (GameObject)Resources.Load("CardRoleItem", typeof(GameObject));
+				shop.turnCardBoxAnimOne = (GameObject)Resources.Load("turnCardBoxAnimOne", typeof(GameObject));
+				shop.turnCardBoxAnimFive = (GameObject)Resources.Load("turnCardBoxAnimFive", typeof(GameObject));
+				shop.turnCardBoxAnimTen = (GameObject)Resources.Load("turnCardBoxAnimTen", typeof(GameObject));
 			}
 
 			// A panel of the shop, its button on the shop's main panel and the grid of its items.
@@ -251,6 +259,12 @@ namespace Host
 				ChildrenReference rows = root.AddComponent<ChildrenReference>();
 				rows.cardInfo = new Transform[3];
 				for (int i = 0; i < rows.cardInfo.Length; i++) rows.cardInfo[i] = Part<Transform>(card.info, "Ability" + i);
+			}
+
+			// A card box's turn effect: a composition of timed effects (none, as the art is missing).
+			internal static void CardBoxTurn(GameObject root)
+			{
+				root.AddComponent<GFXCompositionBeh>().childGFXList = new List<GFXData>();
 			}
 
 			// A page of the album: eight album cards, each with its stars.

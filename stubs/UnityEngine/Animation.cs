@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.Animation, AnimationClip, AnimationState and AnimationCurve: timing data only.
+// Stand-in for UnityEngine.Animation, AnimationClip, AnimationState and AnimationCurve: timing data only; and
+// for the animation events of a prefab's clips.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -222,6 +223,19 @@ namespace UnityEngine
             float t = (time - a.time) / dt;
             float t2 = t * t, t3 = t2 * t;
             return (2 * t3 - 3 * t2 + 1) * a.value + (t3 - 2 * t2 + t) * dt * a.outTangent + (-2 * t3 + 3 * t2) * b.value + (t3 - t2) * dt * b.inTangent;
+        }
+    }
+
+    // The animation events of a prefab's clips (the art is missing): a copy in the scene calls one a frame, in
+    // order, on the scripts of its object and of the objects above it (where the window's script listens).
+    internal class AnimationEvents : MonoBehaviour
+    {
+        internal string[] events;
+        int next;
+
+        void Update()
+        {
+            if (next < events.Length) SendMessageUpwards(events[next++], null, SendMessageOptions.DontRequireReceiver);
         }
     }
 

@@ -114,10 +114,15 @@ namespace UnityEngine
         static readonly Dictionary<string, Action<GameObject>> builders = new Dictionary<string, Action<GameObject>>();
         static int making;
 
-        // build adds the prefab's parts (new GameObjects, components and their settings) to its root.
-        public static void Register(string name, Action<GameObject> build)
+        // build adds the prefab's parts (new GameObjects, components and their settings) to its root; events
+        // are the method names of its clips' animation events, in the order the clips call them.
+        public static void Register(string name, Action<GameObject> build, params string[] events)
         {
-            builders[name] = build;
+            builders[name] = events.Length == 0 ? build : root =>
+            {
+                build(root);
+                root.AddComponent<AnimationEvents>().events = events;
+            };
         }
 
         // While a builder runs, new GameObjects are parts of the prefab (assets), not scene objects.

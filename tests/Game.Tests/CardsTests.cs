@@ -176,6 +176,9 @@ namespace Game.Tests
 				game.WaitFor<C2SBuyHero>();
 				game.RunUntil(() => DataModule.Instance().MyHeroDAO.GetHeroById("h2") != null, "the box's card");
 				game.RunUntil(() => Engine.Find("CardNextButton") != null && Engine.Find("CardNextButton").GetComponent<BoxCollider>().enabled, "the drawn card shown");
+				Assert.Contains("name  \"Bruno\"", game.Screen);
+				game.Do("click CardTurnButton");
+				game.RunUntil(() => game.Screen.Contains("Label  \"Lu\""), "the card's abilities");
 				game.Do("click CardNextButton");
 
 				Buy(game, "ShopGoldButton", "G1");
