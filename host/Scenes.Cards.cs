@@ -73,7 +73,8 @@ namespace Host
 				hero.heroCardTab = equip;
 
 				// Strengthen: pick the main card, open the list of cards to feed it (select), pick them and close
-				// the list (OK), strengthen and confirm; upgrade: open the top-level cards, pick two and grow.
+				// the list (OK), strengthen and confirm; upgrade: open the top-level cards (or close them), pick two
+				// and grow.
 				CardStrengthenScript strengthen = Rows(Part<CardStrengthenScript>(h, "StrengthenTab"), 7);
 				GameObject st = strengthen.gameObject;
 				strengthen.btnSelectStrg = IdButton(st, "SelectStrengthenButton", h, "StrengthenSelectListener").gameObject;
@@ -85,6 +86,7 @@ namespace Host
 				Button(st, "QualityGrowButton", h, "QualityGrowListener");
 				strengthen.cardMixAlert = Part<Transform>(st, "CardMixAlert").gameObject;
 				Button(strengthen.cardMixAlert, "GrowUpButton", h, "GrowUpListener");
+				Button(strengthen.cardMixAlert, "CardMixCloseButton", h, "StrengthenMixCloseListener");
 				hero.strengthenTab = strengthen;
 
 				// The album: the C quality pages (a page prefab of eight album cards), and the panels of an owned
@@ -140,7 +142,8 @@ namespace Host
 
 			// The item window: the bag (an item's panel to equip or take off, sell or strengthen it; bulk sale;
 			// more room), the equip slots, the draw screen (a cheap draw and the medium and expensive draws, free
-			// once their wait is over, else paid) and the strengthen panel with its six material slots.
+			// once their wait is over, else paid; its close back to the bag) and the strengthen panel with its six
+			// material slots.
 			internal static void Item(UIItemScript item)
 			{
 				GameObject d = item.gameObject;
@@ -177,6 +180,7 @@ namespace Host
 				ItemBuyScript buy = Part<ItemBuyScript>(d, "BuyPanel");
 				buy.buyItemPanel = Part<Transform>(buy.gameObject, "BuyItemPanel").gameObject;
 				IdButton(buy.buyItemPanel, "DrawButton0", d, "DrawItemListener").id = "0";
+				Button(buy.buyItemPanel, "BuyItemCloseButton", d, "BuyItemPanelCloseListener");
 				item.buyItemBtn = new ItemBuyButtonScript[2];
 				for (int i = 1; i <= 2; i++)
 				{

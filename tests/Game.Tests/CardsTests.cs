@@ -69,8 +69,12 @@ namespace Game.Tests
 				game.RunUntil(() => DataModule.Instance().MyHeroDAO.GetHeroById("h4") == null, "the exp card used up");
 				Assert.Equal(2, DataModule.Instance().MyHeroDAO.GetHeroById("h1").Level);
 
-				// Upgrade the two top-level A cards into one A+ card.
+				// Upgrade the two top-level A cards into one A+ card (the list opened and closed first).
 				game.Do("click QualityGrowButton");
+				game.Do("click CardMixCloseButton");
+				game.Do("click QualityGrowButton");
+				game.Frames(1);
+				Assert.Single(UnityEngine.Object.FindObjectsOfType<ButtonIdScript>(), b => b.id == "h5" && b.funcName == "StrengthenMixListener");
 				Pick(game, "h5", "StrengthenMixListener");
 				Pick(game, "h6", "StrengthenMixListener");
 				game.Do("click GrowUpButton");
@@ -105,7 +109,13 @@ namespace Game.Tests
 				game.Do("click ItemButton");
 				game.RunUntil(() => Find("i1", "ItemClickListener") != null, "the bag");
 
-				// The medium draw: free, then (while it waits) for diamonds.
+				// The cheap draw is refused (no draw money), the draw panel closed; the medium draw: free, then
+				// (while it waits) for diamonds.
+				game.Do("click DrawItemButton");
+				game.Do("click DrawButton0");
+				Assert.Contains("4010004", game.Screen);
+				game.Do("click BuyItemCloseButton");
+				game.RunUntil(() => Find("i1", "ItemClickListener") != null, "the bag again");
 				game.Do("click DrawItemButton");
 				game.Do("click DrawButton1");
 				game.RunUntil(() => Engine.Find("RebuyButton") != null, "the drawn item shown");
