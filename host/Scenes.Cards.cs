@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using zillionaire.module.dice;
@@ -20,6 +21,10 @@ namespace Host
 			CardParts.Hero(windows.Hero.GetComponent<UIHeroCardScript>());
 			CardParts.Item(windows.Item.GetComponent<UIItemScript>());
 			Prefabs.Register("CardRoleItem", CardParts.CardRoleItem);
+			// A card box's turn: its clip turns the drawn cards face up, one after another.
+			Prefabs.Register("turnCardBoxAnimOne", CardParts.CardBoxTurn, "CardTurnDone");
+			Prefabs.Register("turnCardBoxAnimFive", CardParts.CardBoxTurn, Enumerable.Repeat("CardTurnDone", 5).ToArray());
+			Prefabs.Register("turnCardBoxAnimTen", CardParts.CardBoxTurn, Enumerable.Repeat("CardTurnDone", 10).ToArray());
 			CardParts.Shop(windows.Shop.GetComponent<UIShopScript>());
 		}
 
@@ -68,7 +73,8 @@ namespace Host
 				hero.heroCardTab = equip;
 
 				// Strengthen: pick the main card, open the list of cards to feed it (select), pick them and close
-				// the list (OK), strengthen and confirm; upgrade: open the top-level cards, pick two and grow.
+				// the list (OK), strengthen and confirm; upgrade: open the top-level cards (or close them), pick two
+				// and grow.
 				CardStrengthenScript strengthen = Rows(Part<CardStrengthenScript>(h, "StrengthenTab"), 7);
 				GameObject st = strengthen.gameObject;
 				strengthen.btnSelectStrg = IdButton(st, "SelectStrengthenButton", h, "StrengthenSelectListener").gameObject;
@@ -80,6 +86,7 @@ namespace Host
 				Button(st, "QualityGrowButton", h, "QualityGrowListener");
 				strengthen.cardMixAlert = Part<Transform>(st, "CardMixAlert").gameObject;
 				Button(strengthen.cardMixAlert, "GrowUpButton", h, "GrowUpListener");
+				Button(strengthen.cardMixAlert, "CardMixCloseButton", h, "StrengthenMixCloseListener");
 				hero.strengthenTab = strengthen;
 
 				// The album: the C quality pages (a page prefab of eight album cards), and the panels of an owned
@@ -135,7 +142,8 @@ namespace Host
 
 			// The item window: the bag (an item's panel to equip or take off, sell or strengthen it; bulk sale;
 			// more room), the equip slots, the draw screen (a cheap draw and the medium and expensive draws, free
-			// once their wait is over, else paid) and the strengthen panel with its six material slots.
+			// once their wait is over, else paid; its close back to the bag) and the strengthen panel with its six
+			// material slots.
 			internal static void Item(UIItemScript item)
 			{
 				GameObject d = item.gameObject;
@@ -172,6 +180,7 @@ namespace Host
 				ItemBuyScript buy = Part<ItemBuyScript>(d, "BuyPanel");
 				buy.buyItemPanel = Part<Transform>(buy.gameObject, "BuyItemPanel").gameObject;
 				IdButton(buy.buyItemPanel, "DrawButton0", d, "DrawItemListener").id = "0";
+				Button(buy.buyItemPanel, "BuyItemCloseButton", d, "BuyItemPanelCloseListener");
 				item.buyItemBtn = new ItemBuyButtonScript[2];
 				for (int i = 1; i <= 2; i++)
 				{
@@ -228,6 +237,9 @@ namespace Host
 				cards.gameObject.SetActive(false);
 				shop.showNextPanel = cards;
 				shop.cardRoleItemPrefab = (GameObject)Resources.Load("CardRoleItem", typeof(GameObject));
+				shop.turnCardBoxAnimOne = (GameObject)Resources.Load("turnCardBoxAnimOne", typeof(GameObject));
+				shop.turnCardBoxAnimFive = (GameObject)Resources.Load("turnCardBoxAnimFive", typeof(GameObject));
+				shop.turnCardBoxAnimTen = (GameObject)Resources.Load("turnCardBoxAnimTen", typeof(GameObject));
 			}
 
 			// A panel of the shop, its button on the shop's main panel and the grid of its items.
@@ -251,6 +263,12 @@ namespace Host
 				ChildrenReference rows = root.AddComponent<ChildrenReference>();
 				rows.cardInfo = new Transform[3];
 				for (int i = 0; i < rows.cardInfo.Length; i++) rows.cardInfo[i] = Part<Transform>(card.info, "Ability" + i);
+			}
+
+			// A card box's turn effect: a composition of timed effects (none, as the art is missing).
+			internal static void CardBoxTurn(GameObject root)
+			{
+				root.AddComponent<GFXCompositionBeh>().childGFXList = new List<GFXData>();
 			}
 
 			// A page of the album: eight album cards, each with its stars.
