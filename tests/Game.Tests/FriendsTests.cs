@@ -103,10 +103,14 @@ namespace Game.Tests
 				// Invitations wait, so the window opens on them.
 				game.RunUntil(() => Find("InviteMeGrid").transform.childCount == 3, "the three invitations");
 				Assert.Contains("Time  \"2小时前\"", game.Screen);
+				string thrown = null;
+				Application.RegisterLogCallback((text, stack, type) => { if (type == LogType.Exception) thrown = text; });
 
 				Click(Row("InviteMeGrid", "Cid"), "AcceptButton");
 				game.WaitFor<C2SRespondFriend>();
 				game.RunUntil(() => game.Screen.Contains("[accepted]"), "Cid accepted");
+				game.Frames(2);
+				Assert.Null(thrown);
 				Assert.Equal("inv1", game.Received<C2SRespondFriend>().InvitationId);
 				Assert.True(game.Received<C2SRespondFriend>().Accept);
 

@@ -631,7 +631,11 @@ namespace zillionaire.module.friends
 		
 	    public void SetFriendReward()
 	    {
-			inviteOthersTab.SetFriendReward(DataModule.Instance().MyFriendDAO.FriendsInfo.Count, friendsRewardCount, friendsRewardString, friendsNumReward);
+			// The reward lists are filled when the invite tab is first shown, which sets the rewards then.
+			if (friendsRewardCount.Count > 0)
+			{
+				inviteOthersTab.SetFriendReward(DataModule.Instance().MyFriendDAO.FriendsInfo.Count, friendsRewardCount, friendsRewardString, friendsNumReward);
+			}
 	    }
 		
 	    public void SearchRsp(UserInfoDTO searchedFriend)
