@@ -22,7 +22,7 @@ public class RoomAddFriendScript : MonoBehaviour
 
 	public void AddFriendClick()
 	{
-		// When no invite is allowed, the prompt closes and the 1020011 tip is shown instead.
+		// When no invite is allowed, the prompt closes and the 1020011 tip is shown on the room window instead.
 		if (FriendsModule.Instance().CanInviteFriend())
 		{
 			FriendsModule.Instance().InviteFriendReq(this.addFriendId);
@@ -30,7 +30,7 @@ public class RoomAddFriendScript : MonoBehaviour
 		else
 		{
 			this.OnCloseClick();
-			WindowCommonUI.Instance().TipsScreenCenter(base.transform, Config.GetTranslateDescription("1020011"), false);
+			WindowCommonUI.Instance().TipsScreenCenter(WindowManagerBeh.Instance().GetCurrentUIWindow<UIRoomScene>().transform, Config.GetTranslateDescription("1020011"), false);
 		}
 	}
 

@@ -215,6 +215,23 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void AddFriendFromARoomWithNoInvitationLeftShowsTheTipInTheRoom()
+		{
+			string[] script = GameSession.Script("friends-room.script").Select(l => l.Replace("\"50\":{\"i32\":5}", "\"50\":{\"i32\":0}")).ToArray();
+			using (GameSession game = new GameSession(script))
+			{
+				game.Login();
+				EnterQuickRoom(game);
+				game.RunUntil(() => WindowManagerBeh.curWindow == Window.QuickRoom && Find("AddFriendButton1") != null, "the room with Alice");
+				game.Do("click AddFriendButton1");
+				game.Do("click AddFriendOKButton");
+				Assert.Null(Find("AddFriendPanel"));
+				Assert.Contains("Label  \"1020011\"", game.Screen);
+				Assert.Null(game.Received<C2SInviteFriend>());
+			}
+		}
+
+		[Fact]
 		public void AddFriendFromAFightSendsTheInvitationFromTheRivalsDetails()
 		{
 			using (GameSession game = new GameSession(GameSession.Script("friends-fight.script")))
