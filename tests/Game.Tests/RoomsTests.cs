@@ -50,6 +50,9 @@ namespace Game.Tests
 				Enter(game, "FreekillButton", "FourPersonButton", Window.QuickRoom);
 				Assert.Contains("Name4  \"Carl\"", game.Screen);
 				Leave(game);
+				// The slots move round: the one first in the middle now holds the star map on the left.
+				game.Do("click MiddleSlot");
+				game.RunUntil(() => RoomModule.Instance().mapType == MapType.Star, "the star map chosen");
 				Enter(game, null, "TeamButton", Window.QuickTeamRoom);
 				Leave(game);
 				Enter(game, "CreatEntryButton", "CreatRoomButton", Window.CreatRoom);
@@ -63,7 +66,7 @@ namespace Game.Tests
 				C2SCreateRoom[] created = game.Server.Received.OfType<C2SCreateRoom>().ToArray();
 				Assert.Equal(new[] { RoomType.Two, RoomType.Three, RoomType.Four, RoomType.Team }, quick.Select(m => m.RoomType));
 				Assert.Equal(new[] { RoomType.Two, RoomType.Team }, created.Select(m => m.RoomType));
-				Assert.All(quick, m => Assert.Equal("302", m.MapConfigId));
+				Assert.Equal(new[] { "302", "302", "302", "301" }, quick.Select(m => m.MapConfigId));
 				Assert.All(created, m => Assert.Equal("3", m.BattleConfigId));
 				Assert.Equal(6, game.Server.Received.OfType<C2SQuitRoom>().Count());
 			}
