@@ -243,10 +243,10 @@ namespace Game.Tests
 				game.RunUntil(() => Engine.Find("FightLoading") == null && Find("PlayerUI1/PlayerInfoPanel") != null, "the fight", 20000);
 
 				// Rival's portrait opens his details; their add-friend button invites him.
-				Find("PlayerUI1/PlayerInfoPanel").SendMessage("OnIconButtonClick");
+				game.Do("click PlayerIcon1");
 				game.Frames(2);
 				Assert.Contains("addFriendLabel  \"7000043\"", game.Screen);
-				Find("PlayerDetailedInfoPanel").SendMessage("OnAddFriendButtonClick");
+				game.Do("click AddFriendButton");
 				game.WaitFor<C2SInviteFriend>();
 				Assert.Equal("20002", game.Received<C2SInviteFriend>().UserId);
 				Assert.Contains("addFriendLabel  \"7000044\"", game.Screen);
