@@ -355,37 +355,6 @@ namespace zillionaire.module.friends
 			this.inviteMeTab.ShowInviteMePanel(false);
 			this.mySuggestionTab.ShowMySuggestionPanel(false);
 
-			// Guards against filling the reward lists twice: if the first configured count is
-			// already present, the lists are taken as filled.
-			if (!this.friendsRewardCount.Contains(config.Config.Instance().GetConfigIntValue("FriendRewardNum1")))
-			{
-				friendsRewardCount.Add(config.Config.Instance().GetConfigIntValue("FriendRewardNum1"));
-				friendsRewardCount.Add(config.Config.Instance().GetConfigIntValue("FriendRewardNum2"));
-				friendsRewardCount.Add(config.Config.Instance().GetConfigIntValue("FriendRewardNum3"));
-				friendsRewardCount.Add(config.Config.Instance().GetConfigIntValue("FriendRewardNum4"));
-				friendsRewardCount.Add(config.Config.Instance().GetConfigIntValue("FriendRewardNum5"));
-				friendsRewardCount.Add(config.Config.Instance().GetConfigIntValue("FriendRewardNum6"));
-				friendsRewardCount.Add(config.Config.Instance().GetConfigIntValue("FriendRewardNum7"));
-				
-				friendsRewardString.Add(config.Config.Instance().GetConfigStringValue("FriendReward1Name"));
-				friendsRewardString.Add(config.Config.Instance().GetConfigStringValue("FriendReward2Name"));
-				friendsRewardString.Add(config.Config.Instance().GetConfigStringValue("FriendReward3Name"));
-				friendsRewardString.Add(config.Config.Instance().GetConfigStringValue("FriendReward4Name"));
-				friendsRewardString.Add(config.Config.Instance().GetConfigStringValue("FriendReward5Name"));
-				friendsRewardString.Add(config.Config.Instance().GetConfigStringValue("FriendReward6Name"));
-				friendsRewardString.Add(config.Config.Instance().GetConfigStringValue("FriendReward7Name"));
-
-				// Icon names follow the seven reward steps in order; they must stay aligned with
-				// the seven counts and names above.
-				friendsNumReward.Add("Invite_Icon_10");
-				friendsNumReward.Add("Invite_Icon_30");
-				friendsNumReward.Add("Invite_Icon_50");
-				friendsNumReward.Add("Invite_Icon_70");
-				friendsNumReward.Add("Invite_Icon_80");
-				friendsNumReward.Add("Invite_Icon_90");
-				friendsNumReward.Add("Invite_Icon_100");
-			}
-
 	        inviteOthersTab.ResetSearchInput();
 	        SetFriendReward();
 	    }
@@ -631,11 +600,38 @@ namespace zillionaire.module.friends
 		
 	    public void SetFriendReward()
 	    {
-			// The reward lists are filled when the invite tab is first shown, which sets the rewards then.
-			if (friendsRewardCount.Count > 0)
+			// Guards against filling the reward lists twice: if the first configured count is
+			// already present, the lists are taken as filled.
+			if (!this.friendsRewardCount.Contains(config.Config.Instance().GetConfigIntValue("FriendRewardNum1")))
 			{
-				inviteOthersTab.SetFriendReward(DataModule.Instance().MyFriendDAO.FriendsInfo.Count, friendsRewardCount, friendsRewardString, friendsNumReward);
+				friendsRewardCount.Add(config.Config.Instance().GetConfigIntValue("FriendRewardNum1"));
+				friendsRewardCount.Add(config.Config.Instance().GetConfigIntValue("FriendRewardNum2"));
+				friendsRewardCount.Add(config.Config.Instance().GetConfigIntValue("FriendRewardNum3"));
+				friendsRewardCount.Add(config.Config.Instance().GetConfigIntValue("FriendRewardNum4"));
+				friendsRewardCount.Add(config.Config.Instance().GetConfigIntValue("FriendRewardNum5"));
+				friendsRewardCount.Add(config.Config.Instance().GetConfigIntValue("FriendRewardNum6"));
+				friendsRewardCount.Add(config.Config.Instance().GetConfigIntValue("FriendRewardNum7"));
+				
+				friendsRewardString.Add(config.Config.Instance().GetConfigStringValue("FriendReward1Name"));
+				friendsRewardString.Add(config.Config.Instance().GetConfigStringValue("FriendReward2Name"));
+				friendsRewardString.Add(config.Config.Instance().GetConfigStringValue("FriendReward3Name"));
+				friendsRewardString.Add(config.Config.Instance().GetConfigStringValue("FriendReward4Name"));
+				friendsRewardString.Add(config.Config.Instance().GetConfigStringValue("FriendReward5Name"));
+				friendsRewardString.Add(config.Config.Instance().GetConfigStringValue("FriendReward6Name"));
+				friendsRewardString.Add(config.Config.Instance().GetConfigStringValue("FriendReward7Name"));
+
+				// Icon names follow the seven reward steps in order; they must stay aligned with
+				// the seven counts and names above.
+				friendsNumReward.Add("Invite_Icon_10");
+				friendsNumReward.Add("Invite_Icon_30");
+				friendsNumReward.Add("Invite_Icon_50");
+				friendsNumReward.Add("Invite_Icon_70");
+				friendsNumReward.Add("Invite_Icon_80");
+				friendsNumReward.Add("Invite_Icon_90");
+				friendsNumReward.Add("Invite_Icon_100");
 			}
+
+			inviteOthersTab.SetFriendReward(DataModule.Instance().MyFriendDAO.FriendsInfo.Count, friendsRewardCount, friendsRewardString, friendsNumReward);
 	    }
 		
 	    public void SearchRsp(UserInfoDTO searchedFriend)
