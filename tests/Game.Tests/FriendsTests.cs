@@ -103,10 +103,14 @@ namespace Game.Tests
 				// Invitations wait, so the window opens on them.
 				game.RunUntil(() => Find("InviteMeGrid").transform.childCount == 3, "the three invitations");
 				Assert.Contains("Time  \"2小时前\"", game.Screen);
+				string thrown = null;
+				Application.RegisterLogCallback((text, stack, type) => { if (type == LogType.Exception) thrown = text; });
 
 				Click(Row("InviteMeGrid", "Cid"), "AcceptButton");
 				game.WaitFor<C2SRespondFriend>();
 				game.RunUntil(() => game.Screen.Contains("[accepted]"), "Cid accepted");
+				game.Frames(2);
+				Assert.Null(thrown);
 				Assert.Equal("inv1", game.Received<C2SRespondFriend>().InvitationId);
 				Assert.True(game.Received<C2SRespondFriend>().Accept);
 
@@ -211,6 +215,23 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void AddFriendFromARoomWithNoInvitationLeftShowsTheTipInTheRoom()
+		{
+			string[] script = GameSession.Script("friends-room.script").Select(l => l.Replace("\"50\":{\"i32\":5}", "\"50\":{\"i32\":0}")).ToArray();
+			using (GameSession game = new GameSession(script))
+			{
+				game.Login();
+				EnterQuickRoom(game);
+				game.RunUntil(() => WindowManagerBeh.curWindow == Window.QuickRoom && Find("AddFriendButton1") != null, "the room with Alice");
+				game.Do("click AddFriendButton1");
+				game.Do("click AddFriendOKButton");
+				Assert.Null(Find("AddFriendPanel"));
+				Assert.Contains("Label  \"1020011\"", game.Screen);
+				Assert.Null(game.Received<C2SInviteFriend>());
+			}
+		}
+
+		[Fact]
 		public void AddFriendFromAFightSendsTheInvitationFromTheRivalsDetails()
 		{
 			using (GameSession game = new GameSession(GameSession.Script("friends-fight.script")))
@@ -222,10 +243,10 @@ namespace Game.Tests
 				game.RunUntil(() => Engine.Find("FightLoading") == null && Find("PlayerUI1/PlayerInfoPanel") != null, "the fight", 20000);
 
 				// Rival's portrait opens his details; their add-friend button invites him.
-				Find("PlayerUI1/PlayerInfoPanel").SendMessage("OnIconButtonClick");
+				game.Do("click PlayerIcon1");
 				game.Frames(2);
 				Assert.Contains("addFriendLabel  \"7000043\"", game.Screen);
-				Find("PlayerDetailedInfoPanel").SendMessage("OnAddFriendButtonClick");
+				game.Do("click AddFriendButton");
 				game.WaitFor<C2SInviteFriend>();
 				Assert.Equal("20002", game.Received<C2SInviteFriend>().UserId);
 				Assert.Contains("addFriendLabel  \"7000044\"", game.Screen);
