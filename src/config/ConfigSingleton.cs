@@ -12,7 +12,8 @@ namespace config
     /// <summary>
     /// Singleton holding every config table. ConfigDataList names the asset bundle of each table;
     /// once those bundles are loaded, Load reads each table from its bundle's text asset, written
-    /// in Thrift JSON. Getters return null for an id that is not in the table.
+    /// in Thrift JSON. Getters return null for an id that is not in the table, or when the table is
+    /// not loaded yet.
     /// </summary>
     public class Config
     {
@@ -130,7 +131,10 @@ namespace config
         private static T GetConfig<T>(Dictionary<string, T> configMap, string id) where T : class
         {
             T conf = null;
-            configMap.TryGetValue(id, out conf);
+            if (configMap != null)
+            {
+                configMap.TryGetValue(id, out conf);
+            }
             return conf;
         }
 

@@ -43,6 +43,20 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void UnreadableServerStatusShowsTheUpdateErrorPanelAndRetryGoesOn()
+		{
+			using (GameSession game = new GameSession(GameSession.Script("login.script"), "/nonexistent/status.json"))
+			{
+				game.RunUntil(() => Engine.Find("UpdateResErrorPanel") != null, "the update error panel");
+
+				Assert.Contains("infoLabel  \"1040001\"", game.Screen);
+				game.Do("click RetryButton");
+				Assert.Null(Engine.Find("UpdateResErrorPanel"));
+				game.RunUntil(() => Engine.Find("GuestLoginButton") != null, "the login window");
+			}
+		}
+
+		[Fact]
 		public void GuestLoginSendsTheLoginAndLoadRequestsAndOpensTheMainWindow()
 		{
 			using (GameSession game = new GameSession(GameSession.Script("login.script")))
