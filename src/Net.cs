@@ -116,7 +116,7 @@ public class Net
         }
         if (stream == null)
         {
-            Debug.Log("Net not connected, message dropped: " + msg.GetType().Name);
+            LogModule.LogException("Net not connected, message dropped: " + msg.GetType().Name, null);
             return;
         }
 

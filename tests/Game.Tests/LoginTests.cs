@@ -186,8 +186,24 @@ namespace Game.Tests
 			}
 		}
 
+		[Fact]
+		public void ConnectionLostDuringPlayShowsTheNoticeAndTheNextSendGoesBackToLogin()
+		{
+			using (GameSession game = new GameSession(GameSession.Script("login.script")))
+			{
+				game.Login();
+				game.Server.Stop();
+				game.RunUntil(() => Engine.Find("NetDisconnectionScreen") != null, "the disconnection notice");
+				game.Do("click NetDisconnectionScreen");
+				Assert.NotNull(Engine.Find("Main"));
+
+				game.Do("click AllRankButton");
+				game.RunUntil(() => Engine.Find("GuestLoginButton") != null, "the login window");
+				Assert.Null(Engine.Find("Main"));
+			}
+		}
+
 		[Theory]
-		[InlineData("server closes during play")]
 		[InlineData("connection refused")]
 		[InlineData("repeated login notice")]
 		public void BrokenConnectionShowsTheDisconnectionNotice(string how)
@@ -203,14 +219,7 @@ namespace Game.Tests
 				else
 				{
 					game.Login();
-					if (how == "server closes during play")
-					{
-						game.Server.Stop();
-					}
-					else
-					{
-						game.Server.Send(new LoginRepeatNotice());
-					}
+					game.Server.Send(new LoginRepeatNotice());
 				}
 				game.RunUntil(() => Engine.Find("NetDisconnectionScreen") != null, "the disconnection notice");
 
