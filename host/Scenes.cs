@@ -179,6 +179,7 @@ namespace Host
 			Button(panel, "CloseLoginPanelButton", login, "CloseLoginPanel");
 			Child(login, "MaskPanel");
 			Child(login, "PopupList").AddComponent<UIPopupList>();
+			login.GetComponent<UILoginScript>().clearAccountBtn = Button(login, "ClearAccountButton", login, "ClearAccountListener");
 			return login;
 		}
 

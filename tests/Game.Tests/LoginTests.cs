@@ -187,9 +187,10 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void ConnectionLostDuringPlayShowsTheNoticeAndTheNextSendGoesBackToLogin()
+		public void ConnectionLostDuringPlayShowsTheNoticeAndTheNextSendGoesBackToLoginWhereTheAccountIsCleared()
 		{
-			using (GameSession game = new GameSession(GameSession.Script("login.script")))
+			string[] script = GameSession.Script("login.script").Select(l => l.Replace("\"10\":{\"tf\":0}", "\"10\":{\"tf\":1}")).ToArray();
+			using (GameSession game = new GameSession(script))
 			{
 				game.Login();
 				game.Server.Stop();
@@ -200,6 +201,11 @@ namespace Game.Tests
 				game.Do("click AllRankButton");
 				game.RunUntil(() => Engine.Find("GuestLoginButton") != null, "the login window");
 				Assert.Null(Engine.Find("Main"));
+
+				Assert.True(File.Exists(Path.Combine(game.DataDir, "info")));
+				game.Do("click ClearAccountButton");
+				game.Do("click sureBtn");
+				Assert.False(File.Exists(Path.Combine(game.DataDir, "info")));
 			}
 		}
 
