@@ -16,15 +16,18 @@ namespace Host
 
 		public static int Main(string[] args)
 		{
-			string data = null, server = Boot.DefaultServer, status = null;
+			string data = null, server = Boot.DefaultServer, status = null, account = Boot.DefaultSdkAccount;
+			bool android = false;
 			for (int i = 0; i + 1 < args.Length; i += 2)
 			{
 				if (args[i] == "--data") data = args[i + 1];
 				else if (args[i] == "--server") server = args[i + 1];
 				else if (args[i] == "--status") status = args[i + 1];
-				else { Console.Error.WriteLine("usage: Host [--server HOST:PORT] [--data DIR] [--status FILE]"); return 2; }
+				else if (args[i] == "--sdk-account") account = args[i + 1];
+				else if (args[i] == "--platform" && args[i + 1] == "android") android = true;
+				else { Console.Error.WriteLine("usage: Host [--server HOST:PORT] [--data DIR] [--status FILE] [--sdk-account NAME:PID:TOKEN] [--platform android]"); return 2; }
 			}
-			Boot.Start(data, server, status);
+			Boot.Start(data, server, status, account, android);
 
 			BlockingCollection<string> commands = new BlockingCollection<string>();
 			Thread reader = new Thread(() =>

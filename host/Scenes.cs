@@ -43,10 +43,12 @@ namespace Host
 				notification.netDisconnectionGO = disconnection;
 				notification.loginRepeatGo = Child(notification.gameObject, "LoginRepeat", false);
 				notification.existGamePanel = Add<AndroidBackKeyBeh>(notification.gameObject, "ExistGamePanel", false);
+				Button(notification.existGamePanel.gameObject, "ExistGameButton", notification.existGamePanel.gameObject, "ExistGameClick");
+				Button(notification.existGamePanel.gameObject, "CancelExistGameButton", notification.existGamePanel.gameObject, "CancelExistGameClick");
 			}
 		}
 
-		// The main scene: the window manager with its windows, the shared pop-ups and the SDK callback object.
+		// The main scene: the window manager with its windows and the shared pop-ups.
 		static void AthenaMain()
 		{
 			GameObject root = UIRoot("UI Root");
@@ -77,13 +79,6 @@ namespace Host
 
 			CommonUI(root);
 			SoundPrefabs();
-
-			if (Engine.Find("SDKCallBacker") == null)
-			{
-				GameObject sdk = new GameObject("SDKCallBacker");
-				sdk.AddComponent<SDKCallBackScript>();
-				sdk.AddComponent<ShareManager>();
-			}
 		}
 
 		// Each job's part of the main scene, in a file of its own (Scenes.<Part>.cs).

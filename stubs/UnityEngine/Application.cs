@@ -125,6 +125,7 @@ namespace UnityEngine
         {
             quitRequested = false;
             logCallback = null;
+            platform = RuntimePlatform.OSXEditor;
         }
     }
 

@@ -20,7 +20,8 @@ namespace Game.Tests
 		public readonly ScriptServer Server = new ScriptServer();
 		public readonly string DataDir = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
 
-		public GameSession(IEnumerable<string> script, string statusFile = null, string dataDir = null)
+		public GameSession(IEnumerable<string> script, string statusFile = null, string dataDir = null,
+			string sdkAccount = Host.Boot.DefaultSdkAccount, bool android = false)
 		{
 			if (dataDir != null)
 			{
@@ -29,7 +30,7 @@ namespace Game.Tests
 			ResetGame();
 			Server.Log = TextWriter.Null;
 			Server.Start(0, script);
-			Host.Boot.Start(DataDir, "127.0.0.1:" + Server.Port, statusFile);
+			Host.Boot.Start(DataDir, "127.0.0.1:" + Server.Port, statusFile, sdkAccount, android);
 		}
 
 		public static string[] Script(string file)

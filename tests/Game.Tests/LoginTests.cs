@@ -57,6 +57,27 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void AndroidStartReadsThePackageAndTheBackKeyAsksBeforeExiting()
+		{
+			using (GameSession game = new GameSession(GameSession.Script("login.script"), android: true))
+			{
+				game.RunUntil(() => Engine.Find("GuestLoginButton") != null, "the login window");
+				Assert.True(File.Exists(Path.Combine(game.DataDir, "AssetBundle.zip")));
+
+				game.Do("key escape");
+				game.RunUntil(() => Engine.Find("ExistGamePanel") != null, "the exit panel");
+				game.Do("click CancelExistGameButton");
+				Assert.Null(Engine.Find("ExistGamePanel"));
+				game.Do("key escape");
+				game.RunUntil(() => Engine.Find("ExistGamePanel") != null, "the exit panel");
+				File.Delete(Path.Combine(game.DataDir, "setting"));
+				game.Do("click ExistGameButton");
+				Assert.True(File.Exists(Path.Combine(game.DataDir, "setting")));
+				Assert.True(Application.quitRequested);
+			}
+		}
+
+		[Fact]
 		public void GuestLoginSendsTheLoginAndLoadRequestsAndOpensTheMainWindow()
 		{
 			using (GameSession game = new GameSession(GameSession.Script("login.script")))
@@ -70,6 +91,20 @@ namespace Game.Tests
 					game.Server.Received.Select(m => m.GetType().Name).ToArray());
 				Assert.Contains("playerNameLabel  \"Guest\"", game.Screen);
 				Assert.Contains("goldLabel  \"10,000\"", game.Screen);
+			}
+		}
+
+		[Fact]
+		public void PlatformSdkLoginSendsTheSdkAccountsPidAndTokenAndOpensTheMainWindow()
+		{
+			string[] script = GameSession.Script("login.script").Select(l => l.Replace("Challenge {\"1\":{\"tf\":0}", "Challenge {\"1\":{\"tf\":1}")).ToArray();
+			using (GameSession game = new GameSession(script, sdkAccount: "alice:p42:t42"))
+			{
+				game.Login();
+
+				Assert.Equal("p42", game.Received<LoginReq>().Pid);
+				Assert.Equal("t42", game.Received<LoginReq>().Token);
+				Assert.Equal("alice", game.Received<C2SSystemInfo>().Email);
 			}
 		}
 
