@@ -8,7 +8,8 @@ using Xunit;
 namespace Game.Tests
 {
 	/// <summary>
-	/// Start-up, guest login, create name and connection loss (issue #9: J1, J2, J3, J28).
+	/// Start-up, guest login, create name and connection loss (issue #9: J1, J2, J3, J28); the update error
+	/// panel, the platform SDK login, clear account and the Android back key (issue #18).
 	/// </summary>
 	public class LoginTests
 	{
@@ -43,6 +44,41 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void UnreadableServerStatusShowsTheUpdateErrorPanelAndRetryGoesOn()
+		{
+			using (GameSession game = new GameSession(GameSession.Script("login.script"), "/nonexistent/status.json"))
+			{
+				game.RunUntil(() => Engine.Find("UpdateResErrorPanel") != null, "the update error panel");
+
+				Assert.Contains("infoLabel  \"1040001\"", game.Screen);
+				game.Do("click RetryButton");
+				Assert.Null(Engine.Find("UpdateResErrorPanel"));
+				game.RunUntil(() => Engine.Find("GuestLoginButton") != null, "the login window");
+			}
+		}
+
+		[Fact]
+		public void AndroidStartReadsThePackageAndTheBackKeyAsksBeforeExiting()
+		{
+			using (GameSession game = new GameSession(GameSession.Script("login.script"), android: true))
+			{
+				game.RunUntil(() => Engine.Find("GuestLoginButton") != null, "the login window");
+				Assert.True(File.Exists(Path.Combine(game.DataDir, "AssetBundle.zip")));
+
+				game.Do("key escape");
+				game.RunUntil(() => Engine.Find("ExistGamePanel") != null, "the exit panel");
+				game.Do("click CancelExistGameButton");
+				Assert.Null(Engine.Find("ExistGamePanel"));
+				game.Do("key escape");
+				game.RunUntil(() => Engine.Find("ExistGamePanel") != null, "the exit panel");
+				File.Delete(Path.Combine(game.DataDir, "setting"));
+				game.Do("click ExistGameButton");
+				Assert.True(File.Exists(Path.Combine(game.DataDir, "setting")));
+				Assert.True(Application.quitRequested);
+			}
+		}
+
+		[Fact]
 		public void GuestLoginSendsTheLoginAndLoadRequestsAndOpensTheMainWindow()
 		{
 			using (GameSession game = new GameSession(GameSession.Script("login.script")))
@@ -56,6 +92,20 @@ namespace Game.Tests
 					game.Server.Received.Select(m => m.GetType().Name).ToArray());
 				Assert.Contains("playerNameLabel  \"Guest\"", game.Screen);
 				Assert.Contains("goldLabel  \"10,000\"", game.Screen);
+			}
+		}
+
+		[Fact]
+		public void PlatformSdkLoginSendsTheSdkAccountsPidAndTokenAndOpensTheMainWindow()
+		{
+			string[] script = GameSession.Script("login.script").Select(l => l.Replace("Challenge {\"1\":{\"tf\":0}", "Challenge {\"1\":{\"tf\":1}")).ToArray();
+			using (GameSession game = new GameSession(script, sdkAccount: "alice:p42:t42"))
+			{
+				game.Login();
+
+				Assert.Equal("p42", game.Received<LoginReq>().Pid);
+				Assert.Equal("t42", game.Received<LoginReq>().Token);
+				Assert.Equal("alice", game.Received<C2SSystemInfo>().Email);
 			}
 		}
 
@@ -172,8 +222,30 @@ namespace Game.Tests
 			}
 		}
 
+		[Fact]
+		public void ConnectionLostDuringPlayShowsTheNoticeAndTheNextSendGoesBackToLoginWhereTheAccountIsCleared()
+		{
+			string[] script = GameSession.Script("login.script").Select(l => l.Replace("\"10\":{\"tf\":0}", "\"10\":{\"tf\":1}")).ToArray();
+			using (GameSession game = new GameSession(script))
+			{
+				game.Login();
+				game.Server.Stop();
+				game.RunUntil(() => Engine.Find("NetDisconnectionScreen") != null, "the disconnection notice");
+				game.Do("click NetDisconnectionScreen");
+				Assert.NotNull(Engine.Find("Main"));
+
+				game.Do("click AllRankButton");
+				game.RunUntil(() => Engine.Find("GuestLoginButton") != null, "the login window");
+				Assert.Null(Engine.Find("Main"));
+
+				Assert.True(File.Exists(Path.Combine(game.DataDir, "info")));
+				game.Do("click ClearAccountButton");
+				game.Do("click sureBtn");
+				Assert.False(File.Exists(Path.Combine(game.DataDir, "info")));
+			}
+		}
+
 		[Theory]
-		[InlineData("server closes during play")]
 		[InlineData("connection refused")]
 		[InlineData("repeated login notice")]
 		public void BrokenConnectionShowsTheDisconnectionNotice(string how)
@@ -189,14 +261,7 @@ namespace Game.Tests
 				else
 				{
 					game.Login();
-					if (how == "server closes during play")
-					{
-						game.Server.Stop();
-					}
-					else
-					{
-						game.Server.Send(new LoginRepeatNotice());
-					}
+					game.Server.Send(new LoginRepeatNotice());
 				}
 				game.RunUntil(() => Engine.Find("NetDisconnectionScreen") != null, "the disconnection notice");
 
