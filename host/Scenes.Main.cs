@@ -73,7 +73,8 @@ namespace Host
 				ui.help = Help(m);
 			}
 
-			// The activities: a tag for each page (VIP, loop gift, continue-login) and the pages' buttons.
+			// The activities: a tag for each page (VIP, loop gift, continue-login) and the pages' buttons, and the
+			// key draw's buttons (one key, five keys).
 			static void Activities(UIMainScript ui)
 			{
 				GameObject m = ui.gameObject;
@@ -99,6 +100,11 @@ namespace Host
 				ActivityContinueLoginScript continueLogin = Add<ActivityContinueLoginScript>(a, "ContinueLoginPage", false);
 				Button(continueLogin.gameObject, "GetContinueLoginRewardButton", m, "GetContinueLoginRewardListener");
 				ui.continueLoginPanel = continueLogin;
+
+				ActivityPanelScript keys = Add<ActivityPanelScript>(a, "ActivityPanel");
+				keys.ActivityOneButton = Button(keys.gameObject, "ActivityOneButton", m, "ActivityOneListener");
+				keys.ActivityFiveButton = Button(keys.gameObject, "ActivityFiveButton", m, "ActivityFiveListener");
+				ui.activityPanel = keys;
 			}
 
 			static ActivityTagScript Tag(GameObject parent, string name, GameObject m, string listener)

@@ -214,20 +214,20 @@ namespace Game.Tests
 				Assert.Equal("E100", game.Received<C2SGetContinueLoginReward>().ContinueLoginId);
 				game.RunUntil(() => Engine.Find("cl1") != null, "the continue-login mail");
 
+				game.Do("click ActivityOneButton");
 				S2CActivityNotice keys = new S2CActivityNotice();
 				keys.KeyNum = 5;
 				game.Server.Send(keys);
 				game.RunUntil(() => game.Screen.Contains("keyNumOutLabel  \"5\""), "the keys");
-				S2CDrawTreasure draw = new S2CDrawTreasure();
-				draw.KeyNum = 4;
-				draw.Diamond = 120;
-				draw.Mail = new MailDTO();
-				draw.Mail.Id = "dt1";
-				draw.Mail.Rewards = new System.Collections.Generic.List<RewardDTO>();
-				draw.MissRewards = new System.Collections.Generic.List<RewardDTO>();
-				game.Server.Send(draw);
+				game.Do("click ActivityFiveButton");
+				game.WaitFor<C2SDrawTreasure>();
+				Assert.Equal(DrawTreasureCategory.Super, game.Received<C2SDrawTreasure>().Category);
+				Assert.Equal(DrawTreasureType.Key, game.Received<C2SDrawTreasure>().Type);
 				game.RunUntil(() => Engine.Find("dt1") != null, "the draw's mail");
-				Assert.Contains("keyNumOutLabel  \"4\"", game.Screen);
+				Assert.Contains("keyNumOutLabel  \"0\"", game.Screen);
+				game.Do("click ActivityOneButton");
+				game.Frames(5);
+				Assert.Single(game.Server.Received.OfType<C2SDrawTreasure>());
 			}
 		}
 

@@ -391,6 +391,14 @@ namespace zillionaire.module.main
 			return false;
 		}
 		
+		public void DrawTreasureReq (DrawTreasureCategory category)
+		{
+			C2SDrawTreasure req = new C2SDrawTreasure();
+			req.Type = DrawTreasureType.Key;
+			req.Category = category;
+			Net.Instance().SendChannelMessage(req, C2SDrawTreasure.GetProtocolType(), typeof(S2CDrawTreasure));
+		}
+		
 		public void GetCurrentRankReq ()
 		{
 			C2SGetCurrentRank req = new C2SGetCurrentRank();

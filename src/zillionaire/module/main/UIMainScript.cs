@@ -677,6 +677,20 @@ namespace zillionaire.module.main
         }
 
         /// <summary>
+        /// 钥匙抽奖: one key's draw and five keys' draw; SetActivity leaves each button usable only
+        /// while the keys are enough.
+        /// </summary>
+        private void ActivityOneListener()
+        {
+            MainModule.Instance().DrawTreasureReq(DrawTreasureCategory.Normal);
+        }
+
+        private void ActivityFiveListener()
+        {
+            MainModule.Instance().DrawTreasureReq(DrawTreasureCategory.Super);
+        }
+
+        /// <summary>
         /// 抽奖结果. The reward comes as a mail; one box per reward of the mail and of the missed
         /// rewards is opened on the reward panel.
         /// </summary>
