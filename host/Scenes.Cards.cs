@@ -274,7 +274,7 @@ namespace Host
 
 			// The rows a prefab would hold: each empty list or array of objects or widgets of the script gets count
 			// blank children (named after the field and the index).
-			static T Rows<T>(T script, int count) where T : MonoBehaviour
+			internal static T Rows<T>(T script, int count) where T : MonoBehaviour
 			{
 				foreach (FieldInfo f in typeof(T).GetFields(BindingFlags.Instance | BindingFlags.Public))
 				{

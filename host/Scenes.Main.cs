@@ -1,8 +1,8 @@
 // The scene table's main window parts: mail (get-all clovers, share), friend rows (clover, support,
 // profile and delete), the rank panel (overall rank and its arrows, rank reward, fight record, greeting),
 // the daily check-in, settings with feedback, the redemption code box, the activities (VIP, loop gift,
-// continue-login), the first-charge reward, the notice and the help; each button calls its listener on the
-// main window (UIMainScript), the help's on the help window.
+// continue-login, key draw), the first-charge reward, the notice, the help and the player info (the equipped
+// hero's rows); each button calls its listener on the main window (UIMainScript), the help's on the help window.
 using System.Collections.Generic;
 using UnityEngine;
 using zillionaire.module.main;
@@ -28,6 +28,8 @@ namespace Host
 				ui.friendRankItemPrefab = FriendRow(prefabs, m);
 				ui.friendRewardItemPrefab = SupportRow(prefabs, m);
 
+				// The player info: a row for each ability of the equipped hero.
+				ui.infoPanel = CardParts.Rows(Add<InfoPanelScript>(m, "InfoPanel"), 4);
 				ui.mailScript = Mail(m);
 				ui.rankPanel = Rank(m);
 				ui.friendRewardGrid = Add<UIGrid>(m, "FriendRewardGrid").gameObject;

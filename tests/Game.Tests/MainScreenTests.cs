@@ -23,6 +23,7 @@ namespace Game.Tests
 				Assert.Contains("levelLabel  \"3\"", game.Screen);
 				Assert.Contains("cloverLabel  \"3/5\"", game.Screen);
 				Assert.Contains("keyNumOutLabel  \"2\"", game.Screen);
+				Assert.Contains("DescribeLabel  \"Luck\"", game.Screen);
 
 				game.WaitFor<C2SReflushCloverCD>();
 				game.RunUntil(() => game.Screen.Contains("cloverLabel  \"4/5\""), "the clover that came with the countdown");
@@ -182,7 +183,7 @@ namespace Game.Tests
 				game.WaitFor<C2SDeleteFriend>();
 				Assert.Equal("20001", game.Received<C2SDeleteFriend>().DeletedUserId);
 				game.RunUntil(() => Engine.Find("OtherPerson") == null, "the profile closed");
-				Assert.DoesNotContain("\"Alice\"", game.Screen);
+				Assert.DoesNotContain("Name  \"Alice\"", game.Screen);
 			}
 		}
 

@@ -146,6 +146,10 @@ namespace zillionaire.module.main
 
         #region 玩家信息
 
+        /// <summary>
+        /// Name, dice and the equipped hero: its half card and a row for each ability it shows, the
+        /// bar holding the dice's share too and the dice's bonus beside it.
+        /// </summary>
         private void SetPlayerInfo()
         {
             UserDAO self = DataModule.Instance().MySelfDAO;
@@ -155,6 +159,26 @@ namespace zillionaire.module.main
             infoPanel.SetDiceInfo(zillionaire.module.dice.DiceModule.Instance().GetDiceIconBack(diceConfigId),
                 zillionaire.module.dice.DiceModule.Instance().GetDiceIconFront(diceConfigId),
                 config.Config.Instance().GetBaseDiceConfig(diceConfigId).Name);
+
+            HeroDTO hero = DataModule.Instance().MyHeroDAO.GetHeroById(self.HeroId);
+            config.BaseHeroConfig heroConfig = config.Config.Instance().GetBaseHeroConfig(hero.ConfigId);
+            List<string> card = HeroCardModule.Instance().GetHalfHeroSpriteName(hero.Level, heroConfig);
+            infoPanel.playerCardHalfScript.SetPlayerCardHalf(card[0], card[1], card[2], card[3], card[4], card[5], card[6]);
+            int count = heroConfig.DisplayAbilityList.Count;
+            float[] sliderValue = new float[count];
+            string[] name = new string[count], num = new string[count], diceAdd = new string[count], fore = new string[count];
+            for (int i = 0; i < count; i++)
+            {
+                string type = heroConfig.DisplayAbilityList[i].Type;
+                float value = HeroCardModule.Instance().GetDiceSliderValue(type) + HeroCardModule.Instance().GetPropertySliderValue(hero.ConfigId, hero.Level, i);
+                sliderValue[i] = HeroCardModule.Instance().GetSliderValue(value);
+                fore[i] = HeroCardModule.Instance().GetSliderSprite(value);
+                name[i] = config.Config.Instance().GetAbilityConfig(type).AbilityName;
+                num[i] = heroConfig.DisplayAbilityList[i].Number[hero.Level - 1].ToString();
+                config.DiceAbilitySubConfig diceAbility = config.Config.Instance().GetBaseDiceConfig(diceConfigId).AbilityList.Find(a => a.Type.Equals(type));
+                diceAdd[i] = diceAbility == null ? string.Empty : "+" + diceAbility.Number[DataModule.Instance().MyDiceDAO.GetDice(self.UseDiceId).Level - 1];
+            }
+            infoPanel.SetHeroInfo(sliderValue, name, num, diceAdd, fore);
         }
 
         /// <summary>
