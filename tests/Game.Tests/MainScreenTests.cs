@@ -172,6 +172,11 @@ namespace Game.Tests
 				game.WaitFor<C2SUserInfoDetail>();
 				Assert.Equal("20001", game.Received<C2SUserInfoDetail>().DetailUserId);
 				game.RunUntil(() => Engine.Find("OtherPerson") != null, "the profile");
+				Assert.Contains("otherPersonDiceNameLabel  \"Golden dice\"", game.Screen);
+				Assert.Contains("rate  \"3/4\"", game.Screen);
+				Assert.Contains("OtherWinRateLabel  \"75%\"", game.Screen);
+				Assert.Contains("otherPersonMaxCupPastLabel  \"250\"", game.Screen);
+				Assert.Contains("greetingLabel  \"Hi\"", game.Screen);
 
 				game.Do("click RecordButton");
 				game.Do("type CommentInput Hello");

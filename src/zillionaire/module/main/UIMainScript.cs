@@ -206,11 +206,20 @@ namespace zillionaire.module.main
         }
 
         /// <summary>
-        /// UserInfoDetail carries no fields in this tree, so the profile panel is only opened.
+        /// The profile: the dice in use (from the player's dice list), the unique id with the fights
+        /// won of all fought, the greeting, the best cups and the win rate.
         /// </summary>
         public void UserInfoDetailRsp(UserInfoDetail userInfo)
         {
             otherPerson.gameObject.SetActive(true);
+            string diceConfigId = userInfo.DiceList.Find(d => d.Id == userInfo.UserDiceId).ConfigId;
+            otherPerson.SetOtherPersonDice(zillionaire.module.dice.DiceModule.Instance().GetDiceIconBack(diceConfigId), zillionaire.module.dice.DiceModule.Instance().GetDiceIconFront(diceConfigId));
+            otherPerson.SetOtherPersonDiceNameLabel(config.Config.Instance().GetBaseDiceConfig(diceConfigId).Name);
+            otherPerson.SetUniqueId(userInfo.UniqueId, userInfo.TotalFightWin + "/" + userInfo.TotalFightNum);
+            otherPerson.SetGreetingLabel(userInfo.Comment);
+            otherPerson.SetOtherPersonMaxCupPastLabel(userInfo.MaxTotalCup.ToString());
+            otherPerson.SetOtherPersonMaxCupPerGameLabel(userInfo.MaxSingleCup.ToString());
+            otherPerson.SetOtherWinRateLabel((userInfo.TotalFightNum == 0 ? 0 : userInfo.TotalFightWin * 100 / userInfo.TotalFightNum) + "%");
         }
 
         public void ServerFailed()
