@@ -56,6 +56,14 @@ namespace Game.Tests
 				game.RunUntil(() => game.Screen.Contains("cloverLabel  \"7/5\""), "the clovers of get-all");
 				Assert.Null(Engine.Find("c2"));
 				Assert.Equal(3, DataModule.Instance().MySelfDAO.LeftReceiveCloverTimes);
+
+				S2CSendCloverNotice notice = new S2CSendCloverNotice();
+				notice.CloverMail = new CloverMailDTO();
+				notice.CloverMail.Id = "c3";
+				notice.CloverMail.From = new UserInfoDTO();
+				notice.CloverMail.From.NickName = "Bob";
+				game.Server.Send(notice);
+				game.RunUntil(() => Engine.Find("c3") != null, "the row of a friend's new clover");
 			}
 		}
 
@@ -302,7 +310,7 @@ namespace Game.Tests
 				game.Login();
 				game.Do("click ShareButton");
 				game.WaitFor<C2SShareGame>();
-				game.RunUntil(() => DataModule.Instance().MyMailDAO.GetMail("sh1") != null, "the share reward mail");
+				game.RunUntil(() => Engine.Find("sh1") != null, "the share reward mail's row");
 				game.RunUntil(() => game.Screen.Contains("\"Share000005\""), "the share tip");
 			}
 		}

@@ -6,7 +6,7 @@ using Phoenix.Core;
 namespace zillionaire.module.main
 {
     /// <summary>
-    /// Stores incoming clover mail from a friend and refreshes the mail count badge.
+    /// Stores incoming clover mail from a friend and shows its row with the mail count.
     /// </summary>
     public class S2CSendCloverNoticeHandler : IMessageHandler
     {
@@ -30,7 +30,7 @@ namespace zillionaire.module.main
                 UIMainScript UIScript = WindowManagerBeh.Instance().GetCurrentUIWindow<UIMainScript>();
                 if (UIScript != null)
                 {
-                    UIScript.SetMailCount();
+                    UIScript.AddCloverMail();
                 }
             }
         }

@@ -6,7 +6,8 @@ using Phoenix.Core;
 namespace zillionaire.module.main
 {
     /// <summary>
-    /// Stores the share reward mail and tells the player where the share started.
+    /// Stores the share reward mail (shown at once on an open main window) and tells the player
+    /// where the share started.
     /// </summary>
     public class S2CShareGameHandler : IMessageHandler
     {
@@ -25,6 +26,10 @@ namespace zillionaire.module.main
             if (rsp.Mail != null)
             {
                 DataModule.Instance().MyMailDAO.AddMail(rsp.Mail);
+                if (WindowManagerBeh.Instance() != null && WindowManagerBeh.Instance().GetCurrentUIWindow<UIMainScript>() != null)
+                {
+                    WindowManagerBeh.Instance().GetCurrentUIWindow<UIMainScript>().AddMail(DataModule.Instance().MyMailDAO.GetMailList());
+                }
 
                 //这里通过Transform判断分享的地方是在获取体力面板还是获取副本现场
                 if (MainModule.Instance().CurShareTransform != null)

@@ -560,7 +560,7 @@ namespace zillionaire.module.main
             SetMailCount();
         }
 
-        private void AddCloverMail()
+        public void AddCloverMail()
         {
             foreach (CloverMailDTO cloverMail in DataModule.Instance().MyMailDAO.GetCloverMailList())
             {
