@@ -84,9 +84,14 @@ namespace Game.Tests
 				game.WaitFor<C2SGetRank>();
 				Assert.Equal(14, game.Received<C2SGetRank>().From);
 				game.RunUntil(() => game.Screen.Contains("\"Erin\""), "the page below");
+				Assert.Null(Engine.Find("AllRankDownButton"));
+				game.Do("click AllRankUpButton");
+				game.RunUntil(() => game.Screen.Contains("\"Bob\""), "the page above");
+				Assert.Null(Engine.Find("AllRankDownButton"));
 
 				game.Do("click RankRewardButton");
 				game.RunUntil(() => game.Screen.Contains("MyRank  \"12/500\""), "the current rank");
+				Assert.Contains("MineRank  \"1\"", game.Screen);
 				Assert.Contains("LastWeekRank  \"12\"", game.Screen);
 				game.Do("click GetRankRewardButton");
 				game.WaitFor<C2SGetRankReward>();
@@ -96,6 +101,22 @@ namespace Game.Tests
 				game.Do("click RecordButton");
 				Assert.Contains("MaxTotalCup  \"300\"", game.Screen);
 				Assert.Contains("WeekSingleWins  \"3/5\"", game.Screen);
+			}
+		}
+
+		[Fact]
+		public void MailRankAndRankRewardAreNotOfferedWhileTheServerSwitchesThemOff()
+		{
+			string[] script = GameSession.Script("rank.script").Select(l => l.StartsWith("at connect") ? l.Replace("\"6\":{\"tf\":1}", "\"6\":{\"tf\":0}").Replace("\"12\":{\"tf\":1}", "\"12\":{\"tf\":0}").Replace("\"16\":{\"tf\":1}", "\"16\":{\"tf\":0}") : l).ToArray();
+			using (GameSession game = new GameSession(script))
+			{
+				game.Login();
+				Assert.Null(Engine.Find("MailPanel"));
+				game.Do("click AllRankButton");
+				game.Do("click RankRewardButton");
+				game.Frames(5);
+				Assert.Null(Engine.Find("RankRewardPanel"));
+				Assert.Empty(game.Server.Received.OfType<C2SGetUserRank>());
 			}
 		}
 

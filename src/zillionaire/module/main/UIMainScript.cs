@@ -110,6 +110,7 @@ namespace zillionaire.module.main
             UpdateVIPSpriteInMainScene(DataModule.Instance().MySelfDAO.VipLeftSeconds > 0);
 
             CreateFriendRank();
+            mailScript.gameObject.SetActive(DataModule.Instance().MySelfDAO.EmailIsOpen);
             ClearMail();
             AddMail(DataModule.Instance().MyMailDAO.GetMailList());
             AddCloverMail();
@@ -443,7 +444,7 @@ namespace zillionaire.module.main
                 }
             }
 
-            rankPanel.SetDownArrowActive(from + users.Count <= population);
+            rankPanel.SetDownArrowActive(Mathf.Max(MainModule.Instance().AllRankDown, from + users.Count) <= population);
             allRankGrid.GetComponent<UIGrid>().repositionNow = true;
         }
 
@@ -454,11 +455,15 @@ namespace zillionaire.module.main
         }
 
         /// <summary>
-        /// 总排行: the page around the player's own rank; the arrows load the pages above the
-        /// first rank shown and below the last.
+        /// 总排行 (while open): the page around the player's own rank; the arrows load the pages above
+        /// the first rank shown and below the last.
         /// </summary>
         private void AllRankListener()
         {
+            if (!DataModule.Instance().MySelfDAO.RankIsOpen)
+            {
+                return;
+            }
             MainModule.Instance().GetUserRankReq(RankType.Middle, DataModule.Instance().MySelfDAO.MyUserID);
         }
 
@@ -477,22 +482,21 @@ namespace zillionaire.module.main
         #region 排行奖励
 
         /// <summary>
-        /// Shows the current rank on the reward panel and on the own rank row.
+        /// Shows the current rank on the reward panel; the own row keeps the friend rank.
         /// </summary>
         public void RefreshRankReward(int rank, int population)
         {
             rankRewardPanel.SetMyRankRewardLabel(rank + "/" + population);
-            rankPanel.SetMineRankLabel(rank.ToString());
         }
 
         /// <summary>
-        /// Last week's rank reward: claimable while not yet received and a rank exists. A rank that
-        /// is not an index (IsIndex false) is a percentage.
+        /// Last week's rank reward: claimable while open, not yet received and a rank exists. A rank
+        /// that is not an index (IsIndex false) is a percentage.
         /// </summary>
         public void AllRankReward()
         {
             UserDAO self = DataModule.Instance().MySelfDAO;
-            bool canGet = !self.HasReceivedReward && self.LastWeekRank > 0;
+            bool canGet = self.RankRewardIsOpen && !self.HasReceivedReward && self.LastWeekRank > 0;
 
             rankRewardPanel.SetRewardThingLabel(self.LastWeekRank > 0 ? self.LastWeekRank + (self.IsIndex ? string.Empty : "%") : string.Empty);
             rankRewardPanel.SetGetRewardBtnColliderActive(canGet);
@@ -511,10 +515,14 @@ namespace zillionaire.module.main
         }
 
         /// <summary>
-        /// 排行奖励面板: opened with the current rank asked for.
+        /// 排行奖励面板: opened, while open, with the current rank asked for.
         /// </summary>
         private void RankRewardListener()
         {
+            if (!DataModule.Instance().MySelfDAO.RankRewardIsOpen)
+            {
+                return;
+            }
             rankRewardPanel.gameObject.SetActive(true);
             MainModule.Instance().GetCurrentRankReq();
         }
