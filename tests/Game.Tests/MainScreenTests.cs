@@ -127,6 +127,7 @@ namespace Game.Tests
 			{
 				game.Login();
 				Assert.NotNull(Shown("Day3", "GetCheckInRewardButton"));
+				Assert.Contains("rewardCount  \"10\"", game.Screen);
 
 				game.Do("click GetCheckInRewardButton");
 				game.WaitFor<C2SGetCheckInReward>();

@@ -955,8 +955,8 @@ namespace zillionaire.module.main
 
         /// <summary>
         /// 签到: shown while check-in is open, the tutorial is done and today's reward waits (the
-        /// login's date, cleared once claimed). Days already checked in have their stamp; the next
-        /// day's button claims it.
+        /// login's date, today's check-in id, cleared once claimed). Days already checked in have
+        /// their stamp; the next day's button claims it. Each day shows the reward of its id.
         /// </summary>
         private void SetRegistration()
         {
@@ -968,6 +968,11 @@ namespace zillionaire.module.main
                 registrationItems[i].SetBtnIdScript("GetCheckInRewardListener", i.ToString(), gameObject);
                 registrationItems[i].SetGetRewardBtnActive(canCheckIn && i == self.CheckInDays);
                 registrationItems[i].SetStampActive(i < self.CheckInDays);
+                if (canCheckIn)
+                {
+                    List<string> reward = UIZillionaireCommon.GetRewardResource(config.Config.Instance().GetRewardConfig(self.GetRegistrationId(self.RegistrationCounter)[i]).FixedRewardList[0], false);
+                    registrationItems[i].SetRegistrationItem((i + 1).ToString(), reward[2], reward[0], registrationItems[i].btnIcon.spriteName, i < self.CheckInDays, i < self.CheckInDays);
+                }
             }
         }
 
