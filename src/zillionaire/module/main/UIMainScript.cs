@@ -1039,9 +1039,6 @@ namespace zillionaire.module.main
             redemptionCode.SetRedemptionCodeAlertActive(true);
         }
 
-        /// <summary>
-        /// An empty code is not sent; the alert stays open for one.
-        /// </summary>
         private void SendRedemptionCodeListener()
         {
             MainModule.Instance().RewardCodeReq(redemptionCode.GetInputText());
