@@ -1,8 +1,8 @@
 // The scene table's main window parts: mail (get-all clovers, share), friend rows (clover, support,
 // profile and delete), the rank panel (overall rank and its arrows, rank reward, fight record, greeting),
 // the daily check-in, settings with feedback, the redemption code box, the activities (VIP, loop gift,
-// continue-login), the first-charge reward, the notice and the help; each button calls its listener on the
-// main window (UIMainScript), the help's on the help window.
+// continue-login, key draw), the first-charge reward, the notice, the help and the player info (the equipped
+// hero's rows); each button calls its listener on the main window (UIMainScript), the help's on the help window.
 using System.Collections.Generic;
 using UnityEngine;
 using zillionaire.module.main;
@@ -28,6 +28,8 @@ namespace Host
 				ui.friendRankItemPrefab = FriendRow(prefabs, m);
 				ui.friendRewardItemPrefab = SupportRow(prefabs, m);
 
+				// The player info: a row for each ability of the equipped hero.
+				ui.infoPanel = CardParts.Rows(Add<InfoPanelScript>(m, "InfoPanel"), 4);
 				ui.mailScript = Mail(m);
 				ui.rankPanel = Rank(m);
 				ui.friendRewardGrid = Add<UIGrid>(m, "FriendRewardGrid").gameObject;
@@ -73,7 +75,8 @@ namespace Host
 				ui.help = Help(m);
 			}
 
-			// The activities: a tag for each page (VIP, loop gift, continue-login) and the pages' buttons.
+			// The activities: a tag for each page (VIP, loop gift, continue-login) and the pages' buttons, and the
+			// key draw's buttons (one key, five keys).
 			static void Activities(UIMainScript ui)
 			{
 				GameObject m = ui.gameObject;
@@ -99,6 +102,11 @@ namespace Host
 				ActivityContinueLoginScript continueLogin = Add<ActivityContinueLoginScript>(a, "ContinueLoginPage", false);
 				Button(continueLogin.gameObject, "GetContinueLoginRewardButton", m, "GetContinueLoginRewardListener");
 				ui.continueLoginPanel = continueLogin;
+
+				ActivityPanelScript keys = Add<ActivityPanelScript>(a, "ActivityPanel");
+				keys.ActivityOneButton = Button(keys.gameObject, "ActivityOneButton", m, "ActivityOneListener");
+				keys.ActivityFiveButton = Button(keys.gameObject, "ActivityFiveButton", m, "ActivityFiveListener");
+				ui.activityPanel = keys;
 			}
 
 			static ActivityTagScript Tag(GameObject parent, string name, GameObject m, string listener)

@@ -23,6 +23,7 @@ namespace Game.Tests
 				Assert.Contains("levelLabel  \"3\"", game.Screen);
 				Assert.Contains("cloverLabel  \"3/5\"", game.Screen);
 				Assert.Contains("keyNumOutLabel  \"2\"", game.Screen);
+				Assert.Contains("DescribeLabel  \"Luck\"", game.Screen);
 
 				game.WaitFor<C2SReflushCloverCD>();
 				game.RunUntil(() => game.Screen.Contains("cloverLabel  \"4/5\""), "the clover that came with the countdown");
@@ -55,6 +56,14 @@ namespace Game.Tests
 				game.RunUntil(() => game.Screen.Contains("cloverLabel  \"7/5\""), "the clovers of get-all");
 				Assert.Null(Engine.Find("c2"));
 				Assert.Equal(3, DataModule.Instance().MySelfDAO.LeftReceiveCloverTimes);
+
+				S2CSendCloverNotice notice = new S2CSendCloverNotice();
+				notice.CloverMail = new CloverMailDTO();
+				notice.CloverMail.Id = "c3";
+				notice.CloverMail.From = new UserInfoDTO();
+				notice.CloverMail.From.NickName = "Bob";
+				game.Server.Send(notice);
+				game.RunUntil(() => Engine.Find("c3") != null, "the row of a friend's new clover");
 			}
 		}
 
@@ -75,9 +84,14 @@ namespace Game.Tests
 				game.WaitFor<C2SGetRank>();
 				Assert.Equal(14, game.Received<C2SGetRank>().From);
 				game.RunUntil(() => game.Screen.Contains("\"Erin\""), "the page below");
+				Assert.Null(Engine.Find("AllRankDownButton"));
+				game.Do("click AllRankUpButton");
+				game.RunUntil(() => game.Screen.Contains("\"Bob\""), "the page above");
+				Assert.Null(Engine.Find("AllRankDownButton"));
 
 				game.Do("click RankRewardButton");
 				game.RunUntil(() => game.Screen.Contains("MyRank  \"12/500\""), "the current rank");
+				Assert.Contains("MineRank  \"1\"", game.Screen);
 				Assert.Contains("LastWeekRank  \"12\"", game.Screen);
 				game.Do("click GetRankRewardButton");
 				game.WaitFor<C2SGetRankReward>();
@@ -91,12 +105,29 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void MailRankAndRankRewardAreNotOfferedWhileTheServerSwitchesThemOff()
+		{
+			string[] script = GameSession.Script("rank.script").Select(l => l.StartsWith("at connect") ? l.Replace("\"6\":{\"tf\":1}", "\"6\":{\"tf\":0}").Replace("\"12\":{\"tf\":1}", "\"12\":{\"tf\":0}").Replace("\"16\":{\"tf\":1}", "\"16\":{\"tf\":0}") : l).ToArray();
+			using (GameSession game = new GameSession(script))
+			{
+				game.Login();
+				Assert.Null(Engine.Find("MailPanel"));
+				game.Do("click AllRankButton");
+				game.Do("click RankRewardButton");
+				game.Frames(5);
+				Assert.Null(Engine.Find("RankRewardPanel"));
+				Assert.Empty(game.Server.Received.OfType<C2SGetUserRank>());
+			}
+		}
+
+		[Fact]
 		public void CheckInStampsTodayAndAddsTheDiamonds()
 		{
 			using (GameSession game = new GameSession(GameSession.Script("checkin.script")))
 			{
 				game.Login();
 				Assert.NotNull(Shown("Day3", "GetCheckInRewardButton"));
+				Assert.Contains("rewardCount  \"10\"", game.Screen);
 
 				game.Do("click GetCheckInRewardButton");
 				game.WaitFor<C2SGetCheckInReward>();
@@ -171,6 +202,11 @@ namespace Game.Tests
 				game.WaitFor<C2SUserInfoDetail>();
 				Assert.Equal("20001", game.Received<C2SUserInfoDetail>().DetailUserId);
 				game.RunUntil(() => Engine.Find("OtherPerson") != null, "the profile");
+				Assert.Contains("otherPersonDiceNameLabel  \"Golden dice\"", game.Screen);
+				Assert.Contains("rate  \"3/4\"", game.Screen);
+				Assert.Contains("OtherWinRateLabel  \"75%\"", game.Screen);
+				Assert.Contains("otherPersonMaxCupPastLabel  \"250\"", game.Screen);
+				Assert.Contains("greetingLabel  \"Hi\"", game.Screen);
 
 				game.Do("click RecordButton");
 				game.Do("type CommentInput Hello");
@@ -182,7 +218,7 @@ namespace Game.Tests
 				game.WaitFor<C2SDeleteFriend>();
 				Assert.Equal("20001", game.Received<C2SDeleteFriend>().DeletedUserId);
 				game.RunUntil(() => Engine.Find("OtherPerson") == null, "the profile closed");
-				Assert.DoesNotContain("\"Alice\"", game.Screen);
+				Assert.DoesNotContain("Name  \"Alice\"", game.Screen);
 			}
 		}
 
@@ -214,20 +250,20 @@ namespace Game.Tests
 				Assert.Equal("E100", game.Received<C2SGetContinueLoginReward>().ContinueLoginId);
 				game.RunUntil(() => Engine.Find("cl1") != null, "the continue-login mail");
 
+				game.Do("click ActivityOneButton");
 				S2CActivityNotice keys = new S2CActivityNotice();
 				keys.KeyNum = 5;
 				game.Server.Send(keys);
 				game.RunUntil(() => game.Screen.Contains("keyNumOutLabel  \"5\""), "the keys");
-				S2CDrawTreasure draw = new S2CDrawTreasure();
-				draw.KeyNum = 4;
-				draw.Diamond = 120;
-				draw.Mail = new MailDTO();
-				draw.Mail.Id = "dt1";
-				draw.Mail.Rewards = new System.Collections.Generic.List<RewardDTO>();
-				draw.MissRewards = new System.Collections.Generic.List<RewardDTO>();
-				game.Server.Send(draw);
+				game.Do("click ActivityFiveButton");
+				game.WaitFor<C2SDrawTreasure>();
+				Assert.Equal(DrawTreasureCategory.Super, game.Received<C2SDrawTreasure>().Category);
+				Assert.Equal(DrawTreasureType.Key, game.Received<C2SDrawTreasure>().Type);
 				game.RunUntil(() => Engine.Find("dt1") != null, "the draw's mail");
-				Assert.Contains("keyNumOutLabel  \"4\"", game.Screen);
+				Assert.Contains("keyNumOutLabel  \"0\"", game.Screen);
+				game.Do("click ActivityOneButton");
+				game.Frames(5);
+				Assert.Single(game.Server.Received.OfType<C2SDrawTreasure>());
 			}
 		}
 
@@ -296,7 +332,7 @@ namespace Game.Tests
 				game.Login();
 				game.Do("click ShareButton");
 				game.WaitFor<C2SShareGame>();
-				game.RunUntil(() => DataModule.Instance().MyMailDAO.GetMail("sh1") != null, "the share reward mail");
+				game.RunUntil(() => Engine.Find("sh1") != null, "the share reward mail's row");
 				game.RunUntil(() => game.Screen.Contains("\"Share000005\""), "the share tip");
 			}
 		}

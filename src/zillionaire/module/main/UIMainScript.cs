@@ -110,6 +110,7 @@ namespace zillionaire.module.main
             UpdateVIPSpriteInMainScene(DataModule.Instance().MySelfDAO.VipLeftSeconds > 0);
 
             CreateFriendRank();
+            mailScript.gameObject.SetActive(DataModule.Instance().MySelfDAO.EmailIsOpen);
             ClearMail();
             AddMail(DataModule.Instance().MyMailDAO.GetMailList());
             AddCloverMail();
@@ -146,6 +147,10 @@ namespace zillionaire.module.main
 
         #region 玩家信息
 
+        /// <summary>
+        /// Name, dice and the equipped hero: its half card and a row for each ability it shows, the
+        /// bar holding the dice's share too and the dice's bonus beside it.
+        /// </summary>
         private void SetPlayerInfo()
         {
             UserDAO self = DataModule.Instance().MySelfDAO;
@@ -155,6 +160,26 @@ namespace zillionaire.module.main
             infoPanel.SetDiceInfo(zillionaire.module.dice.DiceModule.Instance().GetDiceIconBack(diceConfigId),
                 zillionaire.module.dice.DiceModule.Instance().GetDiceIconFront(diceConfigId),
                 config.Config.Instance().GetBaseDiceConfig(diceConfigId).Name);
+
+            HeroDTO hero = DataModule.Instance().MyHeroDAO.GetHeroById(self.HeroId);
+            config.BaseHeroConfig heroConfig = config.Config.Instance().GetBaseHeroConfig(hero.ConfigId);
+            List<string> card = HeroCardModule.Instance().GetHalfHeroSpriteName(hero.Level, heroConfig);
+            infoPanel.playerCardHalfScript.SetPlayerCardHalf(card[0], card[1], card[2], card[3], card[4], card[5], card[6]);
+            int count = heroConfig.DisplayAbilityList.Count;
+            float[] sliderValue = new float[count];
+            string[] name = new string[count], num = new string[count], diceAdd = new string[count], fore = new string[count];
+            for (int i = 0; i < count; i++)
+            {
+                string type = heroConfig.DisplayAbilityList[i].Type;
+                float value = HeroCardModule.Instance().GetDiceSliderValue(type) + HeroCardModule.Instance().GetPropertySliderValue(hero.ConfigId, hero.Level, i);
+                sliderValue[i] = HeroCardModule.Instance().GetSliderValue(value);
+                fore[i] = HeroCardModule.Instance().GetSliderSprite(value);
+                name[i] = config.Config.Instance().GetAbilityConfig(type).AbilityName;
+                num[i] = heroConfig.DisplayAbilityList[i].Number[hero.Level - 1].ToString();
+                config.DiceAbilitySubConfig diceAbility = config.Config.Instance().GetBaseDiceConfig(diceConfigId).AbilityList.Find(a => a.Type.Equals(type));
+                diceAdd[i] = diceAbility == null ? string.Empty : "+" + diceAbility.Number[DataModule.Instance().MyDiceDAO.GetDice(self.UseDiceId).Level - 1];
+            }
+            infoPanel.SetHeroInfo(sliderValue, name, num, diceAdd, fore);
         }
 
         /// <summary>
@@ -182,11 +207,20 @@ namespace zillionaire.module.main
         }
 
         /// <summary>
-        /// UserInfoDetail carries no fields in this tree, so the profile panel is only opened.
+        /// The profile: the dice in use (from the player's dice list), the unique id with the fights
+        /// won of all fought, the greeting, the best cups and the win rate.
         /// </summary>
         public void UserInfoDetailRsp(UserInfoDetail userInfo)
         {
             otherPerson.gameObject.SetActive(true);
+            string diceConfigId = userInfo.DiceList.Find(d => d.Id == userInfo.UserDiceId).ConfigId;
+            otherPerson.SetOtherPersonDice(zillionaire.module.dice.DiceModule.Instance().GetDiceIconBack(diceConfigId), zillionaire.module.dice.DiceModule.Instance().GetDiceIconFront(diceConfigId));
+            otherPerson.SetOtherPersonDiceNameLabel(config.Config.Instance().GetBaseDiceConfig(diceConfigId).Name);
+            otherPerson.SetUniqueId(userInfo.UniqueId, userInfo.TotalFightWin + "/" + userInfo.TotalFightNum);
+            otherPerson.SetGreetingLabel(userInfo.Comment);
+            otherPerson.SetOtherPersonMaxCupPastLabel(userInfo.MaxTotalCup.ToString());
+            otherPerson.SetOtherPersonMaxCupPerGameLabel(userInfo.MaxSingleCup.ToString());
+            otherPerson.SetOtherWinRateLabel((userInfo.TotalFightNum == 0 ? 0 : userInfo.TotalFightWin * 100 / userInfo.TotalFightNum) + "%");
         }
 
         public void ServerFailed()
@@ -410,7 +444,7 @@ namespace zillionaire.module.main
                 }
             }
 
-            rankPanel.SetDownArrowActive(from + users.Count <= population);
+            rankPanel.SetDownArrowActive(Mathf.Max(MainModule.Instance().AllRankDown, from + users.Count) <= population);
             allRankGrid.GetComponent<UIGrid>().repositionNow = true;
         }
 
@@ -421,11 +455,15 @@ namespace zillionaire.module.main
         }
 
         /// <summary>
-        /// 总排行: the page around the player's own rank; the arrows load the pages above the
-        /// first rank shown and below the last.
+        /// 总排行 (while open): the page around the player's own rank; the arrows load the pages above
+        /// the first rank shown and below the last.
         /// </summary>
         private void AllRankListener()
         {
+            if (!DataModule.Instance().MySelfDAO.RankIsOpen)
+            {
+                return;
+            }
             MainModule.Instance().GetUserRankReq(RankType.Middle, DataModule.Instance().MySelfDAO.MyUserID);
         }
 
@@ -444,22 +482,21 @@ namespace zillionaire.module.main
         #region 排行奖励
 
         /// <summary>
-        /// Shows the current rank on the reward panel and on the own rank row.
+        /// Shows the current rank on the reward panel; the own row keeps the friend rank.
         /// </summary>
         public void RefreshRankReward(int rank, int population)
         {
             rankRewardPanel.SetMyRankRewardLabel(rank + "/" + population);
-            rankPanel.SetMineRankLabel(rank.ToString());
         }
 
         /// <summary>
-        /// Last week's rank reward: claimable while not yet received and a rank exists. A rank that
-        /// is not an index (IsIndex false) is a percentage.
+        /// Last week's rank reward: claimable while open, not yet received and a rank exists. A rank
+        /// that is not an index (IsIndex false) is a percentage.
         /// </summary>
         public void AllRankReward()
         {
             UserDAO self = DataModule.Instance().MySelfDAO;
-            bool canGet = !self.HasReceivedReward && self.LastWeekRank > 0;
+            bool canGet = self.RankRewardIsOpen && !self.HasReceivedReward && self.LastWeekRank > 0;
 
             rankRewardPanel.SetRewardThingLabel(self.LastWeekRank > 0 ? self.LastWeekRank + (self.IsIndex ? string.Empty : "%") : string.Empty);
             rankRewardPanel.SetGetRewardBtnColliderActive(canGet);
@@ -478,10 +515,14 @@ namespace zillionaire.module.main
         }
 
         /// <summary>
-        /// 排行奖励面板: opened with the current rank asked for.
+        /// 排行奖励面板: opened, while open, with the current rank asked for.
         /// </summary>
         private void RankRewardListener()
         {
+            if (!DataModule.Instance().MySelfDAO.RankRewardIsOpen)
+            {
+                return;
+            }
             rankRewardPanel.gameObject.SetActive(true);
             MainModule.Instance().GetCurrentRankReq();
         }
@@ -527,7 +568,7 @@ namespace zillionaire.module.main
             SetMailCount();
         }
 
-        private void AddCloverMail()
+        public void AddCloverMail()
         {
             foreach (CloverMailDTO cloverMail in DataModule.Instance().MyMailDAO.GetCloverMailList())
             {
@@ -674,6 +715,20 @@ namespace zillionaire.module.main
             activityPanel.SetKeyNumInLabel(keyNum);
             activityPanel.SetAcitvityOneButton(MainModule.Instance().IsHaveOneKey());
             activityPanel.SetActivityFiveButton(MainModule.Instance().IsHaveFiveKey());
+        }
+
+        /// <summary>
+        /// 钥匙抽奖: one key's draw and five keys' draw; SetActivity leaves each button usable only
+        /// while the keys are enough.
+        /// </summary>
+        private void ActivityOneListener()
+        {
+            MainModule.Instance().DrawTreasureReq(DrawTreasureCategory.Normal);
+        }
+
+        private void ActivityFiveListener()
+        {
+            MainModule.Instance().DrawTreasureReq(DrawTreasureCategory.Super);
         }
 
         /// <summary>
@@ -900,8 +955,8 @@ namespace zillionaire.module.main
 
         /// <summary>
         /// 签到: shown while check-in is open, the tutorial is done and today's reward waits (the
-        /// login's date, cleared once claimed). Days already checked in have their stamp; the next
-        /// day's button claims it.
+        /// login's date, today's check-in id, cleared once claimed). Days already checked in have
+        /// their stamp; the next day's button claims it. Each day shows the reward of its id.
         /// </summary>
         private void SetRegistration()
         {
@@ -913,6 +968,11 @@ namespace zillionaire.module.main
                 registrationItems[i].SetBtnIdScript("GetCheckInRewardListener", i.ToString(), gameObject);
                 registrationItems[i].SetGetRewardBtnActive(canCheckIn && i == self.CheckInDays);
                 registrationItems[i].SetStampActive(i < self.CheckInDays);
+                if (canCheckIn)
+                {
+                    List<string> reward = UIZillionaireCommon.GetRewardResource(config.Config.Instance().GetRewardConfig(self.GetRegistrationId(self.RegistrationCounter)[i]).FixedRewardList[0], false);
+                    registrationItems[i].SetRegistrationItem((i + 1).ToString(), reward[2], reward[0], registrationItems[i].btnIcon.spriteName, i < self.CheckInDays, i < self.CheckInDays);
+                }
             }
         }
 
@@ -979,9 +1039,6 @@ namespace zillionaire.module.main
             redemptionCode.SetRedemptionCodeAlertActive(true);
         }
 
-        /// <summary>
-        /// An empty code is not sent; the alert stays open for one.
-        /// </summary>
         private void SendRedemptionCodeListener()
         {
             MainModule.Instance().RewardCodeReq(redemptionCode.GetInputText());
