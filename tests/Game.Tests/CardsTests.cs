@@ -109,6 +109,11 @@ namespace Game.Tests
 				game.Do("click ItemButton");
 				game.RunUntil(() => Find("i1", "ItemClickListener") != null, "the bag");
 
+				// The B hero opens slot 1 of four; slots 2-4 carry the A, A+ and S locks.
+				Assert.Null(Find("5", "EquipGridListener"));
+				Assert.Equal(new[] { null, "2010003", "2010004", "2010005" }, Enumerable.Range(1, 4).Select(slot => Find(slot.ToString(), "EquipGridListener")
+					.GetComponentsInChildren<UILabel>().Where(label => label.name == "QualityLabel").Select(label => label.text).SingleOrDefault()));
+
 				// The cheap draw is refused (no draw money), the draw panel closed; the medium draw: free, then
 				// (while it waits) for diamonds.
 				game.Do("click DrawItemButton");
@@ -126,13 +131,16 @@ namespace Game.Tests
 				game.RunUntil(() => Engine.Find("BackToBagButton") != null, "the second item shown");
 				game.Do("click BackToBagButton");
 
-				// Equip i1 in slot 1, then take it off.
+				// Equip i1 in the locked slot 2, which alerts that it needs an A hero, then take it off.
 				Pick(game, "i1", "ItemClickListener");
 				game.Do("click ItemEquipButton");
-				Pick(game, "1", "EquipGridListener");
+				Pick(game, "2", "EquipGridListener");
 				game.WaitFor<C2SEquipItem>();
 				game.RunUntil(() => Find("i1", "DropItemListener") != null, "i1 in its slot");
-				Assert.Equal(1, game.Received<C2SEquipItem>().Position);
+				Assert.Equal(2, game.Received<C2SEquipItem>().Position);
+				ItemMainScript main = UnityEngine.Object.FindObjectOfType<ItemMainScript>();
+				Assert.True(main.popObject.activeSelf);
+				Assert.Equal("4010005", main.popLabel.text);
 				Pick(game, "i1", "DropItemListener");
 				game.Do("click ItemEquipButton");
 				game.WaitFor<C2STakeOffItem>();
