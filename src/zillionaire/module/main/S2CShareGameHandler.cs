@@ -26,9 +26,13 @@ namespace zillionaire.module.main
             if (rsp.Mail != null)
             {
                 DataModule.Instance().MyMailDAO.AddMail(rsp.Mail);
-                if (WindowManagerBeh.Instance() != null && WindowManagerBeh.Instance().GetCurrentUIWindow<UIMainScript>() != null)
+                if (WindowManagerBeh.Instance() != null)
                 {
-                    WindowManagerBeh.Instance().GetCurrentUIWindow<UIMainScript>().AddMail(DataModule.Instance().MyMailDAO.GetMailList());
+                    UIMainScript UIScript = WindowManagerBeh.Instance().GetCurrentUIWindow<UIMainScript>();
+                    if (UIScript != null)
+                    {
+                        UIScript.AddMail(DataModule.Instance().MyMailDAO.GetMailList());
+                    }
                 }
 
                 //这里通过Transform判断分享的地方是在获取体力面板还是获取副本现场
