@@ -89,7 +89,7 @@ namespace Game.Tests
 				Assert.Contains("buyBtnLabel  \"9TL200001\"", screen);
 				Tap<C2SBuildChoice>(game, "ScenicBuildButton");
 				Assert.Equal(4, game.Received<C2SBuildChoice>().TileIndex);
-				game.Server.Send(new S2CBuild { PlayerIndex = PlayerEnum.P1, TileIndex = 4, CostCash = -90000, BuildLevelSet = Levels(BuildLevel.Level1), TargetPlayerIndex = PlayerEnum.P1, TargetCurAsset = 1000000 });
+				game.Server.Send(new S2CBuild { PlayerIndex = PlayerEnum.P1, TileIndex = 4, CostCash = -90000, BuildLevelSet = Set(BuildLevel.Level1), TargetPlayerIndex = PlayerEnum.P1, TargetCurAsset = 1000000 });
 				game.RunUntil(() => Hero(PlayerEnum.P1).HoldTile(4), "the resort");
 
 				// City 3 has its land and three houses: the landmark, 210000 less the discount.
@@ -100,7 +100,7 @@ namespace Game.Tests
 				Assert.Contains("saveLabel  \"2TL2000011000\"", screen);
 				Tap<C2SBuildChoice>(game, "LandmarkBuildButton");
 				Assert.Equal(new[] { BuildLevel.Level5 }, game.Received<C2SBuildChoice>().Level.ToArray());
-				game.Server.Send(new S2CBuild { PlayerIndex = PlayerEnum.P1, TileIndex = 5, CostCash = -189000, BuildLevelSet = Levels(BuildLevel.Level5), TargetPlayerIndex = PlayerEnum.P1, TargetCurAsset = 1000000 });
+				game.Server.Send(new S2CBuild { PlayerIndex = PlayerEnum.P1, TileIndex = 5, CostCash = -189000, BuildLevelSet = Set(BuildLevel.Level5), TargetPlayerIndex = PlayerEnum.P1, TargetCurAsset = 1000000 });
 				game.RunUntil(() => Building(5, "Landmark/Sprite").activeSelf, "the landmark");
 				Assert.False(Building(5, "House3/Sprite").activeSelf);
 				Assert.Equal(600000 - 90000 - 189000, Hero(PlayerEnum.P1).Cash);
@@ -484,7 +484,7 @@ namespace Game.Tests
 				game.Server.Send(new S2CChanceCharityShare { TargetPlayerIndex = PlayerEnum.P1, SharePlayerList = new System.Collections.Generic.List<CharitySharePlayerDTO> { new CharitySharePlayerDTO { PlayerIndex = PlayerEnum.P2, CashDec = -10000 } } });
 				game.RunUntil(() => Hero(PlayerEnum.P1).Cash == 610000, "the charity");
 				Assert.Equal(290000, Hero(PlayerEnum.P2).Cash);
-				game.Server.Send(new S2CChanceDowngradeBuilding { EventId = "302013", DownGradeTileList = new System.Collections.Generic.List<DownGradeTileDTO> { new DownGradeTileDTO { OwnerIndex = PlayerEnum.P2, TileIndex = 3, CurLevelSet = Levels(BuildLevel.Level1), CurAsset = 500000 } } });
+				game.Server.Send(new S2CChanceDowngradeBuilding { EventId = "302013", DownGradeTileList = new System.Collections.Generic.List<DownGradeTileDTO> { new DownGradeTileDTO { OwnerIndex = PlayerEnum.P2, TileIndex = 3, CurLevelSet = Set(BuildLevel.Level1), CurAsset = 500000 } } });
 				game.RunUntil(() => TileLayerBeh.Instance().GetBuildTileBeh(3).GetToll() == 15000, "the downgrade");
 
 				// The player's compass item and dice ability, and a prop of the rival's.
@@ -597,20 +597,10 @@ namespace Game.Tests
 			game.RunUntil(() => Hero(player).CurTileIndex == tile && !FightModule.Instance().IsHandling, "the move to tile " + tile);
 		}
 
-		private static Thrift.Collections.THashSet<BuildLevel> Levels(params BuildLevel[] levels)
+		private static Thrift.Collections.THashSet<T> Set<T>(params T[] items)
 		{
-			Thrift.Collections.THashSet<BuildLevel> set = new Thrift.Collections.THashSet<BuildLevel>();
-			foreach (BuildLevel level in levels)
-			{
-				set.Add(level);
-			}
-			return set;
-		}
-
-		private static Thrift.Collections.THashSet<int> Set(params int[] items)
-		{
-			Thrift.Collections.THashSet<int> set = new Thrift.Collections.THashSet<int>();
-			foreach (int item in items)
+			Thrift.Collections.THashSet<T> set = new Thrift.Collections.THashSet<T>();
+			foreach (T item in items)
 			{
 				set.Add(item);
 			}
