@@ -17,7 +17,16 @@ public class AnnouncementPanelScript : MonoBehaviour
 
     private void Start()
     {
-        _webView = GetComponent<UniWebView>();
+        if (_webView == null)
+        {
+            _webView = GetComponent<UniWebView>();
+            if (_webView != null)
+            {
+                _webView.OnReceivedMessage += OnReceivedMessage;
+                _webView.OnLoadComplete += OnLoadComplete;
+                _webView.OnWebViewShouldClose += OnWebViewShouldClose;
+            }
+        }
         EventDelegate.Add(btn_close.onClick, Close);
     }
 
