@@ -179,7 +179,8 @@ public class BaseFightGambleBeh : AbsFightPanelBeh
 
         // Preselects the middle stake only if the hero can afford it; otherwise it picks the
         // lowest.
-        stakeListBeh.SetStakeChoice(hero.Cash >= stakeValueList[1] ? 1 : 0);
+        stakeChoice = hero.Cash >= stakeValueList[1] ? 1 : 0;
+        stakeListBeh.SetStakeChoice(stakeChoice);
         
         // Only the local player may change the stake.
         stakeListBeh.SetEnable((hero.PlayerIndex == FightModule.Instance().MyPlayerIndex));
