@@ -124,6 +124,7 @@ public class ExitFightLoadingSceneBeh : AbsLoadingSceneBeh
         if(sound_prefab == null)
         {
             Debug.Log("Name: " + name + " is NULL");
+            return;
         }
 
         PrefabPool pool = new PrefabPool(sound_prefab);
