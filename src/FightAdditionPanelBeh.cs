@@ -19,10 +19,10 @@ public class FightAdditionPanelBeh : MonoBehaviour
         var conf = config.Config.Instance().GetTemporaryItemConfig(additionConfID);
         infoSprite.SetSpriteNameAndMakePixelPerfect(conf.ItemPicture);
         gameObject.SetActive(true);
-        // This stops only name-started coroutines, so a timer from an earlier Show can still hide
-        // the panel early.
+        // The timer is started by name so that a timer from an earlier Show is stopped here
+        // before the new one begins.
         StopCoroutine("AutoDisappear");
-        StartCoroutine(AutoDisappear());
+        StartCoroutine("AutoDisappear");
     }
 
     private System.Collections.IEnumerator AutoDisappear()

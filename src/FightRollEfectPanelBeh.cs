@@ -55,10 +55,9 @@ public class FightRollEfectPanelBeh : AbsFightPanelBeh
         effectSingle.SetActive(!doublePoint);
         //显示骰子点数动画
         diceNumSprite.spriteName = "Battle01_Word_" + (diceNum1 + diceNum2).ToString();
-        // The stop uses the string form, which does not stop a coroutine started by passing an
-        // IEnumerator, so the earlier timer is not cancelled.
+        // The timer is started by name, so this stop cancels a timer from an earlier Show.
         StopCoroutine("AutoDisappear");
-        StartCoroutine(AutoDisappear());
+        StartCoroutine("AutoDisappear");
 
 
         if (diceNum1 == diceNum2)

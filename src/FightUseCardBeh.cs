@@ -15,9 +15,9 @@ public class FightUseCardBeh : MonoBehaviour
         if (cardID == string.Empty || cardID == null) return;
         cardSprite.spriteName = GetCardSpriteName(cardID);
         gameObject.SetActive(true);
-        // This name-based stop does not cancel the reference-started timer.
+        // The timer is started by name, so this stop cancels a timer from an earlier Show.
         StopCoroutine("AutoDisappear");
-        StartCoroutine(AutoDisappear());
+        StartCoroutine("AutoDisappear");
     }
 
     private System.Collections.IEnumerator AutoDisappear()

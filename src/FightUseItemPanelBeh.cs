@@ -30,9 +30,9 @@ public class FightUseItemPanelBeh : MonoBehaviour
         {
             FightModule.Instance().PlaySound(conf.ItemSound);
         }
-        // A name-based stop, so an earlier timer can still hide the panel early.
+        // The timer is started by name, so this stop cancels a timer from an earlier Show.
         StopCoroutine("AutoDisappear");
-        StartCoroutine(AutoDisappear());
+        StartCoroutine("AutoDisappear");
     }
 
     private System.Collections.IEnumerator AutoDisappear()

@@ -19,10 +19,9 @@ public class GambleRoundResultBeh : MonoBehaviour
     {
         winSprite.SetSpriteNameAndMakePixelPerfect(win ? RoundWinSpriteName : RoundLoseSpriteName);
         gameObject.SetActive(true);
-        // A string-based stop only halts a coroutine that was started by name, so an earlier timer
-        // started here keeps running.
+        // The timer is started by name, so this stop cancels a timer from an earlier Show.
         StopCoroutine("AutoDisappear");
-        StartCoroutine(AutoDisappear());
+        StartCoroutine("AutoDisappear");
     }
 
     private System.Collections.IEnumerator AutoDisappear()

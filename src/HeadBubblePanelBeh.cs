@@ -171,9 +171,8 @@ public class HeadPayCashPanelBeh : AbsHeadPanelBeh
     {
         cashLabel.text = FightModule.GetMoneyString(cash);
         gameObject.SetActive(true);
-        // AutoDisappear was started with an argument rather than by name, so this stop does not
-        // cancel the previous timer.
+        // AutoDisappear is started by name, so this stop cancels the previous timer.
         StopCoroutine("AutoDisappear");
-        StartCoroutine(AutoDisappear(Duration));
+        StartCoroutine("AutoDisappear", Duration);
     }
 }

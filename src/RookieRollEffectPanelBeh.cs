@@ -56,10 +56,9 @@ public class RookieRollEffectPanelBeh : MonoBehaviour
         effectDouble.SetActive(doublePoint);
         effectSingle.SetActive(!doublePoint);
         diceNumSprite.spriteName = "Battle01_Word_" + (diceNum1 + diceNum2);
-        // This call passes a string, but the coroutine was started from an IEnumerator, so it does
-        // not stop an AutoDisappear that is already running.
+        // The timer is started by name, so this stop cancels a timer from an earlier Show.
         StopCoroutine("AutoDisappear");
-        StartCoroutine(AutoDisappear());
+        StartCoroutine("AutoDisappear");
 
         circle.SetActive(false);
         if (doublePoint) 
