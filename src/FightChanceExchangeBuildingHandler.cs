@@ -14,9 +14,9 @@ public class FightChanceExchangeBuildingHandler : AbsFightMessageHandler
 
         // The monopoly check runs before ExchangeTile, so HoldTile still reflects ownership before
         // the swap; reordering would skip the warning.
-        if (!heroBeh.HoldTile(message.TileIndex))
+        if (!heroBeh.HoldTile(message.TargetTileIndex))
         {
-            FightModule.Instance().CheckMonopoly(heroBeh.TeamIndex, message.TileIndex);
+            FightModule.Instance().CheckMonopoly(heroBeh.TeamIndex, message.TargetTileIndex);
         }
         heroBeh.ExchangeTile(message.TargetPlayerIndex, message.TileIndex, message.TargetTileIndex, message.PlayerCurAsset, message.TargetCurAsset);
         AbsBuildTileBeh playerTileBeh = GetTileLayerBeh().GetBuildTileBeh(message.TileIndex);
