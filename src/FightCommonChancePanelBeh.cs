@@ -49,7 +49,7 @@ public class FightCommonChancePanelBeh : AbsOperatePanelBeh
         // Stopping by name first keeps a second Show from leaving two timers running against the
         // same callback.
         StopCoroutine("AutoDisappear");
-        StartCoroutine(AutoDisappear());
+        StartCoroutine("AutoDisappear");
     }
 
     public void OnOKButtonClick()
