@@ -11,7 +11,7 @@ public class FightDialogueClick : MonoBehaviour
     {
         if (dialoguePanelBeh.gameObject.activeInHierarchy)
         {
-            dialoguePanelBeh.gameObject.SetActive(false);
+            dialoguePanelBeh.CloseClick();
         }
         else
         {

@@ -88,8 +88,7 @@ public class FightDialoguePanelBeh : AbsFightInfoPanelBeh
     }
 
     /// <summary>
-    /// Board touch is blocked while the panel is open; it is given back only after a chat item is
-    /// clicked.
+    /// Board touch is blocked while the panel is open; it is given back when the panel is closed.
     /// </summary>
     public void Show()
     {
@@ -163,7 +162,7 @@ public class FightDialoguePanelBeh : AbsFightInfoPanelBeh
     }
 
     /// <summary>
-    /// This path closes without restoring board touch, unlike a chat item click.
+    /// This path closes and restores board touch, like a chat item click.
     /// </summary>
     public void CloseClick()
     {
