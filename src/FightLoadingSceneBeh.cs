@@ -106,7 +106,7 @@ public class FightLoadingSceneBeh : AbsLoadingSceneBeh {
 
 			// Blank names are skipped but still advance the progress count, so curPreloadCount can
 			// still reach the audio share of preloadCount.
-			if(!String.IsNullOrEmpty(audio.Trim())) {
+			if(!String.IsNullOrEmpty(audio) && !String.IsNullOrEmpty(audio.Trim())) {
 				CreateAudioSrcPrefabsTool (audioPool, audio);
 			}
 
@@ -131,7 +131,7 @@ public class FightLoadingSceneBeh : AbsLoadingSceneBeh {
 
 		for (int i= 0; i < gfxList.Count; ++i) {
 			string gfx = gfxList[i];
-				TryLoadGFXObj (gfxPool, gfx);
+				CreateGFXPrefabsTool (gfxPool, gfx);
 			
 			yield return null;
 		}
@@ -409,6 +409,7 @@ public class FightLoadingSceneBeh : AbsLoadingSceneBeh {
 		UnityEngine.Object obj = Resources.Load(path, typeof(Transform));
 		if (obj == null) {
 			Debug.LogError("Name: " + name +" is NULL"); 
+			return;
 		}
 		
 		Transform prefab = (Transform)obj;
