@@ -7,13 +7,12 @@ public class FightStatusNoticePanelBeh : AbsFightPanelBeh {
 
     public void Show(string notice)
     {
-        // Split treats "\\n" as the separate characters '\' and 'n', so a literal backslash-n
-        // gives an empty middle piece. That is why the second line is read from index 2.
-        string[] str = notice.Split("\\n".ToCharArray());
+        // Split on the literal backslash-n sequence; the second line is read from index 1.
+        string[] str = notice.Split(new string[] { "\\n" }, System.StringSplitOptions.None);
         LogModule.Log(notice);
-        LogModule.LogAssert(str.Length == 3, "Error Notice : " + notice);
+        LogModule.LogAssert(str.Length == 2, "Error Notice : " + notice);
         line1Label.text = str[0];
-        line2Label.text = str[2];
+        line2Label.text = str.Length > 1 ? str[1] : "";
 
         Show();
         StartCoroutine(AutoDisappear(2));
