@@ -37,6 +37,7 @@ public class FollowCameraBeh : MonoBehaviour {
     /// </summary>
     public void Follow(Queue<CameraFollowTarget> targetQueue, FollowCameraDoneDelegate dele = null) {
         LogModule.LogAssert(targetQueue != null, "Camera Follow Target Queue is NULL");
+        StopAllCoroutines();
         doneDelegate = dele;
         this.targetQueue = targetQueue;
         Move();
@@ -48,6 +49,7 @@ public class FollowCameraBeh : MonoBehaviour {
     /// </summary>
     public void Follow(CameraFollowTarget target, FollowCameraDoneDelegate dele = null) {
         LogModule.LogAssert(target != null, "Camera Follow Target is NULL");
+        StopAllCoroutines();
         doneDelegate = dele;
         curTarget = target;
         curTarget.position = CalculateRealTargetPosition(curTarget.position);
@@ -62,6 +64,7 @@ public class FollowCameraBeh : MonoBehaviour {
     /// passed.
     /// </summary>
     public void Reset(float delay = 0, FollowCameraDoneDelegate dele = null) {
+        StopAllCoroutines();
         doneDelegate = dele;
         curTarget = new CameraFollowTarget(originalTrans.localPosition, 0.26666668f, delay);
         curPos = transform.localPosition;
