@@ -29,6 +29,37 @@ namespace GALDARA
 			return builder.ToString();
 		}
 
+		private static string Escape(string s)
+		{
+			if (s == null)
+			{
+				return string.Empty;
+			}
+			StringBuilder sb = new StringBuilder();
+			foreach (char c in s)
+			{
+				switch (c)
+				{
+					case '"': sb.Append("\\\""); break;
+					case '\\': sb.Append("\\\\"); break;
+					case '\n': sb.Append("\\n"); break;
+					case '\r': sb.Append("\\r"); break;
+					case '\t': sb.Append("\\t"); break;
+					default:
+						if (c < ' ')
+						{
+							sb.Append("\\u").Append(((int)c).ToString("x4"));
+						}
+						else
+						{
+							sb.Append(c);
+						}
+						break;
+				}
+			}
+			return sb.ToString();
+		}
+
 		private static string ToJson(DurationEvent durationEvent)
 		{
 			StringBuilder builder = new StringBuilder();
@@ -74,7 +105,7 @@ namespace GALDARA
 				{
 					return string.Empty;
 				}
-				return DataModule.Instance().MySelfDAO.NickName;
+				return Escape(DataModule.Instance().MySelfDAO.NickName);
 			}
 			return string.Empty;
 		}
@@ -99,7 +130,7 @@ namespace GALDARA
 			builder.Append("{");
 			foreach (System.Collections.Generic.KeyValuePair<string, string> item in map)
 			{
-				builder.Append("\"").Append(item.Key).Append("\":\"").Append(item.Value).Append("\",");
+				builder.Append("\"").Append(Escape(item.Key)).Append("\":\"").Append(Escape(item.Value)).Append("\",");
 			}
 			if (map.Count > 0)
 			{
@@ -120,7 +151,7 @@ namespace GALDARA
             StringBuilder builder = new StringBuilder();
             // Quotes make the plain message a JSON string, because ToJson(SoloEvent) appends the
             // message without quotes.
-            builder.Append("\"").Append(message).Append("\"");
+            builder.Append("\"").Append(Escape(message)).Append("\"");
 			soloEvent.message = builder.ToString();
             channel.SendContent(ToJson(soloEvent));
 		}
@@ -164,7 +195,7 @@ namespace GALDARA
 		public void OnEventBegin(string eventID, string message, string tag)
 		{
 			StringBuilder builder = new StringBuilder();
-			builder.Append("\"").Append(message).Append("\"");
+			builder.Append("\"").Append(Escape(message)).Append("\"");
 			OnBegin(eventID, builder.ToString(), tag);
 		}
 
