@@ -403,7 +403,7 @@ public class FightModule : IMessageHandler {
     /// <summary>
     /// The sound name must be a prefab already registered in the "FightAudio" pool. An unknown name
     /// throws at the prefabs lookup before the later empty check is reached. The returned
-    /// AudioSource belongs to the prefab, not to the spawned instance.
+    /// AudioSource is the spawned instance.
     /// </summary>
     public AudioSource PlaySound(string sound) {
         LogModule.LogAssert(!string.IsNullOrEmpty(sound), "Error Sound: " + sound);
@@ -412,7 +412,7 @@ public class FightModule : IMessageHandler {
         Transform trans = soundPool.prefabs[sound];
         AudioSource audioSourceTrans = trans.GetComponent<AudioSource>();
         if (!string.IsNullOrEmpty(sound)) {
-            soundPool.Spawn(audioSourceTrans, false);
+            audioSourceTrans = soundPool.Spawn(audioSourceTrans, false);
         }
         return audioSourceTrans;
     }

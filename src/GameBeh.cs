@@ -108,7 +108,7 @@ public class GameBeh : MonoBehaviour {
 		SpawnPool audioPool = PoolManager.Pools[AudioPoolName];
 		AudioSource audioSrc = audioPool.prefabs[sound].GetComponent<AudioSource>();
 		if(!string.IsNullOrEmpty(sound)) {
-			audioPool.Spawn(audioSrc, false);
+			audioSrc = audioPool.Spawn(audioSrc, false);
 		}
 
         return audioSrc;
