@@ -30,9 +30,9 @@ public class GridObjActiveScript : MonoBehaviour {
 	/// child at that index.
 	/// </summary>
 	void Update() {
-		childCount = transform.childCount;
+		int count = transform.childCount;
 
-		for(int i = 0;i < childCount;++i) {
+		for(int i = 0;i < count;++i) {
 			if(gridList.Contains(transform.GetChild(i)) == false) {
 				gridList.Add(transform.GetChild(i));
 			}
@@ -76,10 +76,10 @@ public class GridObjActiveScript : MonoBehaviour {
 	}
 
 	public void ActiveAll() {
-		// Stops at the first destroyed entry; items after it are left as they are.
+		// Skips destroyed entries and activates every remaining item.
 		for(int i = 0;i < gridList.Count;++i) {
 			if(gridList[i] == null) {
-				return;
+				continue;
 			}
 			gridList[i].gameObject.SetActive(true);
 		}
