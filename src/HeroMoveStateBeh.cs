@@ -120,7 +120,7 @@ public class HeroMoveStateBeh : AbsHeroStateBeh
 	private void MoveToNextTile()
 	{	
 		// Moves one tile in the direction of the sign of distance.
-		nextTileIndex = (heroBeh.CurTileIndex + Math.Sign(heroMoveData.distance)) % 32;
+		nextTileIndex = ((heroBeh.CurTileIndex + Math.Sign(heroMoveData.distance)) % 32 + 32) % 32;
 
 		// 跳過塔時速度減半
 		speed = nextTileIndex == 0 ? heroMoveData.speed / 2f : heroMoveData.speed;
