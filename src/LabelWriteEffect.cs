@@ -76,6 +76,10 @@ public class LabelWriteEffect : MonoBehaviour
 						break;
 					}
 				}
+				if (i < 9)
+				{
+					mOffest += i - 1;
+				}
 			}
 			else if (mText.ToCharArray()[mOffest - 1] == '\\')
 			{
