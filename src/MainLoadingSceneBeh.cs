@@ -572,6 +572,7 @@ public class MainLoadingSceneBeh : AbsLoadingSceneBeh
         if (audioPrefab == null)
         {
             Debug.Log("Name: " + name + " is NULL");
+            return;
         }
         PrefabPool audioPrefabPool = new PrefabPool(audioPrefab);
         audioPrefabPool.preloadAmount = 1;
