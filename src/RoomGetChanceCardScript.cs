@@ -125,8 +125,8 @@ public class RoomGetChanceCardScript : MonoBehaviour
     }
 
     /// <summary>
-    /// Returns the card id stored for this battle's tier: Low, Medium or High. For any other tier
-    /// it logs and returns null.
+    /// Returns the card id stored for this battle's tier: Low (also used by Computer and
+    /// Training), Medium or High. For any other tier it logs and returns null.
     /// </summary>
     public string CurRoomCardStatus()
     {
@@ -134,6 +134,8 @@ public class RoomGetChanceCardScript : MonoBehaviour
         switch ( battleConf.ModelType )
         {
             case ModelType.Low:
+            case ModelType.Computer:
+            case ModelType.Training:
                 return DataModule.Instance().MySelfDAO.LowChanceCardId;
             case ModelType.Medium:
                 return DataModule.Instance().MySelfDAO.MediumChanceCardId;
