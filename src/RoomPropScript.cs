@@ -184,12 +184,13 @@ public class RoomPropScript : MonoBehaviour
     }
 	
 	/// <summary>
-	/// propCost is reset to 0 first, then each saved boost is charged again only if gold still
-	/// covers it. A boost that can no longer be afforded stays in propItemList but is left
-	/// unselected.
+	/// The gold held in propCost is given back and propCost is reset to 0 first, then each saved
+	/// boost is charged again only if gold still covers it. A boost that can no longer be afforded
+	/// stays in propItemList but is left unselected.
 	/// </summary>
 	private void InitPropUI()
 	{
+	    DataModule.Instance().MySelfDAO.Gold += RoomModule.Instance().propCost;
 	    RoomModule.Instance().propCost = 0;	
         if ( DataModule.Instance().MySelfDAO.Gold >= doubleDicePrice && RoomModule.Instance().propItemList.Contains( DoubleDiceIdx ) )
         {
