@@ -92,8 +92,11 @@ public class ScenicBuildingManager : AbsBuildingManager
 		{
 			BaseScenicBuildingBeh destroyBeh = GetScenicBuildingBeh(curBuildLevel);
 			float destoryDuration = destroyBeh.Destroy();
-			BaseScenicBuildingBeh buildingBeh = GetScenicBuildingBeh(bl);
-			buildingBeh.Build(hostIndex);
+			if (bl != BuildLevel.Level0)
+			{
+				BaseScenicBuildingBeh buildingBeh = GetScenicBuildingBeh(bl);
+				buildingBeh.Build(hostIndex);
+			}
 			curBuildLevel = bl;
 			break;
 		}
