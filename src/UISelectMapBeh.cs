@@ -171,9 +171,9 @@ public class UISelectMapBeh : MonoBehaviour
                   RoomModule.Instance().mapID = Config.Instance().GetFightingBattleConfig(battleIndex).MapList[0];
                  break;
              case MapType.Random:
-                 // The int Random.Range excludes its upper bound, so with Count - 1 as the top the
-                 // last entry is never picked; for 3 maps the index is 0 or 1.
-                 int count = Random.Range(0, Config.Instance().GetFightingBattleConfig(battleIndex).MapList.Count - 1);
+                 // The int Random.Range excludes its upper bound, so with Count as the top any
+                 // entry can be picked; for 3 maps the index is 0, 1 or 2.
+                 int count = Random.Range(0, Config.Instance().GetFightingBattleConfig(battleIndex).MapList.Count);
                 RoomModule.Instance().mapID = Config.Instance().GetFightingBattleConfig(battleIndex).MapList[count];
                  break;
         }
