@@ -112,9 +112,10 @@ namespace zillionaire.module.dice
                 {
                     Debug.LogWarning("Error Dice id:" + dic.Id + "Error Dice Configid:" + dic.ConfigId);
                 }
+                return false;
             }
-            // Throws if the dice is not owned; the loop above only logs the owned dice before that
-            // happens.
+            // If the dice is not owned, the loop above logs the owned dice and false is returned
+            // before this point.
             int level = DataModule.Instance().MyDiceDAO.GetDiceByConfig(id).Level;
             //最后0级->1级
             if (level - 1 >= config.Config.Instance().GetBaseDiceConfig(id).UpgradeValueList.Count)
