@@ -532,6 +532,7 @@ namespace zillionaire.module.friends
 		private void CloseSuggestionFriendListener(string id)
 		{
 			Destroy(this.suggestionFriendDict[id]);
+			this.suggestionFriendDict.Remove(id);
 			this.mySuggestionTab.RepositionSuggestionGrid();
 		}
 		
@@ -556,10 +557,9 @@ namespace zillionaire.module.friends
 					friendItemScript.SetBtnAccept(string.Empty, false);
 					friendItemScript.SetBtnBg(spcial, "outofdate");
 					friendItemScript.ShowCommonBg(false);
-					// The flag is reset only if a suggestion row exists; the search panel path
-					// does not reset it here.
-					isCanInviting = true;
 				}
+				// The flag is reset whether or not a suggestion row exists.
+				isCanInviting = true;
 				return;
 			}
 	        if (FriendsModule.Instance().IsInviteFriend(id))
@@ -571,8 +571,8 @@ namespace zillionaire.module.friends
 					friendItemScript.SetBtnAccept(string.Empty, false);
 					friendItemScript.SetBtnBg(spcial, "Sent");
 					friendItemScript.ShowCommonBg(false);
-					isCanInviting = true;
 				}
+				isCanInviting = true;
 				return;
 			}
 
