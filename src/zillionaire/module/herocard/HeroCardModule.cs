@@ -966,7 +966,7 @@ namespace zillionaire.module.herocard
                 if (taskType == Config.Instance().GetConfigIntValue("ServerRankNumber")
                     || taskType == Config.Instance().GetConfigIntValue("ServerRankPercent"))
                 {
-                    if (GetTaskSchedule(taskList[i]) >= Config.Instance().GetTaskConfig(taskList[i]).TaskLimit01)
+                    if (GetTaskSchedule(taskList[i]) <= Config.Instance().GetTaskConfig(taskList[i]).TaskLimit01)
     	            {
                         rewardLisetList.Add(Config.Instance().GetTaskConfig(taskList[i]).TaskName.Replace("L/R", haveDone + Config.Instance().GetTransateConfig("2040010").Description + "[ffffff]"));
     	            }
