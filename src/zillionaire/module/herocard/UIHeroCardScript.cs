@@ -162,6 +162,7 @@ namespace zillionaire.module.herocard
             // The camera is re-enabled even if the effect instance is already gone, so a teardown
             // never leaves input off.
             uiCamera.GetComponent<UICamera>().enabled = true;
+            WindowCommonUI.Instance().SetMaskDragCameraActive(true);
 
             if (qualityGrowAnimInst != null)
             {
