@@ -83,12 +83,8 @@ namespace zillionaire.module.item
         {
             cdLeftTime[type] = remainTime;
             long cd = cdLeftTime[type] + Utility.GetCurSystemTime();
-            // Only types already present in cdTime get their deadline updated; a new type changes
-            // cdLeftTime alone.
-            if (cdTime.ContainsKey(type))
-            {
-                cdTime[type] = cd;
-            }
+            // The deadline is stored for every type, whether or not cdTime held it before.
+            cdTime[type] = cd;
         }
 
         public Dictionary<int, long> CdTime { get { return cdTime; } set { cdTime = value; } }
