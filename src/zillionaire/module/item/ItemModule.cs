@@ -212,7 +212,7 @@ namespace zillionaire.module.item
 			string id = StrengthenMain;
 			List<int> allExp = Config.Instance().GetBaseItemConfig(itemDAO.GetItem(id).ConfigId).GrowCost;
 			
-			for (int i = 0; i < allExp.Count; i++)
+			for (int i = itemDAO.GetItem(id).Level - 1; i < allExp.Count; i++)
 			{
 				maxExp += allExp[i];
 			}
@@ -683,8 +683,9 @@ namespace zillionaire.module.item
 
 		/// <summary>
 		/// Builds a string sort key from quality, sort, three level digits and the id. The
-		/// descending form uses 10 minus each digit and 1000 minus Sort, so a plain string sort
-		/// reverses the order. This assumes single-digit quality and levels below 1000.
+		/// descending form uses 10 minus quality, 1000 minus Sort and 9 minus each level digit, so a
+		/// plain string sort reverses the order. This assumes single-digit quality and levels below
+		/// 1000.
 		/// </summary>
 		public string SortItemByRull(string id, bool max2Min)
 		{
@@ -699,7 +700,7 @@ namespace zillionaire.module.item
 			else
 			{
 				result =
-					(10 - baseItemConfig.Quality).ToString() + (1000 - baseItemConfig.Sort).ToString() + (10 - level / 100).ToString() + (10 - level % 100 / 10).ToString() + (10 - level % 10).ToString() + id;
+					(10 - baseItemConfig.Quality).ToString() + (1000 - baseItemConfig.Sort).ToString() + (9 - level / 100).ToString() + (9 - level % 100 / 10).ToString() + (9 - level % 10).ToString() + id;
 			}
 			return result;
 		}
