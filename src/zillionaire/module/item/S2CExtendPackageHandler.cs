@@ -15,8 +15,11 @@ namespace zillionaire.module.item
             DataModule.Instance().MySelfDAO.Diamond = recvdItem.Diamond;
 
             UIItemScript obj = WindowManagerBeh.Instance().GetCurrentUIWindow<UIItemScript>();
-            obj.ExtendRsp(config.Config.Instance().GetConfigIntValue("ExtendPackageSize"));
-            obj.bottomAddScript.UpdateBottom();
+            if (obj != null)
+            {
+                obj.ExtendRsp(config.Config.Instance().GetConfigIntValue("ExtendPackageSize"));
+                obj.bottomAddScript.UpdateBottom();
+            }
 
         }
     }
