@@ -97,8 +97,8 @@ namespace zillionaire.module.login
                 }
                 finally
                 {
-                    br.Close();
-                    stream.Close();
+                    if (br != null) br.Close();
+                    if (stream != null) stream.Close();
                 }
                 return true;
             }
@@ -137,8 +137,8 @@ namespace zillionaire.module.login
             }
             finally
             {
-                br.Close();
-                stream.Close();
+                if (br != null) br.Close();
+                if (stream != null) stream.Close();
             }
         }
         #endregion
