@@ -25,12 +25,16 @@ namespace zillionaire.module.main
 				// SendCloverReq overwrites GiveEnergyFriendId on each pass.
 				if (!DataModule.Instance().MyRankDAO.SendCloverUsers.Contains(friendId)) {
 					MainModule.Instance().SendCloverReq(friendId);
-					script.GiveEnergyRsp(friendId);
+					if (script != null) {
+						script.GiveEnergyRsp(friendId);
+					}
 				}
 				DataModule.Instance().MyMailDAO.DeleteCloverMail(cloverId);	
 			}
-			script.GetAllCloverRsp();
-			script.bottomAddScript.UpdateBottom();
+			if (script != null) {
+				script.GetAllCloverRsp();
+				script.bottomAddScript.UpdateBottom();
+			}
 			
 		}
 	}
