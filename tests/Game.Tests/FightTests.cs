@@ -511,6 +511,10 @@ namespace Game.Tests
 				game.Server.Send(new S2CChanceGambleChoie { PlayerIndex = PlayerEnum.P1, EventId = "302006" });
 				Tap<C2SChanceGambleChoice>(game, "ChanceOKButton");
 				Assert.Equal(0, Hero(PlayerEnum.P1).CurTileIndex);
+				// A card that sends the hero back: from the start tile it goes round to tile 30, then on again.
+				game.Server.Send(new S2CChanceMove { PlayerIndex = PlayerEnum.P1, Distance = -2 });
+				game.RunUntil(() => Hero(PlayerEnum.P1).CurTileIndex == 30 && !FightModule.Instance().IsHandling, "the move back");
+				game.Server.Send(new S2CChanceMove { PlayerIndex = PlayerEnum.P1, Distance = 2 });
 				game.Server.Send(new S2CChanceMove { PlayerIndex = PlayerEnum.P1, Distance = 12 });
 				game.Server.Send(new S2CChanceTaxChoice { PlayerIndex = PlayerEnum.P1, EventId = "302005" });
 				Tap<C2SChanceTaxChoice>(game, "ChanceOKButton");
