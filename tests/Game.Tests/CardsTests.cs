@@ -8,7 +8,7 @@ using Xunit;
 namespace Game.Tests
 {
 	/// <summary>
-	/// The card windows from the main window: dice, hero cards, items and the shop (jobs J5-J8).
+	/// The card windows from the main window: dice, hero cards, items and the shop.
 	/// </summary>
 	public class CardsTests
 	{

@@ -9,7 +9,7 @@ using zillionaire.module.friends;
 namespace Game.Tests
 {
 	/// <summary>
-	/// The friends window from the main window, and adding a friend from a room or a fight (job J9).
+	/// The friends window from the main window, and adding a friend from a room or a fight.
 	/// </summary>
 	public class FriendsTests
 	{

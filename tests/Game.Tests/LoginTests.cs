@@ -8,8 +8,8 @@ using Xunit;
 namespace Game.Tests
 {
 	/// <summary>
-	/// Start-up, guest login, create name and connection loss (issue #9: J1, J2, J3, J28); the update error
-	/// panel, the platform SDK login, clear account and the Android back key (issue #18).
+	/// Start-up, guest login, create name and connection loss; the update error
+	/// panel, the platform SDK login, clear account and the Android back key.
 	/// </summary>
 	public class LoginTests
 	{

@@ -8,7 +8,7 @@ namespace Game.Tests
 	/// <summary>
 	/// The main window's parts after login: player info and the bottom bar, friends, mail, rank,
 	/// check-in, activities, first charge, redemption code, notice, settings, help and feedback, and
-	/// share (jobs J4, J10-J19).
+	/// share.
 	/// </summary>
 	public class MainScreenTests
 	{

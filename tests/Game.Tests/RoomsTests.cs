@@ -7,7 +7,7 @@ using Xunit;
 namespace Game.Tests
 {
 	/// <summary>
-	/// The fight levels, the rooms and the AI fight, from the main window's fight button (jobs J20-J23).
+	/// The fight levels, the rooms and the AI fight, from the main window's fight button.
 	/// </summary>
 	public class RoomsTests
 	{
