@@ -1204,7 +1204,7 @@ namespace zillionaire.module.herocard
                 }
                 else
                 {
-                    schedule = (int)1;
+                    schedule = 1;
                 }
             }
             else if (taskType == Config.Instance().GetConfigIntValue("CheckInTimes"))
@@ -1226,7 +1226,7 @@ namespace zillionaire.module.herocard
                 }
                 else
                 {
-                    schedule = (int)100;
+                    schedule = 100;
                 }
             }
             else if (taskType == Config.Instance().GetConfigIntValue("CountOfCoins"))
