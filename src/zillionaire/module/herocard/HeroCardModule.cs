@@ -966,7 +966,7 @@ namespace zillionaire.module.herocard
                 if (taskType == Config.Instance().GetConfigIntValue("ServerRankNumber")
                     || taskType == Config.Instance().GetConfigIntValue("ServerRankPercent"))
                 {
-                    if (GetTaskSchedule(taskList[i]) >= Config.Instance().GetTaskConfig(taskList[i]).TaskLimit01)
+                    if (GetTaskSchedule(taskList[i]) <= Config.Instance().GetTaskConfig(taskList[i]).TaskLimit01)
     	            {
                         rewardLisetList.Add(Config.Instance().GetTaskConfig(taskList[i]).TaskName.Replace("L/R", haveDone + Config.Instance().GetTransateConfig("2040010").Description + "[ffffff]"));
     	            }
@@ -1204,7 +1204,7 @@ namespace zillionaire.module.herocard
                 }
                 else
                 {
-                    schedule = (int)1;
+                    schedule = 1;
                 }
             }
             else if (taskType == Config.Instance().GetConfigIntValue("CheckInTimes"))
@@ -1226,7 +1226,7 @@ namespace zillionaire.module.herocard
                 }
                 else
                 {
-                    schedule = (int)100;
+                    schedule = 100;
                 }
             }
             else if (taskType == Config.Instance().GetConfigIntValue("CountOfCoins"))
