@@ -373,7 +373,8 @@ namespace Game.Tests
 				game.Server.Send(new S2CRecommendTile { PlayerIndex = PlayerEnum.P2, TileIndex = 10 });
 				game.Server.Send(new S2CStatusNotice { PlayerIndex = PlayerEnum.P1, StatusId = "2" });
 				game.RunUntil(() => Engine.Find("StatusNoticePanel") != null, "the notice");
-				Assert.Contains("\"Too poor to buy\"", game.Screen);
+				Assert.Equal("Not enough cash", UIFightSceneBeh.Instance().statusNoticePanelBeh.line1Label.text);
+				Assert.Equal("Cannot buy the land", UIFightSceneBeh.Instance().statusNoticePanelBeh.line2Label.text);
 				Assert.Equal(10, FightModule.Instance().LeftRound);
 				Assert.Equal(601000, Hero(PlayerEnum.P1).Cash);
 				Assert.Equal(12345, DataModule.Instance().MySelfDAO.Gold);
