@@ -156,10 +156,12 @@ namespace zillionaire.module.main
             UserDAO self = DataModule.Instance().MySelfDAO;
             infoPanel.SetPlayerNameLabel(self.NickName);
 
-            string diceConfigId = DataModule.Instance().MyDiceDAO.GetDice(self.UseDiceId).ConfigId;
+            DiceDTO dice = DataModule.Instance().MyDiceDAO.GetDice(self.UseDiceId);
+            string diceConfigId = dice.ConfigId;
+            config.BaseDiceConfig diceConfig = config.Config.Instance().GetBaseDiceConfig(diceConfigId);
             infoPanel.SetDiceInfo(zillionaire.module.dice.DiceModule.Instance().GetDiceIconBack(diceConfigId),
                 zillionaire.module.dice.DiceModule.Instance().GetDiceIconFront(diceConfigId),
-                config.Config.Instance().GetBaseDiceConfig(diceConfigId).Name);
+                diceConfig.Name);
 
             HeroDTO hero = DataModule.Instance().MyHeroDAO.GetHeroById(self.HeroId);
             config.BaseHeroConfig heroConfig = config.Config.Instance().GetBaseHeroConfig(hero.ConfigId);
@@ -176,8 +178,8 @@ namespace zillionaire.module.main
                 fore[i] = HeroCardModule.Instance().GetSliderSprite(value);
                 name[i] = config.Config.Instance().GetAbilityConfig(type).AbilityName;
                 num[i] = heroConfig.DisplayAbilityList[i].Number[hero.Level - 1].ToString();
-                config.DiceAbilitySubConfig diceAbility = config.Config.Instance().GetBaseDiceConfig(diceConfigId).AbilityList.Find(a => a.Type.Equals(type));
-                diceAdd[i] = diceAbility == null ? string.Empty : "+" + diceAbility.Number[DataModule.Instance().MyDiceDAO.GetDice(self.UseDiceId).Level - 1];
+                config.DiceAbilitySubConfig diceAbility = diceConfig.AbilityList.Find(a => a.Type.Equals(type));
+                diceAdd[i] = diceAbility == null ? string.Empty : "+" + diceAbility.Number[dice.Level - 1];
             }
             infoPanel.SetHeroInfo(sliderValue, name, num, diceAdd, fore);
         }
