@@ -142,6 +142,9 @@ namespace Game.Tests
 
 				Assert.Equal("alice", game.Received<LoginReq>().Name);
 				Assert.Equal("alice", game.Received<LoginReq>().Pid);
+				string saved = File.ReadAllText(Path.Combine(game.DataDir, "info"));
+				Assert.Contains("alice", saved);
+				Assert.DoesNotContain("secret", saved);
 			}
 		}
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Security.Cryptography;
 using UnityEngine;
 using protocol;
 
@@ -159,7 +160,10 @@ namespace zillionaire.module.login
                 {
                     bw.Write("1");
                     bw.Write(DataModule.Instance().MySelfDAO.UserName);
-                    bw.Write(DataModule.Instance().MySelfDAO.Pwd);
+                    // Only a salted hash of the password is kept: the login request carries no password.
+                    byte[] salt = RandomNumberGenerator.GetBytes(16);
+                    byte[] hash = Rfc2898DeriveBytes.Pbkdf2(DataModule.Instance().MySelfDAO.Pwd, salt, 600000, HashAlgorithmName.SHA256, 32);
+                    bw.Write(Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(hash));
                 }
                 else
                 {
@@ -174,8 +178,8 @@ namespace zillionaire.module.login
             }
             finally
             {
-                bw.Close();
-                stream.Close();
+                if (bw != null) bw.Close();
+                if (stream != null) stream.Close();
             }
         }
         #endregion
